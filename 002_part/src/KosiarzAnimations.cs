@@ -1,0 +1,19 @@
+using Maths;
+using UnityEngine;
+using Mother;
+
+/// <summary>
+/// Clip names for Kosiarz. Each string must match a clip on the model.
+/// </summary>
+public class KosiarzAnimations
+{
+    // default
+	public static readonly string Idle = "idle";
+	public static readonly string Talk = "talk";
+	public static readonly string Walk = "walk";
+	
+	// part 6
+	public static readonly string Obrot = "obrot";
+	public static readonly string PrzecieraCzolo = "przeciera_czolo";
+	public static readonly string KreciKolem = "kreci_kolem";
+}

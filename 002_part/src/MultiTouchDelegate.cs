@@ -1,0 +1,4 @@
+/// <summary>
+/// Receives one multi-touch event.
+/// </summary>
+public delegate void MultiTouchDelegate(ObserverMultiTouch touch);

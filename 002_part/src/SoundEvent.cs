@@ -1,0 +1,6 @@
+using UnityEngine;
+
+/// <summary>
+/// Handler funkcji generowanych przez dźwięk
+/// </summary>
+public delegate void SoundFinishedEventHandler(SoundEvent source);

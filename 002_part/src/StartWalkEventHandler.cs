@@ -1,0 +1,6 @@
+using UnityEngine;
+
+/// <summary>
+/// Raised when a walk starts; it takes no arguments.
+/// </summary>
+public delegate void StartWalkEventHandler();

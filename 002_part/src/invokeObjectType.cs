@@ -1,0 +1,6 @@
+public enum InvokeObjectType
+{
+	AdventureObject,
+	NetObject,
+	SceneObjectByType
+}
