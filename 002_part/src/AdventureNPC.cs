@@ -3,8 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 
 using UnityEngine;
-using PathFinding;
-using GameFramework;
 using System.IO;
 
 /// <summary>

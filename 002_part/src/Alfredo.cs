@@ -1,6 +1,4 @@
-using Maths;
 using UnityEngine;
-using Mother;
 
 /// <summary>
 /// Names of Alfredo's animation clips. Each string must exactly match a clip on the model, because

@@ -4,10 +4,6 @@ using System.IO;
 
 using UnityEngine;
 
-public interface IClipEnumerator {
-    int CurrentEventId { get; }
-}
-
 /// <summary>
 /// Walks an event's sounds in order, descending into referenced events. Call Reset before the first
 /// MoveNext: a new instance starts at position 0, so MoveNext would skip the first sound.

@@ -1,4 +1,3 @@
-using Assets.Scripts.Events;
 using System.Collections;
 using UnityEngine;
 

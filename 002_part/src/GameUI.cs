@@ -4,9 +4,6 @@ using System.Collections;
 using UnityEngine;
 
 using Animate;
-using Galrotec.AdventureGame;
-
-public delegate void GUIFinshedEventHandler(GameUI gui);
 
 /// <summary>
 /// Drives the inventory bar and the menu buttons. Item slots are 3.5 units wide and start at x = 7.

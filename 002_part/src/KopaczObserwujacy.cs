@@ -1,6 +1,4 @@
-using Maths;
 using UnityEngine;
-using Mother;
 
 /// <summary>
 /// Clip names for the observing digger. Each string must match a clip on the model.

@@ -1,6 +1,4 @@
-using Maths;
 using UnityEngine;
-using Mother;
 
 /// <summary>
 /// This NPC has only two looping states and no idle, walk or talk clip.

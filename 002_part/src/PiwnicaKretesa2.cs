@@ -1,5 +1,5 @@
 using UnityEngine;
-using SoundSystemEvents.PK2Speech;
+using static SoundSystemEvents.PK2Speech;
 
 public class PiwnicaKretesa2:BaseAdventureScene
 {

@@ -1,7 +1,5 @@
 using System.Collections;
 using UnityEngine;
-using ClassLibraryCommon.Help_ObjectsController;
-using ClassLibraryCommon;
 
 public partial class RuchOporuScript : BaseAdventureScene {
 	

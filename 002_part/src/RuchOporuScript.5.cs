@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 
-using RSG;
 
 [AddComponentMenu("Adventure/RuchOporu/RuchOporuScript")]
 public partial class RuchOporuScript : BaseAdventureScene

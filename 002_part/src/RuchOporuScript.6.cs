@@ -1,10 +1,5 @@
 using UnityEngine;
 
-using Adventure.Items;
-using Adventure.Cutscenes;
-using Adventure.Cutscenes.SimpleCutscenes;
-using Assets.Scripts.Core;
-using Constants = Assets.Scripts.Core.Constants;
 
 public partial class RuchOporuScript : BaseAdventureScene
 {

@@ -1,5 +1,3 @@
-using Adventure;
-using SettingsCache;
 using UnityEngine;
 
 [AddComponentMenu("Adventure/RuchOporu/RuchOporuScript")]

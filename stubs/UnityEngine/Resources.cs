@@ -1,0 +1,24 @@
+// Stand-in for the Unity engine's Resources (the engine is not here): the game's art and prefabs are
+// not here, so Load gives a blank asset of the asked type named after the path (a prefab is a blank
+// object with a renderer, outside the scene until instantiated).
+using System;
+
+namespace UnityEngine {
+	public static class Resources {
+		public static Object Load(string path) { return Load(path, typeof(GameObject)); }
+		public static Object Load(string path, Type type) {
+			Object asset;
+			if (type == typeof(GameObject) || type == typeof(Object)) {
+				GameObject prefab = new GameObject(path.Substring(path.LastIndexOf('/') + 1), typeof(MeshRenderer));
+				prefab.isAsset = true;
+				Engine.Unregister(prefab);
+				return prefab;
+			}
+			asset = (Object)Activator.CreateInstance(type == typeof(Texture) ? typeof(Texture2D) : type, true);
+			asset.name = path.Substring(path.LastIndexOf('/') + 1);
+			return asset;
+		}
+		public static T Load<T>(string path) where T : Object { return (T)Load(path, typeof(T)); }
+		public static void UnloadUnusedAssets() {}
+	}
+}
