@@ -17,6 +17,8 @@ public class AdventureItem : BaseAdventureItem
         }
     }
 
+    public AdventureItem(Location location, AdventureItemType item, ObjectType itemType, AdventureItemFlags flags) : this(location, item, itemType, flags, null) { }
+
     public AdventureItem(GameBinaryReader reader) 
         : base(reader)
     {

@@ -69,7 +69,7 @@ public class AdventureTask : BaseAdventureItem
         get
         {
             // In progress means any state except not started, not spawned yet or finished.
-            return(CurrentState != AdventureState.NoActionPerformed &&
+            return(CurrentState != AdventureState.TaskNotStartedYet &&
                 CurrentState != AdventureState.ItemNotSpawnedYet &&
                 CurrentState != AdventureState.TaskFinished);
         }

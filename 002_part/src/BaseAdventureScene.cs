@@ -889,7 +889,7 @@ public class BaseAdventureScene : MonoBehaviour {
         if (idleHero && ManagerScript.CurrentHero != null) {
             elapsedIdleTime += Time.deltaTime;
             if (elapsedIdleTime >= idleTime) {
-                if (ManagerScript.CurrentHero.Searcher.CurrentState == BaseSearcher.SearcherState.Idle
+                if (ManagerScript.CurrentHero.Searcher.CurrentState == CharacterState.Still
                     && !CutsceneScript.IsPlaying) {
                     CutsceneScript.PlayCutsceneOnce(GlobalCutscenes.HeroIdle);
                 } else {

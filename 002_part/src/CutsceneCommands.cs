@@ -34,8 +34,10 @@ public class CutsceneCommand
 				RootCutscene cutscene = CutsceneManager.Instance.PlayingCutscene;
 				if (cutscene != null)
 				{
+					// With no argument the break switches over.
+					bool canBreak = Parameters.Length > 0 ? (bool)Parameters[0] : !cutscene.CanBreak;
                     // commit quick save only if we actually set the break skip option
-					if (((bool)Parameters[0] == false) //not to check another set of break skip parameters as it would interfear with skip agressive mode
+					if ((canBreak == false) //not to check another set of break skip parameters as it would interfear with skip agressive mode
 						&& cutscene.DisableQuickSave == false
 						&& CutsceneManager.Instance.CutscenesInQueue == false
 						&& cutscene.IsAmbientCutscene == false
@@ -47,9 +49,9 @@ public class CutsceneCommand
 					// UI and cursor are changed only when the break flag actually changes, so a
 					// repeated SetBreak with the same value leaves any UI state set elsewhere
 					// untouched.
-					if (cutscene.CanBreak != (bool)Parameters[0])
+					if (cutscene.CanBreak != canBreak)
 					{
-						cutscene.CanBreak = (bool)Parameters[0];
+						cutscene.CanBreak = canBreak;
 						// While a cutscene can be broken the UI stays enabled and the cursor
 						// unlocked. When it cannot, both are disabled and locked.
 						AdventureManager.Instance.UIEnabled = cutscene.CanBreak;
@@ -844,6 +846,13 @@ public class CutsceneCommandGroup : Cutscene
 	public CutsceneCommandGroup(CutsceneFlags flags, params CutsceneCommand[] commands) : this(-1, commands)
 	{
 		this.Flags |= flags;
+	}
+
+	/// <summary>
+	/// Commands given by type alone, without arguments.
+	/// </summary>
+	public CutsceneCommandGroup(params CutsceneCommandType[] types) : this(-1, System.Array.ConvertAll(types, type => new CutsceneCommand(type)))
+	{
 	}
 
 

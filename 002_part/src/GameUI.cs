@@ -3,7 +3,7 @@ using System.Collections;
 
 using UnityEngine;
 
-using Animate;
+using static Animate;
 
 /// <summary>
 /// Drives the inventory bar and the menu buttons. Item slots are 3.5 units wide and start at x = 7.
@@ -1293,7 +1293,7 @@ public class GameUI : MonoBehaviour
 		for(int i=lastIdx-1;i>=startItem;i--){
 			float start=(lastIdx-i)*0.1f;
 			if(elapsed>start){
-				float val=Equations.EaseOutCubic(elapsed-start, targetPositions[i],deltaPosition[i], duration-start);				
+				float val=FloatDelegates[(int)Ease.EaseOutCubic](elapsed-start, targetPositions[i],deltaPosition[i], duration-start);				
 				Vector3 pos=ItemButtons[i].SetLocalPosition(val);
 				UpdateVisible(i,pos);
 			}
@@ -1301,7 +1301,7 @@ public class GameUI : MonoBehaviour
 		// Rotate takes a step, so only the change in the eased angle since the last frame is
 		// applied. rotVector.z holds the previous total, and after the full duration the button
 		// has turned 360 degrees.
-		float rot=Equations.EaseOutCubic(elapsed,0f,360f,duration);
+		float rot=FloatDelegates[(int)Ease.EaseOutCubic](elapsed,0f,360f,duration);
 		rotVector.z=-(rot-rotVector.z);
 		InventoryButton.transform.Rotate(rotVector);
 		rotVector.z=rot;
@@ -1313,12 +1313,12 @@ public class GameUI : MonoBehaviour
 		for(int i=visibleEnd;i>=visibleStart;i--){
 			float start=(i-visibleStart)*0.1f;
 			if(elapsed>start){
-				float val=Equations.EaseInOutBack(elapsed-start, targetPositions[i],deltaPosition[i], duration-start);
+				float val=FloatDelegates[(int)Ease.EaseInOutBack](elapsed-start, targetPositions[i],deltaPosition[i], duration-start);
 				Vector3 pos=ItemButtons[i].SetLocalPosition(val);
 				UpdateVisible(i,pos);
 			}
 		}
-		float rot=Equations.EaseInOutBack(elapsed,0f,360f,duration);
+		float rot=FloatDelegates[(int)Ease.EaseInOutBack](elapsed,0f,360f,duration);
 		rotVector.z=rot-rotVector.z;
 		InventoryButton.transform.Rotate(rotVector);
 		rotVector.z=rot;

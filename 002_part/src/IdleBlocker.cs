@@ -25,7 +25,7 @@ public class IdleBlocker : Cutscene
 	/// <summary>
 	/// Constructor.
 	/// </summary>
-	public IdleBlocker(int id, AdventureItemType[] npc_ids) : base(id, CutsceneFlags.Blocker)
+	public IdleBlocker(int id, params AdventureItemType[] npc_ids) : base(id, CutsceneFlags.Blocker)
 	{
 		this.npcids = npc_ids;
 		this.cutsceneScript = CutsceneManager.Instance;

@@ -41,7 +41,7 @@ public class InvokeMethodCutscene : Cutscene
 	/// <summary>
 	/// Constructor.
 	/// </summary>
-	public InvokeMethodCutscene(int id, object targetId, string methodName, InvokeObjectType objType, object[] parameters) : base(id, CutsceneFlags.Blocker)
+	public InvokeMethodCutscene(int id, object targetId, string methodName, InvokeObjectType objType, params object[] parameters) : base(id, CutsceneFlags.Blocker)
 	{
 		this.Parameters = parameters;
 		this.MethodName = methodName;
@@ -52,10 +52,18 @@ public class InvokeMethodCutscene : Cutscene
 	/// <summary>
 	/// Constructor.
 	/// </summary>
-	public InvokeMethodCutscene(AdventureItemType adventureItem, string methodName, object[] parameters) :
+	public InvokeMethodCutscene(AdventureItemType adventureItem, string methodName, params object[] parameters) :
 		this(-1, adventureItem, methodName, InvokeObjectType.AdventureObject, parameters)
 	{
         
+	}
+
+	/// <summary>
+	/// Constructor; the target is the object itself.
+	/// </summary>
+	public InvokeMethodCutscene(int id, object target, string methodName) :
+		this(id, target, methodName, InvokeObjectType.NetObject, null)
+	{
 	}
 
 	/// <summary>

@@ -1,6 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Animate;
+using static Animate;
 
 /// <summary>
 /// Fold-out travel map. Initialize must run before ShowMap, HideMap or ToggleMap, since it builds

@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using Animate;
+using static Animate;
 
 public class MaszynaScript : MonoBehaviour 
 {

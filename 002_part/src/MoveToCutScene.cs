@@ -65,6 +65,20 @@ public class MoveToCutScene : Cutscene
 	}
 
 	/// <summary>
+	/// Constructor; the move runs beside the following steps.
+	/// </summary>
+	public MoveToCutScene(int id, Transform src, Vector3 dst, float speed) : this(id, src, dst, speed, CutsceneFlags.Default)
+	{
+	}
+
+	/// <summary>
+	/// Constructor; the move runs beside the following steps.
+	/// </summary>
+	public MoveToCutScene(int id, Transform src, Transform dst, float speed) : this(id, src, dst, speed, CutsceneFlags.Default)
+	{
+	}
+
+	/// <summary>
 	/// Constructor.
 	/// </summary>
     public MoveToCutScene(string objName, Vector3 dst, float speed, CutsceneFlags flags) : this(-1, objName, dst, speed, flags)

@@ -86,6 +86,13 @@ public class NPCMoveCutscene : Cutscene
 	}
 
 	/// <summary>
+	/// Constructor: a walk to a scene object, turned to another.
+	/// </summary>
+	public NPCMoveCutscene(AdventureItemType npc, int targetObject, int lookAtObject) : this(npc, new NPCWalkInfo(targetObject, lookAtObject))
+	{
+	}
+
+	/// <summary>
 	/// Called by Unity.
 	/// </summary>
 	public override void Start()
@@ -188,7 +195,7 @@ public class NPCMoveCutscene : Cutscene
 			this.WalkInfo[this.index].FastForward();
 		}
 		// If the NPC isn't walking, the whole move ends, including any legs not yet walked.
-		if (this.NPCScript.Searcher.CurrentState == AdventureNavAgentState.NOT_WALKING)
+		if (this.NPCScript.Searcher.CurrentState == CharacterState.Still)
 		{
 			this.Stop();
 		}

@@ -1,6 +1,6 @@
 using UnityEngine;
 using System;
-using Animate;
+using static Animate;
 
 /// <summary>
 /// Clip names shared by the page and cover animations.

@@ -48,7 +48,7 @@ public class NotesUILoadSave : MonoBehaviour, INotesPage
 	protected NotesUI notesScript;
 
     protected GameObject[] partileHighligt = new GameObject[2];
-    protected EaseFloat easeFunc = Animate.FloatDelegates[(int)EaseType.Linear];
+    protected EaseFloat easeFunc = Animate.FloatDelegates[(int)Ease.Linear];
 	
     private AdventureManager managerScript;
     private bool saved = false;
@@ -102,11 +102,11 @@ public class NotesUILoadSave : MonoBehaviour, INotesPage
     }
 
     /// <summary>
-    /// Episode0 and Episode2 both show as episode 1. Any other value shows its enum number.
+    /// Episode1 and Episode2 both show as episode 1. Any other value shows its enum number.
     /// </summary>
     public static int GetLogicEpisode(Episode ep)
     {
-        return ep == Episode.Episode0 || ep == Episode.Episode2 ? 1 : (int)ep;
+        return ep == Episode.Episode1 || ep == Episode.Episode2 ? 1 : (int)ep;
     }
 
     /// <summary>

@@ -137,7 +137,7 @@ public class NotesUITasks : MonoBehaviour, INotesPage
             
             // Tasks the player has not met yet are skipped unless debug display is on, so the
             // notebook lists only tasks that are active or finished.
-            if(!testTaskDisplay && (task.CurrentState == AdventureState.Inactive || task.CurrentState == AdventureState.ItemNotSpawnedYet)) continue;
+            if(!testTaskDisplay && (task.CurrentState == AdventureState.TaskNotStartedYet || task.CurrentState == AdventureState.ItemNotSpawnedYet)) continue;
             
 
             // Create

@@ -1953,10 +1953,10 @@ public class PiwnicaKretesa2:BaseAdventureScene
                                     new CutsceneCommand(CutsceneCommandType.EnableFastForward, true)
                                 ),
                                 
-                                new ActorAnimation(newBaseDelay:1,
-                                    flags:CutsceneFlags.DontRepeat,
-                                    soundEventId:PK2.kr_pk061,
-                                    clipInfo:new AnimationClipInfo(AdventureItemType.Kretes,
+                                new ActorAnimation(-1, 1f,
+                                    PK2.kr_pk061,
+                                    CutsceneFlags.DontRepeat,
+                                    new AnimationClipInfo(AdventureItemType.Kretes,
                                                                                       KretesAnimations.Konspira)),   
                                 
                                 CutsceneHelpers.KretesSpeechCutscene(PK2.kr_pk061r,CutsceneFlags.Blocker),

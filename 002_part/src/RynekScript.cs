@@ -511,7 +511,7 @@ public class RynekScript : BaseAdventureScene
             new CutsceneCommandGroup(new CutsceneCommand(CutsceneCommandType.SetBreak, true)),
             new NPCMoveCutscene(AdventureItemType.Kretes, new NPCWalkInfo(RynekConsts.Objects.drzwi1Obj, RynekConsts.Objects.drzwi1Obj, -1)),
             new CutsceneCommandGroup(new CutsceneCommand(CutsceneCommandType.SetBreak, false),
-                                     new CutsceneCommand(CutsceneCommandType.IgnoreWalkSurfaceCollision, AdventureItemType.Kretes, NPCState.Walk, true)),
+                                     new CutsceneCommand(CutsceneCommandType.IgnoreWalkSurfaceCollision, AdventureItemType.Kretes, RynekConsts.Path.Sciezka1, true)),
             new BaseGroupCutscene(CutsceneFlags.Blocker,
                 new NPCMoveCutscene(AdventureItemType.Kretes, CutsceneFlags.Default, new NPCWalkInfo(false, path2, 1)),
                 new TimeBlocker(1.5f),
@@ -519,7 +519,7 @@ public class RynekScript : BaseAdventureScene
                     new CutsceneCommand(CutsceneCommandType.SetActivateRecursivelyId, RynekConsts.Objects.light1a, false),
                     new CutsceneCommand(CutsceneCommandType.SetActivateRecursivelyId, RynekConsts.Objects.light1b, false),
                     new CutsceneCommand(CutsceneCommandType.SetActivateRecursivelyId, RynekConsts.Objects.light2, true))),
-            new CutsceneCommandGroup(new CutsceneCommand(CutsceneCommandType.TeleportNPC, AdventureItemType.Kretes, NPCState.Idle, RynekConsts.Objects.KretesObject)));
+            new CutsceneCommandGroup(new CutsceneCommand(CutsceneCommandType.TeleportNPC, AdventureItemType.Kretes, RynekConsts.Path.Sciezka2, RynekConsts.Objects.KretesObject)));
     }
 
     /// <summary>
@@ -542,7 +542,7 @@ public class RynekScript : BaseAdventureScene
             new CutsceneCommandGroup(new CutsceneCommand(CutsceneCommandType.SetBreak, true)),
             new NPCMoveCutscene(AdventureItemType.Kretes, new NPCWalkInfo(RynekConsts.Objects.drzwi2Obj, RynekConsts.Objects.drzwi2Obj, -1)),
             new CutsceneCommandGroup(new CutsceneCommand(CutsceneCommandType.SetBreak, false),
-                                     new CutsceneCommand(CutsceneCommandType.IgnoreWalkSurfaceCollision, AdventureItemType.Kretes, NPCState.Idle, true)),
+                                     new CutsceneCommand(CutsceneCommandType.IgnoreWalkSurfaceCollision, AdventureItemType.Kretes, RynekConsts.Path.Sciezka2, true)),
             new BaseGroupCutscene(CutsceneFlags.Blocker,
                 new NPCMoveCutscene(AdventureItemType.Kretes, CutsceneFlags.Default, new NPCWalkInfo(false, path2, 1)),
                 new TimeBlocker(1.5f),
@@ -550,7 +550,7 @@ public class RynekScript : BaseAdventureScene
                     new CutsceneCommand(CutsceneCommandType.SetActivateRecursivelyId, RynekConsts.Objects.light1a, true),
                     new CutsceneCommand(CutsceneCommandType.SetActivateRecursivelyId, RynekConsts.Objects.light1b, true),
                     new CutsceneCommand(CutsceneCommandType.SetActivateRecursivelyId, RynekConsts.Objects.light2, false))),
-            new CutsceneCommandGroup(new CutsceneCommand(CutsceneCommandType.TeleportNPC, AdventureItemType.Kretes, NPCState.Walk, RynekConsts.Objects.KretesObject)));
+            new CutsceneCommandGroup(new CutsceneCommand(CutsceneCommandType.TeleportNPC, AdventureItemType.Kretes, RynekConsts.Path.Sciezka1, RynekConsts.Objects.KretesObject)));
     }
 
     /// <summary>

@@ -200,7 +200,7 @@ public class SoundSystem : MonoBehaviour {
 		// around, so with two or more clips the music changes each session. With 3 clips, last =
 		// index 1 and a roll of 1 gives index 2.
 		if (MusicClips.Length >= 1) { //Have more songs to share between levels.
-			MusicClip mSongPlayed = (MusicClip)PlayerPrefs.GetInt("lastmusic",(int)MusicClip.MenuMusic2);
+			MusicClip mSongPlayed = (MusicClip)PlayerPrefs.GetInt("lastmusic",(int)MusicClip.None);
 			int musicClipToPlay = UnityEngine.Random.Range(0,MusicClips.Length);
 			if( mSongPlayed == MusicClips[musicClipToPlay] )
 			{

@@ -355,7 +355,7 @@ public class ThroatScript : MonoBehaviour
         if (pathSearcher == null)
         {
             pathSearcher = AdventureManager.Instance.CurrentHero.Searcher;
-            pathSearcher.StartWalk += new StartWalkEventHandler(CancelHoldRex);
+            pathSearcher.WalkStarted += new StartWalkEventHandler(CancelHoldRex);
         }
     }
 

@@ -16,6 +16,12 @@ public class WWConsts
 	/// Path numbers are not in top-to-bottom order: the bottom-left lane is 3 and the bottom lane
 	/// is 4.
 	/// </summary>
+	// Durations in seconds
+	public class Timings
+	{
+		public static readonly float DrumTime = 1f;
+	}
+
 	public class Paths
 	{
 		/// <summary>

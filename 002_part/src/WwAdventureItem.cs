@@ -5,7 +5,7 @@ using UnityEngine;
 /// Each of the four growth items shares this body and differs only in its item type, collider key
 /// and grab cutscene; a change made to one class usually has to be made to all four.
 /// </summary>
-[AdventureItemAttributeAttribute(AdventureItemType.Wyrostek_Zly_5)]
+[AdventureItemAttribute(AdventureItemType.Wyrostek_Zly_5)]
 public class WazWyrostekZly5 : AdventureItem
 {
     private ThroatScript throatScript;
@@ -168,7 +168,7 @@ public class WazWyrostekZly5 : AdventureItem
     }
 }
 
-[AdventureItemAttributeAttribute(AdventureItemType.Wyrostek_Zly_6)]
+[AdventureItemAttribute(AdventureItemType.Wyrostek_Zly_6)]
 public class WazWyrostekZly6 : AdventureItem
 {
     private ThroatScript throatScript;
@@ -278,7 +278,7 @@ public class WazWyrostekZly6 : AdventureItem
     }
 }
 
-[AdventureItemAttributeAttribute(AdventureItemType.Wyrostek_Zly_7)]
+[AdventureItemAttribute(AdventureItemType.Wyrostek_Zly_7)]
 public class WazWyrostekZly7 : AdventureItem
 {
     private ThroatScript throatScript;
@@ -388,7 +388,7 @@ public class WazWyrostekZly7 : AdventureItem
     }
 }
 
-[AdventureItemAttributeAttribute(AdventureItemType.Wyrostek_Zly_8)]
+[AdventureItemAttribute(AdventureItemType.Wyrostek_Zly_8)]
 public class WazWyrostekZly8 : AdventureItem
 {
     private ThroatScript throatScript;

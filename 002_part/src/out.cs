@@ -146,6 +146,9 @@ public class SubtitlesManager : UnityEngine.MonoBehaviour {
         Views[0].ForceHideSubtitle();
         Views[1].ForceHideSubtitle();
     }
+    public void LoadSubtitlesFromSound() {
+        LoadSubtitlesFromSound(null);
+    }
     public void LoadSubtitlesFromSound(string soundPath) {
         // Reloading empties the whole dictionary, including the hint entry. GetHintSubtitle
         // creates that entry again on next use.

@@ -13,6 +13,7 @@ namespace UnityEngine {
 		public Color backgroundColor;
 
 		public float aspect { get { return (float)Screen.width / Screen.height; } }
+		public float pixelHeight { get { return Screen.height; } }
 
 		// The camera tagged MainCamera (the first enabled camera when none is tagged).
 		public static Camera main {

@@ -2,12 +2,18 @@
 // not here, so Load gives a blank asset of the asked type named after the path (a prefab is a blank
 // object with a renderer, outside the scene until instantiated).
 using System;
+using System.Collections.Generic;
 
 namespace UnityEngine {
 	public static class Resources {
 		public static Object Load(string path) { return Load(path, typeof(GameObject)); }
+		// Assets that the host supplies in place of missing files, by path (a prefab with its scripts, a
+		// clip of a given length); Load gives these before blank ones.
+		public static readonly Dictionary<string, Object> Supplied = new Dictionary<string, Object>();
+
 		public static Object Load(string path, Type type) {
 			Object asset;
+			if (Supplied.TryGetValue(path, out asset) && type.IsInstanceOfType(asset)) return asset;
 			if (type == typeof(GameObject) || type == typeof(Object)) {
 				GameObject prefab = new GameObject(path.Substring(path.LastIndexOf('/') + 1), typeof(MeshRenderer));
 				prefab.isAsset = true;

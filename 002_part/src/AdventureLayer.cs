@@ -1,0 +1,7 @@
+/// <summary>
+/// Animation layers of the scene's own animated props.
+/// </summary>
+public enum AdventureLayer
+{
+	Dzyndzle = 1
+}

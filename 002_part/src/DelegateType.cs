@@ -1,0 +1,4 @@
+/// <summary>
+/// The method a DelegateCutscene calls.
+/// </summary>
+public delegate void DelegateType();

@@ -1,0 +1,44 @@
+using UnityEngine;
+
+/// <summary>
+/// Kretes's money (piesos). It is earned in steps of 5 (the sorting-hall pay comes through
+/// DodajPiesos); the inventory button shows the sum with the gameui.piesos event, one frame per 5.
+/// Reaching Cel (60) plays Kretes's "I have 60" scene, which finishes the money task.
+/// </summary>
+[AdventureItem(AdventureItemType.Piesos)]
+public class Piesos : AdventureItem
+{
+	public static readonly int Cel = 60;
+
+	public int IlePiesos;
+
+	public Piesos()
+		: base(Location.Any, AdventureItemType.Piesos, ObjectType.Item, AdventureItemFlags.CanHighlight,
+			new int[] { 0, AnimationEvents.Global.gameui.piesos, 0 })
+	{
+	}
+
+	public Piesos(GameBinaryReader reader)
+		: base(reader)
+	{
+		IlePiesos = reader.ReadInt32();
+	}
+
+	public override void Write(GameBinaryWriter writer)
+	{
+		base.Write(writer);
+		writer.Write(IlePiesos);
+	}
+
+	/// <summary>
+	/// Adds money; the cutscene that pays shows it with UpdateItemUI.
+	/// </summary>
+	public void DodajPiesos(int ile)
+	{
+		int przed = IlePiesos;
+		IlePiesos += ile;
+		UIFrames[2] = IlePiesos / 5;
+		if (przed < Cel && IlePiesos >= Cel && CutsceneManager.Instance != null)
+			CutsceneManager.Instance.QueueCutscene(GlobalCutscenes.Kretes60Piesos);
+	}
+}
