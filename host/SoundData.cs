@@ -11,7 +11,7 @@ public static class SoundData {
 	public const float ClipLength = 2f;
 	// The name of the subtitles asset and its path, as AdventureManager.LoadSubtitles loads it.
 	public const string SubtitlesName = "Speech";
-	public static string SubtitlesPath(string asset) { return "Subtitles/" + asset; }
+	public static string SubtitlesPath(string asset) { return GameConfig.SubtitlesResourcesPath + asset; }
 
 	struct Entry { public string place, name; public int id; }
 	static List<Entry> entries;
@@ -30,8 +30,9 @@ public static class SoundData {
 		foreach (Entry e in entries)
 			foreach (string lang in new[] { "Sounds/", "Sounds_EN/" })
 				Resources.Supplied[lang + e.place + "/" + e.name] = new AudioClip(e.name, ClipLength);
-		GameObject player = new GameObject("SoundEventObject", typeof(AudioSource), typeof(SoundEventPlayer));
-		Engine.Unregister(player);
+		GameObject player = Engine.MakeAsset("SoundEventObject");
+		player.AddComponent<AudioSource>();
+		player.AddComponent<SoundEventPlayer>();
 		player.GetComponent<SoundEventPlayer>().Source = player.audio;
 		Resources.Supplied["Prefabs/SoundEventObject"] = player;
 	}

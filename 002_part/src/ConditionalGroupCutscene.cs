@@ -139,6 +139,7 @@ public class ConditionalGroupCutscene : BaseGroupCutscene
                 // Abort if the value is falsy when mode is 'AbortIfFalse' or abort if the value is truthy when mode is 'AbortIfTrue'.
                 bool value = (bool)Target.GetType().InvokeMember(PropertyName,
                                                      System.Reflection.BindingFlags.GetProperty |
+                                                     System.Reflection.BindingFlags.Instance |
                                                      System.Reflection.BindingFlags.NonPublic |
                                                      System.Reflection.BindingFlags.Public,
                                                      null,

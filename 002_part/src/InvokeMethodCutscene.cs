@@ -84,7 +84,7 @@ public class InvokeMethodCutscene : Cutscene
 		{
 			// Public and non-public methods are allowed; if the member isn't found or the
 			// arguments don't match, InvokeMember throws.
-			Target.GetType().InvokeMember(this.MethodName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.InvokeMethod, null, Target, this.Parameters);
+			Target.GetType().InvokeMember(this.MethodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.InvokeMethod, null, Target, this.Parameters);
 		}
 	}
 

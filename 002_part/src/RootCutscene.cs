@@ -178,7 +178,7 @@ public class RootCutscene : BaseGroupCutscene
 		this.StartMouseButton = DragObserver.Instance != null ? DragObserver.Instance.MouseButton : 0;
 
 		// Only the manager's main cutscene takes the cursor and the UI.
-		if (this.IsMainCutscene && !this.IgnoreCursorLock && CutsceneManager.Instance != null && CutsceneManager.Instance.PlayingCutscene == this)
+		if (this.IsMainCutscene && !this.IgnoreCursorLock && CursorUI.Instance != null && CutsceneManager.Instance != null && CutsceneManager.Instance.PlayingCutscene == this)
 		{
 			this.cursorLocked = true;
 			CursorUI.Instance.Locked = true;
@@ -205,7 +205,7 @@ public class RootCutscene : BaseGroupCutscene
 		if (this.cursorLocked)
 		{
 			this.cursorLocked = false;
-			if (!this.CanBreak)
+			if (!this.CanBreak && CursorUI.Instance != null)
 			{
 				CursorUI.Instance.Locked = false;
 				AdventureManager.Instance.UIEnabled = true;

@@ -20,6 +20,13 @@ namespace UnityEngine {
 
 		internal static void Register(GameObject go) { if (!Objects.Contains(go)) Objects.Add(go); }
 		public static void Unregister(GameObject go) { Objects.Remove(go); }
+		// An object outside the scene (a prefab): its scripts wake only in the copies made of it.
+		public static GameObject MakeAsset(string name) {
+			GameObject go = new GameObject(name);
+			go.isAsset = true;
+			Objects.Remove(go);
+			return go;
+		}
 
 		// Starts the named scene: ends the current one and builds the new one at once.
 		public static void LoadScene(string name) {
@@ -119,7 +126,8 @@ namespace UnityEngine {
 			try {
 				return m.Invoke(target, m.GetParameters().Length == 0 ? null : new object[] { arg });
 			} catch (TargetInvocationException e) {
-				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+				// As the engine does, a script's exception is logged and the frame goes on.
+				Application.Report(e.InnerException, LogType.Exception);
 				return null;
 			}
 		}

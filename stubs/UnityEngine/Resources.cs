@@ -11,13 +11,18 @@ namespace UnityEngine {
 		// clip of a given length); Load gives these before blank ones.
 		public static readonly Dictionary<string, Object> Supplied = new Dictionary<string, Object>();
 
+		// The host's maker of the prefabs whose scripts the scene files would have given (null: blank);
+		// it makes them with Engine.MakeAsset.
+		public static Func<string, GameObject> PrefabMaker;
+
 		public static Object Load(string path, Type type) {
 			Object asset;
 			if (Supplied.TryGetValue(path, out asset) && type.IsInstanceOfType(asset)) return asset;
 			if (type == typeof(GameObject) || type == typeof(Object)) {
-				GameObject prefab = new GameObject(path.Substring(path.LastIndexOf('/') + 1), typeof(MeshRenderer));
-				prefab.isAsset = true;
-				Engine.Unregister(prefab);
+				GameObject made = PrefabMaker == null ? null : PrefabMaker(path);
+				if (made != null) return made;
+				GameObject prefab = Engine.MakeAsset(path.Substring(path.LastIndexOf('/') + 1));
+				prefab.AddComponent<MeshRenderer>();
 				return prefab;
 			}
 			asset = (Object)Activator.CreateInstance(type == typeof(Texture) ? typeof(Texture2D) : type, true);
