@@ -12,12 +12,12 @@ public class StartTests {
 	}
 
 	[Fact]
-	public void TitleIgnoresKeysForOneSecondThenLoadsTheLoadingScene() {
+	public void TitleIgnoresKeysForOneSecondThenGoesThroughTheLoadingSceneToTheMenu() {
 		GameHost host = HostRun.Start(GameHost.TitleScene);
 		host.Execute("key Space");
 		Assert.StartsWith("scene StartScene", host.Execute("show"));
 		host.Execute("wait 1");
 		host.Execute("key Space");
-		Assert.StartsWith("scene loadingScene", host.Execute("show"));
+		Assert.StartsWith("scene " + GameConfig.MainMenuScene, host.Execute("show"));
 	}
 }
