@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Reflection;
 using System.Text;
 using UnityEngine;
 
@@ -75,8 +76,14 @@ public class GameHost {
 	static bool ScreenPoint(string name, out Vector3 point) {
 		point = Vector3.zero;
 		GameObject go = GameObject.Find(name);
+		// Of several objects so named, the one that the screen shows (not one scaled down to nothing).
+		foreach (GameObject o in Engine.SceneObjects)
+			if (o.name == name && o.activeInHierarchy && o.transform.lossyScale.x != 0f && o.transform.lossyScale.y != 0f) { go = o; break; }
 		Camera cam = Camera.main;
 		if (go == null || cam == null) return false;
+		// An object of the UI is pointed at through the top camera that shows its layer (the UI camera).
+		foreach (Camera c in UnityEngine.Object.FindObjectsOfType(typeof(Camera)))
+			if (c.enabled && (c.cullingMask & (1 << go.layer)) != 0 && c.depth > cam.depth) cam = c;
 		Vector3 world = go.collider != null ? go.collider.bounds.center : go.transform.position;
 		point = cam.WorldToScreenPoint(world);
 		point.z = 0f;
@@ -89,6 +96,8 @@ public class GameHost {
 		sb.Append("scene ").Append(Application.loadedLevelName).Append('\n');
 		foreach (GameObject go in Engine.SceneObjects) {
 			if (!go.activeInHierarchy) continue;
+			// Scaled down to nothing, an object shows nothing.
+			if (go.transform.lossyScale.x == 0f || go.transform.lossyScale.y == 0f) continue;
 			Renderer r = go.renderer;
 			string text = VisibleText(go);
 			if ((r == null || !r.enabled) && text == null) continue;
@@ -105,6 +114,17 @@ public class GameHost {
 		if (gt != null && gt.enabled && !string.IsNullOrEmpty(gt.text)) return gt.text;
 		SpriteText st = go.GetComponent<SpriteText>();
 		if (st != null && st.enabled && !string.IsNullOrEmpty(st.Text)) return st.Text;
+		// The subtitle views draw their lines in OnGUI, when their OnGUI does (a hint even with subtitles off).
+		SubtitleView sv = go.GetComponent<SubtitleView>();
+		if (sv != null && sv.enabled && sv.IsVisible && (sv.ShowSubtitles || sv.CurrentSubtitle.AvatarId == SubtitleAvatarType.hint)) return Lines(sv, sv.CurrentSubtitle);
+		TutorialView tv = go.GetComponent<TutorialView>();
+		if (tv != null && tv.enabled && tv.IsVisible && GameConfig.ShowSubtitles) return Lines(tv, tv.CurrentSubtitle);
 		return null;
+	}
+
+	// A view's line, and under it the line that is scrolling in (its field, as the view draws it).
+	static string Lines(MonoBehaviour view, Subtitle current) {
+		Subtitle second = (Subtitle)view.GetType().GetField("secondSubtitle", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+		return second == null ? current.Message : current.Message + "\n" + second.Message;
 	}
 }

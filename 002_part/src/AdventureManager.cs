@@ -75,10 +75,10 @@ public class AdventureManager : MonoBehaviour {
 
 	public MessagesAsset Messages;
 
-	// Web saves.
+	// Web saves; no login stored is an empty login (the menu compares them with string.Empty).
 	public string answerString;
-	public string NameWebSave;
-	public string PassWebSave;
+	public string NameWebSave = "";
+	public string PassWebSave = "";
 
 	public Object[] HintPrefabs;
 	public Object HintStarPrefab;
@@ -415,8 +415,14 @@ public class AdventureManager : MonoBehaviour {
 		UpdateItemUI(item, UIOperationOptions.FullGUI);
 	}
 
+	/// <summary>
+	/// The item's button is shown anew; an item not carried yet gets its button, and is carried.
+	/// </summary>
 	public void UpdateItemUI(AdventureItemType item, UIOperationOptions options) {
 		AdventureItem adventureItem = GetAdventureItem(item);
+		if (adventureItem != null && !CarriedItems.Contains(adventureItem)) {
+			CarriedItems.Add(adventureItem);
+		}
 		if (adventureItem != null && GameUI != null) {
 			GameUI.UpdateItem(adventureItem, options);
 		}

@@ -269,9 +269,9 @@ public class AdventureNPC : BaseAdventureItem
         writer.Write((int)Flags);
         writer.Write((int)State);
 
-        // Position data is written only for a spawned NPC; an unspawned one saves just flags and
-        // state.
-        bool hasGameObject = NPCObject != null;
+        // Position data is written only for a spawned NPC; an unspawned one, or one whose location
+        // has been left (a save after SetLocation), saves just flags and state.
+        bool hasGameObject = NPCObject != null && ManagerScript.CurrentScene != null;
 
         writer.Write(hasGameObject);
 

@@ -46,6 +46,14 @@ public class Piwnica1Consts
 		public static readonly int Pralka1 = 0;
 		public static readonly int Pralka2 = 1;
 		public static readonly int Haczyk = 2;
+		public static readonly int Ser = 3;
+		public static readonly int Obraz = 4;
+		public static readonly int Kariatyda = 5;
+		public static readonly int Regal1 = 6;
+		public static readonly int Regal2 = 7;
+		public static readonly int Mapy = 8;
+		public static readonly int Skrzypce = 9;
+		public static readonly int Spodek = 10;
 	}
 
 	public class Cutscenes

@@ -62,11 +62,12 @@ public class UIItem
 	}
 
 	/// <summary>
-	/// Makes the item's graphics anew (the caller has released the old ones) and gives them the
-	/// button's place, layer and renderer flag.
+	/// Makes the item's graphics anew, in place of the old ones (released here when the caller has
+	/// not), and gives them the button's place, layer and renderer flag.
 	/// </summary>
 	public void UpdateItem(AdventureItem item)
 	{
+		item.ReleaseUI(Items);
 		CreateGraphics(item);
 		SetLocalPosition(position);
 		SetLayer(layer);

@@ -16,7 +16,7 @@ namespace UnityEngine {
 		public static bool quitRequested { get; internal set; }
 		internal static string pendingLevel;
 
-		public static void LoadLevel(string name) { pendingLevel = name; }
+		public static void LoadLevel(string name) { pendingLevel = name; isLoadingLevel = true; }
 		public static void Quit() { quitRequested = true; }
 		public static void RegisterLogCallback(LogCallback handler) { logCallback = handler; }
 

@@ -47,6 +47,7 @@ namespace UnityEngine {
 			Time.time = 0f; Time.realtimeSinceStartup = 0f; Time.frameCount = 0; Time.timeScale = 1f;
 			Application.quitRequested = false;
 			Application.pendingLevel = null;
+			Application.isLoadingLevel = false;
 		}
 
 		// One frame of dt seconds of real time.
