@@ -4,7 +4,9 @@ using UnityEngine;
 /// The bowl in the second cellar (the item's own class is not here; written from the scene's
 /// cutscenes). Kretes takes it (miska_take fires Verb_MiskaPiwnica2Take), fills it with the grain on
 /// the inventory bar (ziarno_miska_mix fires Verb_MiskaZiarnoPiwnica2Mix and keeps the bowl) and
-/// puts it at the hole (nora_ziarno_miska_mix fires Verb_MiskaNoraPiwnica2Mix).
+/// puts it at the hole (nora_ziarno_miska_mix fires Verb_MiskaNoraPiwnica2Mix). Taking the hamster
+/// that ate from it brings it back on the bar (chomik_take, Verb_ChomikPiwnica2Take), and it goes in
+/// front of the treadmill (rower_ziarno_miska_mix, Verb_RowerMiskaPiwnica2Mix).
 /// </summary>
 [AdventureItem(AdventureItemType.MiskaPiwnica2, AdventureState.ItemSpawned)]
 public class MiskaPiwnica2 : AdventureItem
@@ -26,6 +28,8 @@ public class MiskaPiwnica2 : AdventureItem
 
 	[Trigger(AdventureState.ItemTaken, AdventureTrigger.Verb_MiskaZiarnoPiwnica2Mix, AdventureState.ItemMixed)]
 	[Trigger(AdventureState.ItemMixed, AdventureTrigger.Verb_MiskaNoraPiwnica2Mix, AdventureState.ItemFinished)]
+	[Trigger(AdventureState.ItemFinished, AdventureTrigger.Verb_ChomikPiwnica2Take, AdventureState.ItemReady)]
+	[Trigger(AdventureState.ItemReady, AdventureTrigger.Verb_RowerMiskaPiwnica2Mix, AdventureState.ItemUsedWith)]
 	public void Zmiana(StateEventArgs args)
 	{
 	}
@@ -47,16 +51,25 @@ public class MiskaPiwnica2 : AdventureItem
 			CutsceneScript.PlayCutsceneOnce(Piwnica2Consts.Cutscenes.ziarno_miska_mix);
 			return;
 		}
+		// As the manager does when nothing answers: the scene's cannot-mix gives the items back.
 		ManagerScript.CurrentScene.PlayDefaultCantMix();
-		ManagerScript.GameUI.RevertInventoryUse();
+		if (!CutsceneScript.IsPlaying)
+			ManagerScript.GameUI.RevertInventoryUse();
 	}
 
 	[Verb(AdventureVerb.EnterLocation, AdventureState.Any)]
 	public void EnterLocation(Location location)
 	{
-		if (location != ItemLocation || CurrentState != AdventureState.ItemSpawned)
+		if (location != ItemLocation)
 			return;
-		AddGraphicsObjects(ManagerScript.CurrentScene.Colliders[Piwnica2Consts.Colliders.miska]);
+		// Lying in the scene until taken; a taken bowl is not there on entry or after a load.
+		ObserverCollider miska = ManagerScript.CurrentScene.Colliders[Piwnica2Consts.Colliders.miska];
+		if (CurrentState != AdventureState.ItemSpawned)
+		{
+			miska.gameObject.SetActiveRecursively(false);
+			return;
+		}
+		AddGraphicsObjects(miska);
 		AttachObject();
 	}
 

@@ -3,7 +3,8 @@ using UnityEngine;
 /// <summary>
 /// The hamster's hole in the second cellar (the object's own class is not here; written from the
 /// scene's cutscenes). Looked at, Kretes comments on it (nora_przed_chomikiem_use); the bowl of grain
-/// put at it lures the hamster (nora_ziarno_miska_mix); anything else is the scene's no-can-do.
+/// put at it lures the hamster out (nora_ziarno_miska_mix, Verb_MiskaNoraPiwnica2Mix), after which it
+/// has nothing more to do; anything else is the scene's no-can-do.
 /// </summary>
 [AdventureItem(AdventureItemType.NoraPiwnica2, AdventureState.ItemSpawned)]
 public class NoraPiwnica2 : AdventureItem
@@ -14,6 +15,11 @@ public class NoraPiwnica2 : AdventureItem
 	}
 
 	public NoraPiwnica2(GameBinaryReader reader) : base(reader) { }
+
+	[Trigger(AdventureState.ItemSpawned, AdventureTrigger.Verb_MiskaNoraPiwnica2Mix, AdventureState.ItemUsed)]
+	public void ChomikWyszedl(StateEventArgs args)
+	{
+	}
 
 	[Verb(AdventureVerb.Use, AdventureState.ItemSpawned)]
 	public void Obejrzyj(VerbEventArgs args)

@@ -64,6 +64,10 @@ public class Piwnica2Consts
 		public static readonly int miskaRowerColl = 11;
 		public static readonly int linaLewa = 12;
 		public static readonly int linaPrawa = 13;
+		/// <summary>
+		/// The cage hung on the left rope: the lift (klatka0 is the cage lying on the floor).
+		/// </summary>
+		public static readonly int klatka1 = 14;
 	}
 
 	public class Animations

@@ -13,6 +13,16 @@ public class RynekConsts
 		public static readonly int Sciezka2 = 1;
 	}
 
+	/// <summary>
+	/// The passage between the two paths (the scene's Nodes, which the door scenes walk): node 0
+	/// lies at door 1, the last at door 2, and each door's walk leaves its own node out.
+	/// </summary>
+	public class Nodes
+	{
+		public static readonly int przejscie1 = 0;
+		public static readonly int przejscie2 = 1;
+	}
+
 	public class Objects
 	{
 		public static readonly int KretesObject = 0;

@@ -37,9 +37,15 @@ public class ZiarnoPiwnica2 : AdventureItem
 	[Verb(AdventureVerb.EnterLocation, AdventureState.Any)]
 	public void EnterLocation(Location location)
 	{
-		if (location != ItemLocation || CurrentState != AdventureState.ItemSpawned)
+		if (location != ItemLocation)
 			return;
-		AddGraphicsObjects(ManagerScript.CurrentScene.Colliders[Piwnica2Consts.Colliders.ziarno]);
+		ObserverCollider ziarno = ManagerScript.CurrentScene.Colliders[Piwnica2Consts.Colliders.ziarno];
+		if (CurrentState != AdventureState.ItemSpawned)
+		{
+			ziarno.gameObject.SetActiveRecursively(false);
+			return;
+		}
+		AddGraphicsObjects(ziarno);
 		AttachObject();
 	}
 

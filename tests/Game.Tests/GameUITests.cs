@@ -65,6 +65,25 @@ public class GameUITests {
 	}
 
 	[Fact]
+	public void PairThatDoesNotMixOnTheBarIsRefusedAndBothItemsStay() {
+		GameHost host = Cellar();
+		Take(host, "ziarno");
+		Manager.AddItemUI(AdventureItemType.Piesos);
+		WaitForCutscene(host);
+		host.Execute("click pod_ZiarnoPiwnica2");
+		host.Execute("click pod_Piesos");
+		host.Execute("wait 0.5");
+		Assert.Equal(GlobalCutscenes.KretesCantMix, CutsceneManager.Instance.PlayingCutscene.CutsceneId);
+		WaitForCutscene(host);
+		Assert.Equal(GameUIState.Visible, Manager.GameUI.UIState);
+		Assert.Null(Manager.GameUI.Selected);
+		string shown = host.Execute("show");
+		Assert.Contains("pod_ZiarnoPiwnica2 ", shown);
+		Assert.Contains("pod_Piesos ", shown);
+		Assert.Equal(2, Manager.CarriedItems.Count);
+	}
+
+	[Fact]
 	public void BarScrollsWhenItHoldsMoreItemsThanButtons() {
 		GameHost host = Cellar();
 		// Twelve carried items (their own classes are not here: plain items of the cellar's types).

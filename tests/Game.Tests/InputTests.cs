@@ -99,4 +99,34 @@ public class InputTests {
 		Assert.Equal(0f, cam.transform.position.x, 1);
 		Assert.Equal(0f, cam.transform.position.y);
 	}
+
+	[Fact]
+	public void FloorClickBreaksABreakableWalkAndSendsTheHeroToTheFloorInstead() {
+		GameHost host = HostRun.Start("PiwnicaKretesa1");
+		host.Execute("wait 20");
+		host.Execute("click Haczyk");
+		host.Execute("wait 0.3");
+		Assert.Equal(Piwnica1Consts.Cutscenes.haczykMove, Playing());
+		host.Execute("click WalkSurface0");
+		Assert.Equal(-1, Playing());
+		host.Execute("wait 3");
+		Vector3 reksio = Manager.CurrentHero.NPCObject.transform.position;
+		Assert.Equal(0f, reksio.x, 0);
+		Assert.Equal(4.5f, reksio.z, 1);
+	}
+
+	[Fact]
+	public void ClickWithoutMovingIsNoDrag() {
+		GameHost host = HostRun.Start("Wiezienie");
+		host.Execute("wait 1");
+		ObserverCollider plakat = GameObject.Find("Plakat").GetComponent<ObserverCollider>();
+		List<string> events = new List<string>();
+		plakat.TouchDown += t => events.Add("TouchDown");
+		plakat.BeginMove += t => events.Add("BeginMove");
+		plakat.Moving += t => events.Add("Moving");
+		plakat.EndMove += t => events.Add("EndMove");
+		plakat.TouchUp += t => events.Add("TouchUp");
+		host.Execute("click Plakat");
+		Assert.Equal(new[] { "TouchDown", "TouchUp" }, events);
+	}
 }
