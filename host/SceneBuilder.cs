@@ -9,6 +9,7 @@ using UnityEngine;
 public static class SceneBuilder {
 	static readonly Assembly game = typeof(AdventureManager).Assembly;
 	static List<GameObject> made;
+	static bool movieScene;
 	static int buttons;
 
 	// Scene name: its script, and for a location its id table (the *Consts class).
@@ -37,11 +38,28 @@ public static class SceneBuilder {
 		{ "GniazdoSzczurow", new[] { "GniazdoSzczurow", "GniazdoSzczurowConsts" } },
 		{ "Lupa", new[] { "MagnifierScript", "LupaConsts" } },
 		{ "Sortownia", new[] { "SortowniaScript", "SortowniaConsts" } },
+		// The movies that hold a story (its subtitles, a cutscene of the script), by the movie's name.
+		{ "Intro", new[] { "IntroScript" } },
+		{ "Uwolnienie", new[] { "EscapeScript" } },
+		{ "Outro", new[] { "OutroScript" } },
+	};
+
+	// Walk graphs that a location's script walks through by node number (the scene file's, not
+	// here): how many nodes its first walker has, linked in a row along the surface.
+	static readonly Dictionary<string, int> walkerNodes = new Dictionary<string, int> {
+		{ "Wiezienie", 17 },
+	};
+
+	// Bones of a character's model that a location's game file finds by name (the model's file is
+	// not here): the scene, the character's object, the bone under its model.
+	static readonly Dictionary<string, string[]> modelBones = new Dictionary<string, string[]> {
+		{ "Zsyp", new[] { "ReksioObject", "kosc1_balon" } },
 	};
 
 	public static void Build(string scene) {
 		made = new List<GameObject>();
 		buttons = 0;
+		movieScene = Enum.IsDefined(typeof(Movies), scene.Replace("_EN", ""));
 		Resources.PrefabMaker = Prefab;
 		SupplyMessages();
 		GameObject cam = Make("Main Camera", typeof(Camera));
@@ -61,8 +79,8 @@ public static class SceneBuilder {
 			OfertaScript oferta = Make(scene, typeof(OfertaScript)).GetComponent<OfertaScript>();
 			oferta.sites = new GameObject[3];
 			for (int i = 0; i < oferta.sites.Length; i++) oferta.sites[i] = Make("Site" + i, typeof(MeshRenderer));
-		} else if (Enum.IsDefined(typeof(Movies), scene.Replace("_EN", ""))) {
-			BuildMovie(scene);
+		} else if (movieScene) {
+			BuildMovie(scene, cam);
 		} else if (scenes.TryGetValue(scene, out entry)) {
 			Type script = game.GetType(entry[0]);
 			if (entry.Length > 1) BuildLocation(scene, script, game.GetType(entry[1]), cam);
@@ -73,6 +91,16 @@ public static class SceneBuilder {
 		}
 		for (int i = 0; i < made.Count; i++)
 			foreach (Component c in made[i].GetComponents(typeof(MonoBehaviour))) Fill(c);
+		// The game's UI hangs two levels under the UI's root, 100 units in front of the UI camera at
+		// the centre of its view (the map opens under that root: GameUI.CreateMapUI).
+		GameUI ui = Find<GameUI>();
+		if (ui != null) {
+			GameObject root = Make("UIRoot"), parent = Make("UIParent");
+			root.transform.position = UICamera().transform.position + new Vector3(0f, 0f, 100f);
+			parent.transform.parent = root.transform;
+			parent.transform.localPosition = Vector3.zero;
+			ui.transform.parent = parent.transform;
+		}
 		SoundData.Attach(Find<SoundSystem>(), Find<SubtitlesManager>());
 		foreach (GameObject go in made.ToArray()) go.SetActive(true);
 	}
@@ -142,14 +170,24 @@ public static class SceneBuilder {
 
 	// A movie scene (named after Movies, "_EN" for English): the movie on a full-screen object with
 	// its script, the soundtrack that sets its length, and the skip prompt, hidden until a press.
-	public const float MovieLength = 10f;
-	static void BuildMovie(string scene) {
+	// A movie with a story holds its script too, with the cutscene and sound parts of a location and
+	// nothing more (no game UI over the movie). The soundtrack lasts as long as the longest story
+	// (the outro's lines and pauses take 192 s).
+	public const float MovieLength = 195f;
+	static void BuildMovie(string scene, GameObject cam) {
 		PlayMovieScene movie = Make(scene, typeof(MeshRenderer), typeof(PlayMovieScene)).GetComponent<PlayMovieScene>();
 		movie.movieTex = Resources.Load<MovieTexture>(scene);
 		movie.audioSource = Make("Soundtrack", typeof(AudioSource)).audio;
 		movie.audioSource.clip = new AudioClip(scene, MovieLength);
 		movie.uiText = Make("SkipPrompt", typeof(GUIText)).guiText;
 		movie.uiText.enabled = false;
+		string[] story;
+		if (!scenes.TryGetValue(scene.Replace("_EN", ""), out story)) return;
+		cam.AddComponent<Camera2D>();
+		Make("SoundSystem", typeof(SoundSystem), typeof(SubtitlesManager));
+		Make("CutsceneManager", typeof(CutsceneManager));
+		Type script = game.GetType(story[0]);
+		((BaseAdventureScene)Make(story[0], script).GetComponent(script)).SceneLocation = Location.PlayMovieScene;
 	}
 
 	// A location: its script with the location and its tables' objects, one blank object for each
@@ -162,13 +200,22 @@ public static class SceneBuilder {
 		Make("swiat3D");
 		Make("SoundSystem", typeof(SoundSystem), typeof(SubtitlesManager));
 		BaseAdventureScene location = (BaseAdventureScene)Make(scene, script).GetComponent(script);
-		location.SceneLocation = (Location)Enum.Parse(typeof(Location), scene);
+		// A variant of a location's scene (its outro), built from the same script, is that location,
+		// as the script sets it (its Reset) in every scene that holds it.
+		string place = scene;
+		foreach (string other in scenes.Keys)
+			if (scene != other && scene.StartsWith(other) && scenes[other][0] == script.Name) place = other;
+		location.SceneLocation = (Location)Enum.Parse(typeof(Location), place);
 		if (location.SceneLocation == Location.PiwnicaKretesa1) location.CurrentEpisode = Episode.Episode1;
 		location.AdventureItems = LocationItems(location.SceneLocation);
 		int slot = 0;
 		Make("CursorUI", typeof(CursorUI));
-		// A plain object marks a point of the scene, which scripts also walk through as a path Node.
-		location.SceneObjects = Table<GameObject>(consts, "Objects", ref slot, go => go.name.EndsWith("Object") ? Character(go) : Get<Node>(go).gameObject);
+		// A plain object marks a point of the scene, which scripts also walk through as a path Node;
+		// "XxxObject" is a character, unless Xxx is one of the scene's colliders (then it is that thing's).
+		List<string> things = new List<string>(Names(consts, "Colliders").Values);
+		location.SceneObjects = Table<GameObject>(consts, "Objects", ref slot, go => go.name.EndsWith("Object") && !things.Contains(go.name.Substring(0, go.name.Length - "Object".Length)) ? Character(go) : go.name == "Rock" ? Rock(go) : Get<Node>(go).gameObject);
+		string[] bone;
+		if (modelBones.TryGetValue(scene, out bone)) Make(bone[1]).transform.parent = made.Find(m => m.name == bone[0]).transform.GetChild(0);
 		location.Colliders = Table<ObserverCollider>(consts, "Colliders", ref slot, go => Clickable(go));
 		location.Animations = Table<Animation2D>(consts, "Animations", ref slot, go => Get<Animation2D>(go));
 		location.Nodes = Table<Node>(consts, "Nodes", ref slot, go => Get<Node>(go));
@@ -184,6 +231,14 @@ public static class SceneBuilder {
 			walker.PathObject = surface.GetComponent<ObserverCollider>();
 			walker.WallObject = surface;
 			walker.Nodes = new Node[0];
+			int nodes;
+			if (i == 0 && walkerNodes.TryGetValue(scene, out nodes))
+				for (int n = 0; n < nodes; n++) {
+					Node node = Make("Walker0Node" + n, typeof(Node)).GetComponent<Node>();
+					node.transform.position = new Vector3(-16f + n * 2f, -4f, 0f);
+					if (n == 0) walker.AddNode(node);
+					else walker.AddEdge(walker.Nodes[n - 1], node);
+				}
 			location.Walkers[i] = walker;
 		}
 		location.Doors = Doors(location, consts);
@@ -245,8 +300,9 @@ public static class SceneBuilder {
 		foreach (int i in names.Keys) size = Math.Max(size, i + 1);
 		T[] result = new T[size];
 		foreach (KeyValuePair<int, string> kv in names) {
-			GameObject go = GameObject.Find(kv.Value);
-			if (go == null || !made.Contains(go)) {
+			// An entry of an earlier table of the same name is the same object (still inactive here).
+			GameObject go = made.Find(m => m.name == kv.Value);
+			if (go == null) {
 				go = Make(kv.Value);
 				go.transform.position = new Vector3(-30f + (slot % 30) * 2f, (slot / 30) * 2f, 0f);
 				slot++;
@@ -273,6 +329,16 @@ public static class SceneBuilder {
 		model.transform.parent = go.transform;
 		model.transform.localPosition = Vector3.zero;
 		if (go.name == "KretesObject" || go.name == "ReksioObject") go.transform.position = new Vector3(-15f, -4f, 0f);
+		return go;
+	}
+
+	// A thrown rock ("Rock", KretesThrowRockCutscene): its picture (hidden until thrown), flight,
+	// trail and particles (child 0).
+	static GameObject Rock(GameObject go) {
+		Get<MeshRenderer>(go).enabled = false;
+		Get<Animation>(go);
+		Get<TrailRenderer>(go);
+		Make("RockParticles", typeof(ParticleEmitter)).transform.parent = go.transform;
 		return go;
 	}
 
@@ -309,8 +375,120 @@ public static class SceneBuilder {
 		} else if (path.StartsWith("Prefabs/Hint")) {
 			go.AddComponent<MeshRenderer>();
 			go.AddComponent<Animation2D>();
-		} else return null;
+		} else if (path == "Prefabs/MapUI") MapPrefab(go);
+		else if (path == "Prefabs/NotesUI") NotesPrefab(go);
+		else return null;
 		return go;
+	}
+
+	// The travel map (MapUI), on the UI's layer: its background, and for each place that MapUI.Reset
+	// lists a button ("btn_") and its picture ("mapa_") in a row.
+	static void MapPrefab(GameObject go) {
+		go.layer = (int)Layers.GUI;
+		go.AddComponent<Animation>();
+		MapUI map = go.AddComponent<MapUI>();
+		map.MapBkg = Engine.MakeAsset("MapBkg").transform;
+		map.MapBkg.parent = go.transform;
+		string[] places = { "dnojeziora dno_jeziora DnoJeziora", "farma farma Farma", "przedsiedziba siedziba PrzedSiedzibaBurmistrza",
+			"rynek rynek Rynek", "sklepienie sklepienie Sklepienie", "wiezienie wiezienie Wiezienie", "wysypisko wysypisko Wysypisko" };
+		map.Places = new MapPlace[places.Length];
+		for (int i = 0; i < places.Length; i++) {
+			string[] p = places[i].Split(' ');
+			GameObject button = Engine.MakeAsset("btn_" + p[0]), picture = Engine.MakeAsset("mapa_" + p[1]);
+			button.layer = picture.layer = (int)Layers.GUI;
+			button.AddComponent<BoxCollider>().size = new Vector3(0.8f, 0.8f, 0.1f);
+			picture.AddComponent<MeshRenderer>();
+			button.transform.parent = picture.transform.parent = go.transform;
+			button.transform.localPosition = picture.transform.localPosition = new Vector3(-3f + i, 0f, 0f);
+			map.Places[i] = new MapPlace(button.AddComponent<ObserverCollider>(), picture.renderer, (Location)Enum.Parse(typeof(Location), p[2]));
+		}
+	}
+
+	// The notebook (NotesUI), on the UI's layer: its pages in NotesPage order (the slots to load, the
+	// options, the tasks, the slots to save), a button for each NotesPage in a column ("NotesExit"
+	// closes it; the websave one, with no page here, is the facebookCollider that the notebook hides),
+	// the page-turn and cover animations, and the texts placed by screen under NotesGUITexts. A page's
+	// parts are its children: each slot's group (its button, picture and text point), the options'
+	// buttons, markers, text points and checks (Elements, the checks at their element numbers), the
+	// tasks' four text points (left page start and end, right page start and end).
+	static void NotesPrefab(GameObject go) {
+		NotesUI notes = go.AddComponent<NotesUI>();
+		notes.NotesKartki = NotesPart(go.transform, "NotesKartki", Vector3.zero, typeof(MeshRenderer), typeof(Animation)).animation;
+		notes.OkladkaPrzod = NotesPart(go.transform, "OkladkaPrzod", new Vector3(0f, 0f, -5.36f), typeof(MeshRenderer), typeof(Animation)).animation;
+		notes.NotesGUITexts = NotesPart(go.transform, "NotesGUITexts", Vector3.zero).transform;
+		notes.fonts = new[] { new Font(), new Font() };
+		string[] pages = Enum.GetNames(typeof(NotesPage));
+		notes.Buttons = new ObserverCollider[pages.Length];
+		notes.ButtonHighlighMat = new Material[pages.Length];
+		for (int i = 0; i < pages.Length; i++) {
+			notes.Buttons[i] = NotesButton(go.transform, "Notes" + pages[i], new Vector3(11f, 5f - 1.5f * i, 5f), Vector3.one);
+			notes.ButtonHighlighMat[i] = new Material();
+		}
+		notes.facebookCollider = notes.Buttons[(int)NotesPage.Websave].gameObject;
+		notes.Plansze = new GameObject[4];
+		for (int p = 0; p < notes.Plansze.Length; p++) notes.Plansze[p] = NotesPart(go.transform, "Plansza" + pages[p], new Vector3(-10f, 0f, 5f));
+		foreach (int p in new[] { (int)NotesPage.Load, (int)NotesPage.Save }) {
+			NotesUILoadSave page = notes.Plansze[p].AddComponent<NotesUILoadSave>();
+			page.LoadSign = NotesPart(page.transform, pages[p] + "Sign", new Vector3(12f, 5f, 0f), typeof(MeshRenderer), typeof(Animation), typeof(Animation2D));
+			page.ParticleMat = new Material();
+			page.Slots = new StorageSlot[6];
+			for (int i = 0; i < page.Slots.Length; i++) {
+				StorageSlot s = page.Slots[i] = new StorageSlot();
+				string name = pages[p] + "Slot" + i;
+				s.parent = NotesPart(page.transform, name + "Group", new Vector3(2f + 10f * (i / 3), 3f - 3f * (i % 3), 0f));
+				s.touch = NotesButton(s.parent.transform, name, Vector3.zero, new Vector3(2.5f, 2.5f, 1f));
+				s.locAnn = NotesPart(s.parent.transform, name + "Picture", Vector3.zero, typeof(MeshRenderer), typeof(Animation), typeof(Animation2D)).GetComponent<Animation2D>();
+				s.GUITextHelper = NotesPart(s.parent.transform, name + "TextPoint", new Vector3(1.5f, 1f, 0f));
+				s.uiMessage = NotesPart(notes.NotesGUITexts, name + "Text", Vector3.zero, typeof(GUIText)).guiText;
+			}
+		}
+		NotesUIOptions options = notes.Plansze[(int)NotesPage.Options].AddComponent<NotesUIOptions>();
+		string[] names = { "SpeechVolume", "MusicVolume", "SoundOff", "AlwaysRun", "Subtitles", "Hints" };
+		int[] checks = { NotesUIOptions.elemSoundOffCheck, NotesUIOptions.elemAlwaysRunCheck, NotesUIOptions.elemSubsOffCheck, NotesUIOptions.elemHintsOffCheck };
+		List<GameObject> parts = new List<GameObject>();
+		options.Buttons = new ObserverCollider[names.Length];
+		options.GUITextHelpers = new GameObject[names.Length];
+		options.TextElements = new GUIText[names.Length];
+		options.TextElementsST = new SpriteText[0];
+		options.Markers = new Transform[2];
+		options.targets = new float[2];
+		options.velocities = new float[2];
+		options.Elements = new GameObject[checks[checks.Length - 1] + 1];
+		for (int i = 0; i < names.Length; i++) {
+			// The two volumes are sliders along their track (progressStart to progressEnd); the rest are checkboxes.
+			Vector3 at = i < 2 ? new Vector3((NotesUIOptions.progressStart + NotesUIOptions.progressEnd) / 2f, 4f - 1.5f * i, 0f) : new Vector3(4f, 4f - 1.5f * i, 0f);
+			options.Buttons[i] = NotesButton(options.transform, "Options" + names[i], at, i < 2 ? new Vector3(NotesUIOptions.progressLen, 1f, 1f) : Vector3.one);
+			parts.Add(options.Buttons[i].gameObject);
+			if (i < 2) parts.Add((options.Markers[i] = NotesPart(options.transform, "Options" + names[i] + "Marker", at - new Vector3(0f, 0f, 0.1f), typeof(MeshRenderer)).transform).gameObject);
+			else options.Elements[checks[i - 2]] = NotesPart(options.transform, "Options" + names[i] + "Check", at - new Vector3(0f, 0f, 0.1f), typeof(MeshRenderer));
+			parts.Add(options.GUITextHelpers[i] = NotesPart(options.transform, "Options" + names[i] + "TextPoint", new Vector3(-6f, at.y, 0f)));
+			options.TextElements[i] = NotesPart(notes.NotesGUITexts, "Options" + names[i] + "Text", Vector3.zero, typeof(GUIText)).guiText;
+		}
+		for (int i = 0, j = 0; i < options.Elements.Length; i++) if (options.Elements[i] == null) options.Elements[i] = parts[j++];
+		NotesUITasks tasks = notes.Plansze[(int)NotesPage.Tasks].AddComponent<NotesUITasks>();
+		tasks.GUIHelpers = new GameObject[4];
+		for (int i = 0; i < tasks.GUIHelpers.Length; i++) tasks.GUIHelpers[i] = NotesPart(tasks.transform, "TasksPoint" + i, new Vector3(10f * (i / 2) + 8f * (i % 2), 5f, 0f));
+		tasks.Elements = tasks.GUIHelpers;
+		tasks.TasksFont = new Font();
+		tasks.TaskPrefab = Engine.MakeAsset("TaskText");
+		tasks.TaskPrefab.AddComponent<GUIText>();
+		tasks.ZnacznikPrefab = Engine.MakeAsset("TaskMarker");
+		tasks.ZnacznikPrefab.AddComponent<MeshRenderer>();
+	}
+
+	static GameObject NotesPart(Transform parent, string name, Vector3 at, params Type[] components) {
+		GameObject go = Engine.MakeAsset(name);
+		go.layer = (int)Layers.GUI;
+		foreach (Type t in components) go.AddComponent(t);
+		go.transform.parent = parent;
+		go.transform.localPosition = at;
+		return go;
+	}
+
+	static ObserverCollider NotesButton(Transform parent, string name, Vector3 at, Vector3 size) {
+		GameObject go = NotesPart(parent, name, at, typeof(BoxCollider), typeof(MeshRenderer));
+		go.collider.size = size;
+		return go.AddComponent<ObserverCollider>();
 	}
 
 	// A prefab of the UI (an inventory button, its backing): a blank button with its 2D animation.
@@ -360,11 +538,14 @@ public static class SceneBuilder {
 
 	static Component Instance(Type t, string name) {
 		bool shared = t.Assembly == game && t != typeof(Animation2D) && t != typeof(ObserverCollider) && t != typeof(Node) && t != typeof(NodeWalker);
-		if (shared)
+		if (shared) {
 			foreach (GameObject go in made) {
 				Component c = go.GetComponent(t);
 				if (c != null) return c;
 			}
+			// A movie scene holds none of the game's other parts (its fields stay empty).
+			if (movieScene) return null;
+		}
 		GameObject obj = Make(name, t);
 		if (t == typeof(ObserverCollider)) {
 			// A button of the game's UI, seen by the UI camera.
@@ -376,7 +557,7 @@ public static class SceneBuilder {
 		}
 		if (t == typeof(QuickSaveUI)) obj.AddComponent<MeshRenderer>();
 		if (t == typeof(Animation2D)) {
-			obj.AddComponent<MeshRenderer>();
+			obj.AddComponent<MeshRenderer>().sharedMaterial = new Material();
 			obj.AddComponent<Animation>();
 		}
 		return obj.GetComponent(t);

@@ -151,9 +151,6 @@ public class AdventureManager : MonoBehaviour {
 			Resources.Load("Prefabs/HintDoors")
 		};
 		HintStarPrefab = Resources.Load("Prefabs/HintStar");
-		for (int i = 0; i < availableLocations.Length; i++) {
-			availableLocations[i] = true;
-		}
 		if (Messages == null) {
 			Messages = LoadMessages();
 		}
@@ -462,6 +459,13 @@ public class AdventureManager : MonoBehaviour {
 	/// </summary>
 	public AdventureManager ContiueAdventure(BaseAdventureScene scene, Episode episode) {
 		CurrentScene = scene;
+		// A movie's story (its subtitles) is no place of the game: the manager only plays its
+		// cutscenes, and the game, its location and the movie's way back stay as they are.
+		if (scene.SceneLocation == Location.PlayMovieScene) {
+			CutsceneScript = scene.CutsceneScript != null ? scene.CutsceneScript : CutsceneManager.Instance;
+			scene.StartScene();
+			return this;
+		}
 		bool newGame = CurrentState == ManagerState.Uninitialized;
 		if (newGame) {
 			NewGame(episode);
@@ -504,7 +508,7 @@ public class AdventureManager : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// A new game in the episode: new objects, nothing fired or carried, every location open.
+	/// A new game in the episode: new objects, nothing fired or carried, no place open on the map.
 	/// </summary>
 	private void NewGame(Episode episode) {
 		ResetState();
@@ -529,9 +533,8 @@ public class AdventureManager : MonoBehaviour {
 	private void ResetState() {
 		firedTriggers.Clear();
 		CarriedItems.Clear();
-		for (int i = 0; i < availableLocations.Length; i++) {
-			availableLocations[i] = true;
-		}
+		// No place is on the map until the story opens it (EnableLocation).
+		availableLocations = new bool[(int)Location.LastLocation];
 		isMapAvailable = true;
 		isMapVisible = true;
 		SortowniaLevel = 0;

@@ -42,7 +42,7 @@ public static class CutsceneHelpers
 
 	public static Cutscene Kopacz2SpeechCutscene(int soundEvent) { return Speech(AdventureItemType.Kopacz2, -1, soundEvent, CutsceneFlags.Blocker); }
 
-	public static Cutscene KosiarzSpeechCutscene(int soundEvent) { return Speech(AdventureItemType.Kosiarz, -1, soundEvent, CutsceneFlags.Blocker); }
+	public static Cutscene KosiarzSpeechCutscene(int soundEvent) { return Speech(AdventureItemType.DJKosiarz, -1, soundEvent, CutsceneFlags.Blocker); }
 
 	public static Cutscene KrolSpeechCutscene(int soundEvent, CutsceneFlags flags) { return Speech(AdventureItemType.KrolKretow, -1, soundEvent, flags); }
 

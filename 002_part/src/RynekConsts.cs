@@ -71,11 +71,24 @@ public class RynekConsts
 		public static readonly int srubka = 1;
 		public static readonly int plakat1 = 2;
 		public static readonly int pieniadze = 3;
+		public static readonly int obwieszczenie1 = 4;
+		public static readonly int obwieszczenie2 = 5;
+		public static readonly int obwieszczenie3 = 6;
+		public static readonly int obwieszczenie4 = 7;
+		public static readonly int obwieszczenie5 = 8;
+		public static readonly int obwieszczenie6 = 9;
+		public static readonly int obwieszczenie7 = 10;
 		/// <summary>
-		/// The seven notice boards, obwieszczenia_start to obwieszczenia_end inclusive.
+		/// The seven notice boards above, obwieszczenia_start to obwieszczenia_end inclusive.
 		/// </summary>
 		public static readonly int obwieszczenia_start = 4;
 		public static readonly int obwieszczenia_end = 10;
+		/// <summary>
+		/// The onion lying on the second path (taken at cebulaTake) and the two doors between the paths.
+		/// </summary>
+		public static readonly int cebula = 11;
+		public static readonly int drzwi1 = 12;
+		public static readonly int drzwi2 = 13;
 	}
 
 	public class Cutscenes

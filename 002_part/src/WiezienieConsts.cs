@@ -67,6 +67,22 @@ public class WiezienieConsts
 		public static readonly int Plakat = 2;
 		public static readonly int Saperka = 3;
 		public static readonly int Srubka = 4;
+		public static readonly int Drzwi = 5;
+		public static readonly int Sciana = 6;
+		/// <summary>
+		/// The ten barred windows, window k at Okno1 + k - 1 (7 to 16). The hints frame two of them
+		/// by raw index: 9 is window 3 (Reksio's) and 12 window 6 (Alfredo's and Fernando's).
+		/// </summary>
+		public static readonly int Okno1 = 7;
+		public static readonly int Okno2 = 8;
+		public static readonly int Okno3 = 9;
+		public static readonly int Okno4 = 10;
+		public static readonly int Okno5 = 11;
+		public static readonly int Okno6 = 12;
+		public static readonly int Okno7 = 13;
+		public static readonly int Okno8 = 14;
+		public static readonly int Okno9 = 15;
+		public static readonly int Okno10 = 16;
 	}
 
 	public class Cutscenes

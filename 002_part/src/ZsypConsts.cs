@@ -35,9 +35,13 @@ public class ZsypConsts
 		public static readonly int pralkaTake = 20;
 		public static readonly int pralkaTakeLook = 21;
 		public static readonly int balonObject = 22;
-		public static readonly int balonAnim = 23;
+		public static readonly int rexStart = 23;
 		public static readonly int koscBalon = 24;
-		public static readonly int rexStart = 25;
+		/// <summary>
+		/// 25: the ending plays the flight ("rexzsyp") on SceneObjects[25], the object that carries
+		/// the dog (rexZsyp) in this scene.
+		/// </summary>
+		public static readonly int balonAnim = 25;
 	}
 
 	public class Colliders
@@ -50,6 +54,10 @@ public class ZsypConsts
 		public static readonly int pralka = 5;
 		public static readonly int sedes1 = 6;
 		public static readonly int sedes2 = 7;
+		/// <summary>
+		/// The way out to the village (WyjscieZeZsypu), which the exit cutscenes walk through.
+		/// </summary>
+		public static readonly int wyjscie = 8;
 	}
 
 	public class Cutscenes

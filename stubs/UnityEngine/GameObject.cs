@@ -151,13 +151,42 @@ namespace UnityEngine {
 					foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)) {
 						if (t.Namespace == "UnityEngine" && f.Name == "go") continue;
 						object v = f.GetValue(o);
-						Object mapped;
-						if (v is Object && map.TryGetValue((Object)v, out mapped)) f.SetValue(o, mapped);
+						object mapped = Remap(v, map, 0);
+						if (!ReferenceEquals(v, mapped)) f.SetValue(o, mapped);
 					}
 			}
 			copy.name = name + "(Clone)";
 			copy.Start(map);
 			return copy;
+		}
+		// A copy's reference into the copied tree becomes the copy's own; an array or a [Serializable]
+		// object of the game's that holds such references is copied too, as the engine copies what it saves.
+		static object Remap(object v, Dictionary<Object, Object> map, int depth) {
+			if (v == null || depth > 7) return v;
+			Object mapped;
+			if (v is Object) return map.TryGetValue((Object)v, out mapped) ? mapped : v;
+			Type t = v.GetType();
+			object copy = null;
+			if (v is Array) {
+				Array a = (Array)v;
+				if (a.Rank != 1 || t.GetElementType().IsValueType) return v;
+				for (int i = 0; i < a.Length; i++) {
+					object e = a.GetValue(i), r = Remap(e, map, depth + 1);
+					if (ReferenceEquals(e, r)) continue;
+					if (copy == null) copy = a.Clone();
+					((Array)copy).SetValue(r, i);
+				}
+				return copy ?? v;
+			}
+			if (!t.IsClass || !t.IsSerializable || v is Delegate || v is string || (t.Namespace ?? "").StartsWith("System")) return v;
+			foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)) {
+				if (f.FieldType.IsValueType) continue;
+				object e = f.GetValue(v), r = Remap(e, map, depth + 1);
+				if (ReferenceEquals(e, r)) continue;
+				if (copy == null) copy = typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(v, null);
+				f.SetValue(copy, r);
+			}
+			return copy ?? v;
 		}
 		GameObject CloneTree(Dictionary<Object, Object> map, Transform parent) {
 			GameObject copy = (GameObject)CloneShallow();

@@ -26,7 +26,7 @@ public class InputTests {
 
 	[Fact]
 	public void FloorClickWalksTheHeroToThePointAndHeStopsThere() {
-		GameHost host = HostRun.Start("Wiezienie");
+		GameHost host = HostRun.Start("SiedzibaBurmistrza");
 		host.Execute("wait 1");
 		Assert.Equal(new Vector3(-15f, -4f, 0f), Shown(host, "Kretes"));
 		host.Execute("click WalkSurface0");
@@ -55,8 +55,10 @@ public class InputTests {
 		GameHost host = HostRun.Start("Wysypisko");
 		host.Execute("wait 15");
 		Assert.Equal(CursorType.Normal, CursorUI.Instance.Cursor);
-		host.Execute("click AlfredoObject");
-		host.Execute("wait 3");
+		// The pointer rests over Alfredo (a click would start his talk).
+		Vector3 over = Camera.main.WorldToScreenPoint(GameObject.Find("AlfredoObject").collider.bounds.center);
+		Input.SetMousePosition(new Vector3(over.x, over.y, 0f));
+		host.Execute("wait 0.2");
 		Assert.Equal(CursorType.Talk, CursorUI.Instance.Cursor);
 		Assert.Equal((int)CursorType.Talk, CursorUI.Instance.Glowny.CurrentFrame);
 		host.Execute("click WalkSurface0");
@@ -69,7 +71,7 @@ public class InputTests {
 		GameHost host = HostRun.Start("Wiezienie");
 		host.Execute("wait 1");
 		ObserverCollider from = GameObject.Find("Plakat").GetComponent<ObserverCollider>();
-		ObserverCollider to = GameObject.Find("Saperka").GetComponent<ObserverCollider>();
+		ObserverCollider to = GameObject.Find("Srubka").GetComponent<ObserverCollider>();
 		List<string> events = new List<string>();
 		Vector3 last = Vector3.zero;
 		from.TouchDown += t => events.Add("TouchDown");
@@ -79,7 +81,7 @@ public class InputTests {
 		from.TouchUp += t => events.Add("TouchUp");
 		to.TouchDown += t => events.Add("other");
 		to.TouchUp += t => events.Add("other");
-		host.Execute("drag Plakat Saperka");
+		host.Execute("drag Plakat Srubka");
 		Assert.Equal(new[] { "TouchDown", "BeginMove", "Moving", "EndMove", "TouchUp" }, events);
 		Assert.Equal(to.collider.bounds.center.x, last.x, 2);
 		Assert.Equal(to.collider.bounds.center.y, last.y, 2);
@@ -87,7 +89,7 @@ public class InputTests {
 
 	[Fact]
 	public void CameraFollowsTheHeroButKeepsWithinTheScene() {
-		GameHost host = HostRun.Start("Wiezienie");
+		GameHost host = HostRun.Start("SiedzibaBurmistrza");
 		host.Execute("wait 1");
 		Camera2D cam = Manager.CurrentScene.Cam2D;
 		// The hero at (-15, -4) is near the scene's left edge: the camera stops at its bounds.

@@ -99,12 +99,13 @@ public class SoundTests : IDisposable {
 		host.Execute("wait 1");
 		SoundSystem sounds = SoundSystem.Instance;
 		Assert.Null(sounds.FindEvent(unknown));
+		int players = sounds.AllocatedPlayers.Count;
 		AdventureManager.Instance.CurrentScene.CutsceneScript.PlayCutscene(new RootCutscene(-1,
 			new SoundEventCutscene(unknown, CutsceneFlags.Blocker), new SoundEventCutscene(R.bi_ry004, CutsceneFlags.Blocker)));
 		host.Execute("wait 0.5");
 		Assert.False(sounds.IsPlaying(unknown));
 		Assert.True(sounds.IsPlaying(R.bi_ry004));
-		Assert.Single(sounds.AllocatedPlayers);
+		Assert.Equal(players + 1, sounds.AllocatedPlayers.Count);
 	}
 
 	[Fact]

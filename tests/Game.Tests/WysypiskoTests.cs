@@ -1,26 +1,251 @@
 using System;
 using UnityEngine;
 using Xunit;
-using Xunit.Abstractions;
 
-public class WysypiskoTests {
-	readonly ITestOutputHelper output;
-	public WysypiskoTests(ITestOutputHelper output) { this.output = output; }
+// The dump (Wysypisko), where episode 2 goes on with Kretes, through the host: his arrival, the
+// hook he takes, Alfredo and Lucinda, the valves of the pipes task, the tunnel to the farm, saving.
+public class WysypiskoTests : IDisposable {
+	readonly bool showSubtitles = GameConfig.ShowSubtitles;
+	public void Dispose() { GameConfig.ShowSubtitles = showSubtitles; }
+
 	static AdventureManager M { get { return AdventureManager.Instance; } }
-	static int Playing() { return M.CutsceneScript.PlayingCutscene != null ? M.CutsceneScript.PlayingCutscene.CutsceneId : -1; }
+	static AdventureState State(AdventureItemType item) { return M.FindItem(item).CurrentState; }
+	static bool Playing(int cutscene) { return M.CutsceneScript.IsCutscenePlaying(cutscene); }
+	static ObserverCollider Collider(int id) { return M.CurrentScene.Colliders[id]; }
+	static Vector3 Kretes() { return M.CurrentHero.NPCObject.transform.position; }
+
+	// Whether the screen shows the text within the given seconds.
+	static bool Shows(GameHost host, string text, float seconds) {
+		for (float t = 0; t < seconds; t += 0.5f) {
+			if (host.Execute("show").Contains(text)) return true;
+			host.Execute("wait 0.5");
+		}
+		return false;
+	}
+
+	// After the arrival, with the player in control.
+	static GameHost Free() {
+		GameHost host = HostRun.Start("Wysypisko");
+		host.Execute("wait 12");
+		Assert.False(M.CutsceneScript.IsPlaying);
+		return host;
+	}
+
+	static GameHost WithHook() {
+		GameHost host = Free();
+		host.Execute("click haczyk");
+		host.Execute("wait 15");
+		return host;
+	}
 
 	[Fact]
-	public void Probe() {
+	public void KretesArrivesGetsTheTaskToFindReksioThenWalksWhereThePlayerClicks() {
 		GameHost host = HostRun.Start("Wysypisko");
-		for (int i = 0; i < 30; i++) {
-			output.WriteLine(i + " " + Playing() + " " + M.CurrentHero.NPCObject.transform.position + " " + M.CutsceneScript.IsPlaying);
-			host.Execute("wait 1");
-		}
-		output.WriteLine(M.FindItem(AdventureItemType.E2_GdzieReksioTask).CurrentState + " " + M.TriggerEnabled(AdventureTrigger.Verb_E2_WysypiskoEnter));
-		host.Execute("click Haczyk");
-		for (int i = 0; i < 20; i++) { output.WriteLine(i + " " + Playing()); host.Execute("wait 1"); }
-		output.WriteLine(M.FindItem(AdventureItemType.Haczyk).CurrentState + "");
+		host.Execute("wait 1");
+		Assert.True(Playing(WysypiskoConsts.Cutscenes.kretes_enter));
+		Assert.Equal(AdventureItemType.Kretes, M.CurrentHero.Item);
+		host.Execute("wait 11");
+		Assert.False(M.CutsceneScript.IsPlaying);
+		Assert.True(M.TriggerEnabled(AdventureTrigger.Verb_E2_WysypiskoEnter));
+		Assert.Equal(AdventureState.TaskInProgress, State(AdventureItemType.E2_GdzieReksioTask));
+		Vector3 start = Kretes();
+		host.Execute("click WalkSurface0");
+		host.Execute("wait 3");
+		Assert.NotEqual(start, Kretes());
+	}
+
+	[Fact]
+	public void TheTakenHookLeavesTheDumpForTheBar() {
+		GameHost host = Free();
+		host.Execute("click haczyk");
+		Assert.True(Playing(WysypiskoConsts.Cutscenes.haczyk_take));
+		host.Execute("wait 15");
+		Assert.Equal(AdventureState.ItemTaken, State(AdventureItemType.Haczyk));
+		Assert.False(Collider(WysypiskoConsts.Colliders.haczyk).gameObject.activeInHierarchy);
+		Assert.Equal("no object haczyk\n", host.Execute("click haczyk"));
+		Assert.Contains(M.GetAdventureItem(AdventureItemType.Haczyk), M.CarriedItems);
+		Assert.Contains("\npod_Haczyk (", host.Execute("show"));
+	}
+
+	[Fact]
+	public void TheHookGivenToAlfredoGetsHisAnswerAndOnAValveTheNoCanDo() {
+		GameHost host = WithHook();
+		host.Execute("click pod_Haczyk");
 		host.Execute("click Alfredo");
-		output.WriteLine("alf " + Playing());
+		Assert.True(Playing(WysypiskoConsts.Cutscenes.afredo_use_item));
+		host.Execute("wait 20");
+		Assert.Contains(M.GetAdventureItem(AdventureItemType.Haczyk), M.CarriedItems);
+		host.Execute("click pod_Haczyk");
+		host.Execute("click zawor_1");
+		Assert.True(Playing(GlobalCutscenes.KretesNoCanDo));
+		host.Execute("wait 6");
+		Assert.Equal(AdventureState.ItemTaken, State(AdventureItemType.Haczyk));
+		Assert.Equal(AdventureState.ItemNotSpawnedYet, State(AdventureItemType.ZaworyWysypisko));
+	}
+
+	[Fact]
+	public void TalkingToAlfredoPlaysHisTalkWithSubtitlesThenGivesThePipesTask() {
+		GameConfig.ShowSubtitles = true;
+		GameHost host = Free();
+		host.Execute("click Alfredo");
+		Assert.True(Playing(WysypiskoConsts.Cutscenes.alfredo_talk_0));
+		Assert.True(Shows(host, "\"[Wysypisko.kr_ws016]", 15));
+		Assert.True(Shows(host, "[Wysypisko.al_ws017]", 5));
+		host.Execute("wait 10");
+		Assert.False(M.CutsceneScript.IsPlaying);
+		Assert.Equal(AdventureState.NPCTalk1Finished, State(AdventureItemType.AlfredoWy));
+		host.Execute("click Alfredo");
+		Assert.True(Playing(WysypiskoConsts.Cutscenes.alfredo_talk_1));
+		host.Execute("wait 40");
+		Assert.Equal(AdventureState.TaskInProgress, State(AdventureItemType.E2_RuryTask));
+		Assert.Equal(AdventureState.ItemSpawned, State(AdventureItemType.ZaworyWysypisko));
+	}
+
+	[Fact]
+	public void TheTunnelLeadsToTheFarmAndBackOutOfIt() {
+		GameHost host = Free();
+		host.Execute("click farma");
+		Assert.True(Playing(WysypiskoConsts.Cutscenes.tunelnafarme));
+		host.Execute("wait 20");
+		Assert.Equal("Farma", Application.loadedLevelName);
+		Assert.Equal(Location.Farma, M.CurrentLocation);
+		M.SetLocation(Location.Wysypisko);
+		host.Execute("wait 1");
+		Assert.Equal("Wysypisko", Application.loadedLevelName);
+		Assert.True(Playing(WysypiskoConsts.Cutscenes.tunelzfarmy));
+	}
+
+	[Fact]
+	public void LookingAtWhereTheTracksStopTellsWhatKretesSees() {
+		GameHost host = Free();
+		host.Execute("click sladStop2");
+		Assert.True(Playing(WysypiskoConsts.Cutscenes.slady_stop_2));
+		host.Execute("wait 20");
+		Assert.False(M.CutsceneScript.IsPlaying);
+		Assert.True(M.TriggerEnabled(AdventureTrigger.Verb_SladyStopUse));
+	}
+
+	[Fact]
+	public void LoadingTheSaveOfTheTakenHookGivesItBack() {
+		GameHost host = WithHook();
+		host.Execute("click Alfredo");
+		host.Execute("wait 25");
+		Assert.Equal(AdventureState.NPCTalk1Finished, State(AdventureItemType.AlfredoWy));
+		Assert.True(M.QuickLoad());
+		host.Execute("wait 2");
+		Assert.Equal("Wysypisko", Application.loadedLevelName);
+		Assert.Equal(AdventureState.ItemTaken, State(AdventureItemType.Haczyk));
+		Assert.False(Collider(WysypiskoConsts.Colliders.haczyk).gameObject.activeSelf);
+		Assert.Contains(M.GetAdventureItem(AdventureItemType.Haczyk), M.CarriedItems);
+		host.Execute("click InventoryButton");
+		host.Execute("wait 2");
+		Assert.Contains("\npod_Haczyk (", host.Execute("show"));
+		Assert.Equal(AdventureState.NPCTalk1Finished, State(AdventureItemType.AlfredoWy));
+		Assert.True(M.TriggerEnabled(AdventureTrigger.Verb_E2_WysypiskoEnter));
+	}
+
+	[Fact]
+	public void AtTheWindowLucindaTakesTheReportThenListsTheAttachments() {
+		GameConfig.ShowSubtitles = true;
+		GameHost host = Free();
+		host.Execute("click Lucinda");
+		Assert.True(Playing(WysypiskoConsts.Cutscenes.lucinda_okienko));
+		Assert.True(Shows(host, "[Wysypisko.lu_ws077]", 12));
+		host.Execute("wait 8");
+		Assert.Equal(AdventureState.NPCTalk1Finished, State(AdventureItemType.LucindaWy));
+		host.Execute("click Lucinda");
+		Assert.True(Playing(WysypiskoConsts.Cutscenes.lucinda_talk_0));
+		host.Execute("wait 90");
+		Assert.False(M.CutsceneScript.IsPlaying);
+		Assert.Equal(AdventureState.NPCTalk2Finished, State(AdventureItemType.LucindaWy));
+		Assert.Equal(AdventureState.TaskInProgress, State(AdventureItemType.E2_SrubkiTask));
+		Assert.Equal(AdventureState.TaskInProgress, State(AdventureItemType.E2_ZalacznikTask));
+	}
+
+	// The screws are taken only when all three were gathered (before the mayor's seat, on the
+	// market, in the prison); the hook is nonsense to her.
+	[Fact]
+	public void LucindaTakesTheScrewsOnlyWhenAllThreeWereGathered() {
+		GameHost host = Free();
+		M.Trigger(AdventureTrigger.Verb_E2_Okienko_3Task_Done);
+		M.Trigger(AdventureTrigger.Verb_E2_ZalacznikTask_Start);
+		M.Trigger(AdventureTrigger.Verb_E2_SrubkiTask_Start);
+		M.Trigger(AdventureTrigger.Verb_SrubkaPSB_Take);
+		M.AddItemUI(AdventureItemType.Srubki);
+		host.Execute("wait 1");
+		host.Execute("click pod_Srubki");
+		host.Execute("click Lucinda");
+		Assert.True(Playing(WysypiskoConsts.Cutscenes.srubki_za_malo));
+		host.Execute("wait 25");
+		Assert.Equal(AdventureState.TaskInProgress, State(AdventureItemType.E2_SrubkiTask));
+		M.Trigger(AdventureTrigger.Verb_RynekSrubkaTake);
+		M.Trigger(AdventureTrigger.Verb_WiezienieSrubkaTake);
+		host.Execute("click pod_Srubki");
+		host.Execute("click Lucinda");
+		Assert.True(Playing(WysypiskoConsts.Cutscenes.srubki_ok));
+		host.Execute("wait 25");
+		Assert.Equal(AdventureState.TaskFinished, State(AdventureItemType.E2_SrubkiTask));
+		Assert.Equal(AdventureState.ItemFinished, State(AdventureItemType.Srubki));
+		Assert.Empty(M.CarriedItems);
+	}
+
+	// Water gushes from a pipe while either of its two valves is open; with every valve closed
+	// Alfredo ends the pipes task.
+	[Fact]
+	public void APipeStopsWhenBothItsValvesAreClosedAndAllClosedEndThePipesTask() {
+		GameHost host = Free();
+		M.Trigger(AdventureTrigger.Verb_AlfredoTalk0);
+		M.Trigger(AdventureTrigger.Verb_E2_RuryTask_Start);
+		GameObject chlustA = M.CurrentScene.Animations[WysypiskoConsts.Animations.chlustA].gameObject;
+		Assert.True(chlustA.activeSelf);
+		host.Execute("click zawor_1");
+		Assert.True(Playing(WysypiskoConsts.Cutscenes.zawor_1A_close));
+		host.Execute("wait 15");
+		Assert.False(M.CutsceneScript.IsPlaying);
+		Assert.True(chlustA.activeSelf);
+		host.Execute("click zawor_2");
+		Assert.True(Playing(WysypiskoConsts.Cutscenes.zawor_2A_close));
+		host.Execute("wait 20");
+		Assert.False(chlustA.activeSelf);
+		host.Execute("click zawor_1");
+		Assert.True(Playing(WysypiskoConsts.Cutscenes.zawor_1A_open));
+		host.Execute("wait 20");
+		Assert.True(chlustA.activeSelf);
+		host.Execute("click zawor_1");
+		host.Execute("wait 20");
+		for (int i = 3; i <= 10; i++) {
+			host.Execute("click zawor_" + i);
+			host.Execute("wait 20");
+		}
+		Assert.True(Playing(WysypiskoConsts.Cutscenes.zawor_sukces));
+		host.Execute("wait 120");
+		Assert.Equal(AdventureState.TaskFinished, State(AdventureItemType.E2_RuryTask));
+		Assert.Equal(AdventureState.ItemFinished, State(AdventureItemType.ZaworyWysypisko));
+		Assert.Equal(AdventureState.NPCTalk2Finished, State(AdventureItemType.AlfredoWy));
+	}
+
+	// Without the sorting job Kretes only asks Alfredo about the hall; with it he goes in, and
+	// coming back out he is owed his pay.
+	[Fact]
+	public void TheSortingHallTakesKretesInOnlyWithTheJobAndBackOutHeIsOwedHisPay() {
+		GameHost host = Free();
+		host.Execute("click sortowania");
+		Assert.True(Playing(WysypiskoConsts.Cutscenes.sortownia_use));
+		host.Execute("wait 25");
+		Assert.Equal("Wysypisko", Application.loadedLevelName);
+		M.Trigger(AdventureTrigger.Verb_E2_SortowanieTask_Start);
+		host.Execute("click sortowania");
+		Assert.True(Playing(WysypiskoConsts.Cutscenes.sortownia_enter_first_time));
+		host.Execute("wait 25");
+		Assert.Equal("Sortownia", Application.loadedLevelName);
+		Assert.True(M.TriggerEnabled(AdventureTrigger.Verb_SortowniaFirstEnter));
+		M.SetLocation(Location.Wysypisko);
+		host.Execute("wait 1");
+		Assert.Equal("Wysypisko", Application.loadedLevelName);
+		Assert.True(Playing(WysypiskoConsts.Cutscenes.sortownia_exit));
+		host.Execute("wait 20");
+		Assert.True(((AlfredoWy)M.FindItem(AdventureItemType.AlfredoWy)).BylWSortowni);
+		host.Execute("click sortowania");
+		Assert.True(Playing(WysypiskoConsts.Cutscenes.sortownia_enter));
 	}
 }

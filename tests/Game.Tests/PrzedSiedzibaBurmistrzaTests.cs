@@ -1,0 +1,162 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+// In front of the mayor's seat (PrzedSiedzibaBurmistrza), episode 2, through the host: Kretes's
+// first arrival, the screwdriver he takes and the screw he takes with it, the guard at the gate,
+// the pass that gets him in, saving.
+public class PrzedSiedzibaBurmistrzaTests : IDisposable {
+	readonly bool showSubtitles = GameConfig.ShowSubtitles;
+	public void Dispose() { GameConfig.ShowSubtitles = showSubtitles; }
+
+	static AdventureManager M { get { return AdventureManager.Instance; } }
+	static AdventureState State(AdventureItemType item) { return M.FindItem(item).CurrentState; }
+	static bool Playing(int cutscene) { return M.CutsceneScript.IsCutscenePlaying(cutscene); }
+	static bool Carried(AdventureItemType item) { return M.CarriedItems.Contains(M.GetAdventureItem(item)); }
+	static ObserverCollider Collider(int id) { return M.CurrentScene.Colliders[id]; }
+
+	// After the opening, with control.
+	static GameHost Free() {
+		GameHost host = HostRun.Start("PrzedSiedzibaBurmistrza");
+		host.Execute("wait 12");
+		Assert.False(M.CutsceneScript.IsPlaying);
+		return host;
+	}
+
+	static void TakeScrewdriver(GameHost host) {
+		host.Execute("click Srubokret");
+		host.Execute("wait 8");
+	}
+
+	static void UseOn(GameHost host, string item, string target) {
+		host.Execute("click pod_" + item);
+		host.Execute("click " + target);
+	}
+
+	[Fact]
+	public void TheFirstArrivalPlaysKretesLineThenHeWalksWhereThePlayerClicks() {
+		GameConfig.ShowSubtitles = true;
+		GameHost host = HostRun.Start("PrzedSiedzibaBurmistrza");
+		host.Execute("wait 1");
+		Assert.True(Playing(PSBConsts.Cutscenes.epizod2_kretes_talk_1));
+		host.Execute("wait 3");
+		Assert.Contains("\"[PSB.kr_ps001]\"", host.Execute("show"));
+		host.Execute("wait 8");
+		Assert.False(M.CutsceneScript.IsPlaying);
+		Assert.True(M.TriggerEnabled(AdventureTrigger.Verb_E2_PSB_FirstTime));
+		Vector3 start = M.GetAdventureNPC(AdventureItemType.Kretes).NPCObject.transform.position;
+		host.Execute("click WalkSurface0");
+		host.Execute("wait 1");
+		Assert.NotEqual(start, M.GetAdventureNPC(AdventureItemType.Kretes).NPCObject.transform.position);
+	}
+
+	[Fact]
+	public void TheTakenScrewdriverLeavesTheSceneForTheBar() {
+		GameHost host = Free();
+		host.Execute("click Srubokret");
+		host.Execute("wait 1");
+		Assert.True(Playing(PSBConsts.Cutscenes.epizod2_srubokret_take));
+		host.Execute("wait 7");
+		Assert.Equal(AdventureState.ItemTaken, State(AdventureItemType.Srubokret));
+		Assert.False(Collider(PSBConsts.Colliders.Srubokret).gameObject.activeInHierarchy);
+		Assert.True(Carried(AdventureItemType.Srubokret));
+		Assert.Contains("\nSrubokret (", host.Execute("show"));
+	}
+
+	[Fact]
+	public void TheScrewdriverTakesTheScrewButOnTheGateGivesTheNoCanDo() {
+		GameHost host = Free();
+		TakeScrewdriver(host);
+		UseOn(host, "Srubokret", "Wrota");
+		Assert.True(Playing(GlobalCutscenes.KretesNoCanDo));
+		host.Execute("wait 5");
+		Assert.True(Carried(AdventureItemType.Srubokret));
+		UseOn(host, "Srubokret", "Srubka");
+		host.Execute("wait 1");
+		Assert.True(Playing(PSBConsts.Cutscenes.epizod2_srubka_take));
+		host.Execute("wait 8");
+		Assert.Equal(AdventureState.ItemFinished, State(AdventureItemType.SrubkaPSB));
+		Assert.False(Collider(PSBConsts.Colliders.Srubka).gameObject.activeInHierarchy);
+		Assert.True(Carried(AdventureItemType.Srubki));
+		Assert.True(Carried(AdventureItemType.Srubokret));
+	}
+
+	[Fact]
+	public void TalkingToTheGuardPlaysHisLinesWithSubtitlesThenHisRefusal() {
+		GameConfig.ShowSubtitles = true;
+		GameHost host = Free();
+		host.Execute("click StraznikObject");
+		host.Execute("wait 1");
+		Assert.True(Playing(PSBConsts.Cutscenes.epizod2_straznik1_talk_1));
+		string shown = "";
+		for (int i = 0; i < 30 && M.CutsceneScript.IsPlaying; i++) {
+			host.Execute("wait 1");
+			shown += host.Execute("show");
+		}
+		Assert.Contains("\"[PSB.kr_ps003]", shown);
+		Assert.Contains("[PSB.s1_ps004]", shown);
+		Assert.Equal(AdventureState.NPCTalk1Finished, State(AdventureItemType.Straznik1PSB));
+		host.Execute("click StraznikObject");
+		host.Execute("wait 1");
+		Assert.True(Playing(PSBConsts.Cutscenes.epizod2_straznik1_talk_3));
+	}
+
+	[Fact]
+	public void ThePassGivenToTheGuardLeadsThroughTheGateIntoTheMayorsSeat() {
+		GameHost host = Free();
+		M.AddItemUI(AdventureItemType.Glejt);
+		host.Execute("wait 1");
+		UseOn(host, "Glejt", "StraznikObject");
+		host.Execute("wait 1");
+		Assert.True(Playing(PSBConsts.Cutscenes.epizod2_straznik1_useGlejt_1));
+		for (int i = 0; i < 40 && Application.loadedLevelName == "PrzedSiedzibaBurmistrza"; i++) host.Execute("wait 1");
+		Assert.Equal("SiedzibaBurmistrza", Application.loadedLevelName);
+		Assert.Equal(Location.PrzedSiedzibaBurmistrza, M.PrevLocation);
+		Assert.False(Carried(AdventureItemType.Glejt));
+	}
+
+	[Fact]
+	public void LoadingTheSaveAfterTheScrewGivesBackTheTakenThingsWithoutTheOpening() {
+		GameHost host = Free();
+		TakeScrewdriver(host);
+		UseOn(host, "Srubokret", "Srubka");
+		host.Execute("wait 9");
+		Assert.True(M.QuickLoad());
+		host.Execute("wait 2");
+		Assert.Equal("PrzedSiedzibaBurmistrza", Application.loadedLevelName);
+		Assert.False(M.CutsceneScript.IsPlaying);
+		Assert.Equal(AdventureState.ItemTaken, State(AdventureItemType.Srubokret));
+		Assert.Equal(AdventureState.ItemFinished, State(AdventureItemType.SrubkaPSB));
+		Assert.False(Collider(PSBConsts.Colliders.Srubokret).gameObject.activeSelf);
+		Assert.False(Collider(PSBConsts.Colliders.Srubka).gameObject.activeSelf);
+		Assert.True(Carried(AdventureItemType.Srubokret));
+		Assert.True(Carried(AdventureItemType.Srubki));
+		host.Execute("click InventoryButton");
+		host.Execute("wait 2");
+		Assert.Contains("\nSrubki (", host.Execute("show"));
+	}
+
+	[Fact]
+	public void ComingBackPlaysTheShortArrivalAndWithThePassFernandosTalk() {
+		GameHost host = Free();
+		M.SetLocation(Location.PrzedSiedzibaBurmistrza);
+		host.Execute("wait 1");
+		Assert.True(Playing(PSBConsts.Cutscenes.epizod3_enter_normal));
+		host.Execute("wait 12");
+		Assert.False(M.CutsceneScript.IsPlaying);
+		M.AddItemUI(AdventureItemType.Glejt);
+		M.SetLocation(Location.PrzedSiedzibaBurmistrza);
+		host.Execute("wait 1");
+		Assert.True(Playing(PSBConsts.Cutscenes.epizod2_fernando_talk_7_glejtFinished));
+		for (int i = 0; i < 40 && M.CutsceneScript.IsPlaying; i++) host.Execute("wait 1");
+		Assert.True(M.TriggerEnabled(AdventureTrigger.Verb_E2_FotaBurmistrza_Start));
+	}
+
+	[Fact]
+	public void Explore() {
+		GameHost host = Free();
+		TakeScrewdriver(host);
+		UseOn(host, "Srubokret", "Syrena");
+		for (int i = 0; i < 20; i++) { host.Execute("wait 1"); Console.WriteLine(i + " " + Playing(PSBConsts.Cutscenes.epizod2_syrena_useSrubokret_1) + " " + M.CutsceneScript.IsPlaying); }
+	}
+}
