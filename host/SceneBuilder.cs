@@ -6,7 +6,7 @@ using UnityEngine;
 // Builds a scene by name as the engine would have loaded it from its scene file (not here): blank
 // placeholder objects, the scene's own scripts, and the values that the scene file gave their public
 // fields. Objects are made inactive, filled, then woken together, as the engine does.
-public static class SceneBuilder {
+public static partial class SceneBuilder {
 	static readonly Assembly game = typeof(AdventureManager).Assembly;
 	static List<GameObject> made;
 	static bool movieScene;
@@ -50,10 +50,25 @@ public static class SceneBuilder {
 		{ "Wiezienie", 17 },
 	};
 
+	// The scene's Nodes that a location's script walks by number where its Nodes table is empty (the
+	// scene file's, not here): for each node, the path (walk surface) it lies on.
+	static readonly Dictionary<string, int[]> sceneNodes = new Dictionary<string, int[]> {
+		{ "WnetrzeWeza", new[] { 0, 0, 2, 2, 2, 2, 2, 1, 1, 1, 1, 3, 3, 3, 3 } },
+	};
+
 	// Bones of a character's model that a location's game file finds by name (the model's file is
 	// not here): the scene, the character's object, the bone under its model.
 	static readonly Dictionary<string, string[]> modelBones = new Dictionary<string, string[]> {
 		{ "Zsyp", new[] { "ReksioObject", "kosc1_balon" } },
+	};
+
+	// Doors that a location's script reaches by number past those its door cutscenes name (the scene
+	// file's, not here): for each door, its walk surface and the door it leads to where no name says.
+	static readonly Dictionary<string, int[][]> sceneDoors = new Dictionary<string, int[][]> {
+		// The rats' nest: the rat's own passages (CreateSzczurDoorCutscene) use doors 4 and 6 to 12, on
+		// the paths its walks before and after them take (doors 8 to 12 are his alone).
+		{ "GniazdoSzczurow", new[] { new[] { 0, 1 }, new[] { 2, 0 }, new[] { 2, 3 }, new[] { 3, 2 }, new[] { 2, 5 }, new[] { 5, 4 },
+			new[] { 3, 7 }, new[] { 4, 6 }, new[] { 4, 10 }, new[] { 5, 4 }, new[] { 5, 8 }, new[] { 6, 7 }, new[] { 6, 6 } } },
 	};
 
 	public static void Build(string scene) {
@@ -91,6 +106,9 @@ public static class SceneBuilder {
 		}
 		for (int i = 0; i < made.Count; i++)
 			foreach (Component c in made[i].GetComponents(typeof(MonoBehaviour))) Fill(c);
+		if (scene == "Sortownia") SortowniaParts(Find<SortowniaScript>(), cam);
+		if (Find<SklepienieScript>() != null) SklepienieParts(Find<SklepienieScript>());
+		if (Find<MagnifierScript>() != null) LupaParts(Find<MagnifierScript>(), cam);
 		// The game's UI hangs two levels under the UI's root, 100 units in front of the UI camera at
 		// the centre of its view (the map opens under that root: GameUI.CreateMapUI).
 		GameUI ui = Find<GameUI>();
@@ -199,6 +217,7 @@ public static class SceneBuilder {
 		Make("swiat2D");
 		Make("swiat3D");
 		Make("SoundSystem", typeof(SoundSystem), typeof(SubtitlesManager));
+		if (script == typeof(MagnifierScript)) LupaPhotos();
 		BaseAdventureScene location = (BaseAdventureScene)Make(scene, script).GetComponent(script);
 		// A variant of a location's scene (its outro), built from the same script, is that location,
 		// as the script sets it (its Reset) in every scene that holds it.
@@ -207,13 +226,25 @@ public static class SceneBuilder {
 			if (scene != other && scene.StartsWith(other) && scenes[other][0] == script.Name) place = other;
 		location.SceneLocation = (Location)Enum.Parse(typeof(Location), place);
 		if (location.SceneLocation == Location.PiwnicaKretesa1) location.CurrentEpisode = Episode.Episode1;
+		// The resistance's hideout is first reached in episode 3 (its script plays its entries only in 3 and 5).
+		// The magnifier is reached from the hideout (its exit leads back there), first in episode 3.
+		if (location.SceneLocation == Location.RuchOporu || location.SceneLocation == Location.Lupa) location.CurrentEpisode = Episode.Episode3;
 		location.AdventureItems = LocationItems(location.SceneLocation);
 		int slot = 0;
 		Make("CursorUI", typeof(CursorUI));
 		// A plain object marks a point of the scene, which scripts also walk through as a path Node;
-		// "XxxObject" is a character, unless Xxx is one of the scene's colliders (then it is that thing's).
+		// "XxxObject" is a character, unless Xxx (or XxxObject itself) is one of the scene's colliders
+		// (then it is that thing's). A plain object can play the clips a script names on it.
 		List<string> things = new List<string>(Names(consts, "Colliders").Values);
-		location.SceneObjects = Table<GameObject>(consts, "Objects", ref slot, go => go.name.EndsWith("Object") && !things.Contains(go.name.Substring(0, go.name.Length - "Object".Length)) ? Character(go) : go.name == "Rock" ? Rock(go) : Get<Node>(go).gameObject);
+		location.SceneObjects = Table<GameObject>(consts, "Objects", ref slot, go => go.name.EndsWith("Object") && !things.Contains(go.name) && !things.Contains(go.name.Substring(0, go.name.Length - "Object".Length)) || Npc(go.name) || LocationNpc(location, go.name) ? Character(go) : go.name == "Rock" ? Rock(go) : Get<Animation>(Get<Node>(go).gameObject).gameObject);
+		// An object named "xxxPathN" is a walk: its Nodes are its children, walked in child order.
+		foreach (GameObject go in location.SceneObjects)
+			if (go != null && System.Text.RegularExpressions.Regex.IsMatch(go.name, "Path[0-9]*$"))
+				for (int j = 0; j < 2; j++) {
+					GameObject node = Make(go.name + "Node" + j, typeof(Node));
+					node.transform.parent = go.transform;
+					node.transform.localPosition = new Vector3(0f, 0f, 1f + j);
+				}
 		string[] bone;
 		if (modelBones.TryGetValue(scene, out bone)) Make(bone[1]).transform.parent = made.Find(m => m.name == bone[0]).transform.GetChild(0);
 		location.Colliders = Table<ObserverCollider>(consts, "Colliders", ref slot, go => Clickable(go));
@@ -241,7 +272,19 @@ public static class SceneBuilder {
 				}
 			location.Walkers[i] = walker;
 		}
+		int[] onPath;
+		if (location.Nodes.Length == 0 && sceneNodes.TryGetValue(scene, out onPath)) {
+			location.Nodes = new Node[onPath.Length];
+			for (int n = 0; n < onPath.Length; n++) {
+				location.Nodes[n] = Make("Node" + n, typeof(Node)).GetComponent<Node>();
+				location.Nodes[n].transform.position = new Vector3(onPath[n] * 40f - 16f + n * 2f, -4f, 0f);
+			}
+		}
 		location.Doors = Doors(location, consts);
+		// The scene file names the hero's own no-can-do: Reksio's where he goes alone.
+		Dictionary<int, string> objectNames = Names(consts, "Objects");
+		if (objectNames.ContainsValue("ReksioObject") && !objectNames.ContainsValue("KretesObject")) location.DefaultNoCanDoCutscene = GlobalCutscenes.ReksioNoCanDo;
+		if (script == typeof(RuchOporuScript)) Maszyna();
 		// The scene's picture spans its walk surfaces, one view high: the camera keeps within it.
 		GameObject picture = Make("ScenePlane", typeof(BoxCollider));
 		picture.layer = (int)Layers.IgnoreRaycast;
@@ -250,7 +293,50 @@ public static class SceneBuilder {
 		Camera2D.MovingPlane plane = new Camera2D.MovingPlane();
 		plane.PlaneTransform = picture.transform;
 		plane.PlanyType = MovingPlaneType.Scene;
-		cam.GetComponent<Camera2D>().Planes = new[] { plane };
+		// The scene's own planes ("bkgPlane" ... in its Objects table), which its script sets up as the
+		// camera's planes, have a plane of the camera each, at first all the picture.
+		List<Camera2D.MovingPlane> planes = new List<Camera2D.MovingPlane> { plane };
+		int own = 0;
+		foreach (string name in Names(consts, "Objects").Values)
+			if (name.EndsWith("Plane") && own++ > 0) {
+				Camera2D.MovingPlane more = new Camera2D.MovingPlane();
+				more.PlaneTransform = picture.transform;
+				more.PlanyType = MovingPlaneType.FirstPlan;
+				planes.Add(more);
+			}
+		cam.GetComponent<Camera2D>().Planes = planes.ToArray();
+	}
+
+	// The lever machine's panel of the hideout (the scene file's, not here): under a parent that it
+	// scales up to show, one lever for each of MaszynaScript.Wajchy with its small lever, the switch,
+	// and the eyes and pudding it turns, in front of the scene on the layer its Show leaves to touches.
+	static void Maszyna() {
+		GameObject pulpit = Make("Pulpit");
+		pulpit.transform.position = new Vector3(-11f, -2f, -5f);
+		MaszynaScript maszyna = Make("Maszyna", typeof(MaszynaScript)).GetComponent<MaszynaScript>();
+		maszyna.transform.parent = pulpit.transform;
+		maszyna.transform.localPosition = Vector3.zero;
+		string[] names = Enum.GetNames(typeof(MaszynaScript.Wajchy));
+		maszyna.wajchy = new ObserverCollider[names.Length];
+		maszyna.wajchyMale = new Transform[names.Length];
+		// The levers stand up (the places where the script lets them go back to).
+		float[] x = { 8.208334f, 11.25f, 14.33333f }, maleX = { 9.625f, 11.125f, 12.54167f }, maleY = { 4.333333f, 4.250001f, 4.458332f };
+		for (int i = 0; i < names.Length; i++) {
+			maszyna.wajchy[i] = PulpitPart(pulpit, "Wajcha" + names[i], new Vector3(x[i], 4.083333f, 0f), typeof(BoxCollider), typeof(ObserverCollider)).GetComponent<ObserverCollider>();
+			maszyna.wajchyMale[i] = PulpitPart(pulpit, "MalaWajcha" + names[i], new Vector3(maleX[i], maleY[i], 0f)).transform;
+		}
+		maszyna.przelacznik = PulpitPart(pulpit, "Przelacznik", new Vector3(4f, 1f, 0f), typeof(BoxCollider), typeof(ObserverCollider), typeof(Animation2D)).GetComponent<ObserverCollider>();
+		maszyna.leweOko = PulpitPart(pulpit, "LeweOko", new Vector3(9f, 7f, 0f), typeof(Animation2D)).GetComponent<Animation2D>();
+		maszyna.praweOko = PulpitPart(pulpit, "PraweOko", new Vector3(13f, 7f, 0f), typeof(Animation2D)).GetComponent<Animation2D>();
+		maszyna.budyn = PulpitPart(pulpit, "Budyn", new Vector3(11f, 6f, 0f), typeof(Animation2D)).GetComponent<Animation2D>();
+	}
+
+	static GameObject PulpitPart(GameObject pulpit, string name, Vector3 at, params Type[] components) {
+		GameObject go = Make(name, components);
+		go.layer = 18;
+		go.transform.parent = pulpit.transform;
+		go.transform.localPosition = at;
+		return go;
 	}
 
 	// The location's doors, named by its door cutscenes "door_A_B" (door A leads to door B): each a
@@ -264,6 +350,13 @@ public static class SceneBuilder {
 			while (doors.Count <= Math.Max(from, to)) doors.Add(null);
 			doors[from] = new DoorDescription { DoorId = to, CutsceneId = kv.Key };
 		}
+		int[][] given;
+		if (sceneDoors.TryGetValue(location.name, out given))
+			for (int i = 0; i < given.Length; i++) {
+				while (doors.Count <= i) doors.Add(null);
+				if (doors[i] == null) doors[i] = new DoorDescription { DoorId = given[i][1], CutsceneId = -1 };
+				doors[i].WalkSurfaceId = given[i][0];
+			}
 		GameObject[] objects = location.SceneObjects;
 		location.SceneObjectsDoorStart = objects.Length;
 		Array.Resize(ref objects, objects.Length + doors.Count);
@@ -304,6 +397,9 @@ public static class SceneBuilder {
 			GameObject go = made.Find(m => m.name == kv.Value);
 			if (go == null) {
 				go = Make(kv.Value);
+				// An entry named after one of the scene's own scripts ("ThroatScript") holds that script.
+				Type own = game.GetType(kv.Value);
+				if (own != null && typeof(MonoBehaviour).IsAssignableFrom(own) && !own.IsAbstract) go.AddComponent(own);
 				go.transform.position = new Vector3(-30f + (slot % 30) * 2f, (slot / 30) * 2f, 0f);
 				slot++;
 			}
@@ -321,11 +417,28 @@ public static class SceneBuilder {
 		return names;
 	}
 
+	// An entry named after a character of the game (one of its [AdventureItem] NPC classes, "Kopacz2").
+	static bool Npc(string name) {
+		foreach (Type t in game.GetTypes())
+			if (typeof(AdventureNPC).IsAssignableFrom(t))
+				foreach (AdventureItemAttribute a in t.GetCustomAttributes(typeof(AdventureItemAttribute), false))
+					if (a.ItemType.ToString() == name) return true;
+		return false;
+	}
+
+	// An entry named after one of the location's own characters less the location's mark ("Alfredo"
+	// of the hideout's AlfredoRO).
+	static bool LocationNpc(BaseAdventureScene location, string name) {
+		foreach (AdventureItemType t in location.AdventureItems)
+			if (t.ToString().StartsWith(name) && t.ToString() != name && Npc(t.ToString())) return true;
+		return false;
+	}
+
 	// A character's object ("KretesObject"): clickable, with its walking and its skinned model (child 0).
 	static GameObject Character(GameObject go) {
 		Clickable(go);
 		Get<PathSearcher>(go);
-		GameObject model = Make(go.name.Substring(0, go.name.Length - "Object".Length), typeof(SkinnedMeshRenderer), typeof(Animation));
+		GameObject model = Make(go.name.EndsWith("Object") ? go.name.Substring(0, go.name.Length - "Object".Length) : go.name + "Model", typeof(SkinnedMeshRenderer), typeof(Animation));
 		model.transform.parent = go.transform;
 		model.transform.localPosition = Vector3.zero;
 		if (go.name == "KretesObject" || go.name == "ReksioObject") go.transform.position = new Vector3(-15f, -4f, 0f);
@@ -515,7 +628,7 @@ public static class SceneBuilder {
 			Type t = f.FieldType;
 			if (t == typeof(AdventureManager)) continue;
 			if (t == typeof(Material[])) f.SetValue(target, new Material[] { new Material() });
-			else if (t.IsArray) f.SetValue(target, Array.CreateInstance(t.GetElementType(), 0));
+			else if (t.IsArray) f.SetValue(target, Parts(target.GetType().Name + "." + f.Name, t.GetElementType()));
 			else if (t == typeof(GameObject) && (f.Name.Contains("Prefab") || f.Name.Contains("Prefeab"))) f.SetValue(target, UIPrefab(f.Name));
 			else if (t == typeof(GameObject)) f.SetValue(target, Make(f.Name));
 			else if (t == typeof(Transform)) f.SetValue(target, Make(f.Name).transform);
@@ -523,6 +636,25 @@ public static class SceneBuilder {
 			else if (typeof(Component).IsAssignableFrom(t) && !t.IsAbstract) f.SetValue(target, Instance(t, f.Name));
 			else if (t.IsClass && t.IsSerializable && t.GetConstructor(Type.EmptyTypes) != null && !typeof(UnityEngine.Object).IsAssignableFrom(t)) f.SetValue(target, Activator.CreateInstance(t));
 		}
+	}
+
+	// An array of a scene's own script (the scene file's, not here): its parts, as many as the script
+	// reads ("ThroatScript.burpPoints": the burp's end and start), each a blank object named after the
+	// field and its number, in a row leftwards on the floor, 10 units apart; else empty.
+	static readonly Dictionary<string, int> ownParts = new Dictionary<string, int> {
+		{ "ThroatScript.burpPoints", 2 },
+	};
+	static Array Parts(string field, Type t) {
+		int count;
+		ownParts.TryGetValue(field, out count);
+		Array parts = Array.CreateInstance(t, count);
+		string name = field.Substring(field.IndexOf('.') + 1);
+		for (int i = 0; i < count; i++) {
+			Component part = t == typeof(GameObject) || t == typeof(Transform) ? Make(name + i).transform : Instance(t, name + i);
+			part.transform.position = new Vector3(-10f * i, -4f, 0f);
+			parts.SetValue(t == typeof(GameObject) ? (object)part.gameObject : part, i);
+		}
+		return parts;
 	}
 
 	static Camera UICamera() {

@@ -101,7 +101,6 @@ public class MagnifierScript : BaseAdventureScene
         SubtitlesManager.Instance.LoadSubtitlesFromSound(null);
         
         this.glassScale = new Vector2(0.35f, 0.25f);
-		this.InitializeThis();
 		this.FadeIn();
 
 		this.SetPhotoArea(); // ustaw areal ekranu
@@ -141,6 +140,8 @@ public class MagnifierScript : BaseAdventureScene
 			CutsceneScript.AddCutscenes( CreateSoundsCutscene( i ) );
 		}
 
+		// The photo board starts its episode's opening cutscene, so it comes after they are added.
+		this.InitializeThis();
 		this.SetMagnifierStartValues();
 		// Setting Item then Normal makes sure the cursor actually changes to Normal even if it
 		// already held that value.

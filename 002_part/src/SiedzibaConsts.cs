@@ -27,6 +27,18 @@ public class SiedzibaConsts
 		public static readonly int kretesStart = 15;
 	}
 
+	/// <summary>
+	/// What the player clicks in the room. The portrait is its own object (zdjecieObject, the one
+	/// its zoom moves), so a click on the zoomed portrait reaches it too.
+	/// </summary>
+	public class Colliders
+	{
+		public static readonly int obraz = 0;
+		public static readonly int zdjecieObject = 1;
+		public static readonly int wyjscie = 2;
+		public static readonly int tajne = 3;
+	}
+
 	public class Cutscenes
 	{
 		public static readonly int wstep_e2 = 0;

@@ -65,6 +65,7 @@ namespace UnityEngine {
 			foreach (Behaviour b in live)
 				if (Runs(b) && !b.started) { b.started = true; object r = Invoke(b, "Start", null); StartRoutine(b, r); }
 			foreach (Behaviour b in live) if (Runs(b)) Call(b, "FixedUpdate");
+			Physics.Step(Time.deltaTime);
 			foreach (Behaviour b in live) if (Runs(b) && b.started) Call(b, "Update");
 			foreach (Behaviour b in live)
 				if (b is MonoBehaviour && !b.destroyed && b.gameObject.activeInHierarchy) ((MonoBehaviour)b).RunTimers();

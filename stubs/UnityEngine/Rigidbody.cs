@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's Rigidbody (the engine is not here): keeps its mass, drag, kinematic flag and velocity; a force changes the velocity, and the position is the object's. Nothing is simulated.
+// Stand-in for the Unity engine's Rigidbody (the engine is not here): keeps its mass, drag, kinematic flag and velocity, and the position is the object's. A body that is not kinematic falls under gravity and is moved by its velocity each frame (Physics.Step); a force acts over the next step.
 namespace UnityEngine
 {
 	public class Rigidbody : Component
@@ -7,6 +7,8 @@ namespace UnityEngine
 		public float angularDrag;
 		public bool isKinematic;
 		public Vector3 velocity;
+		public bool useGravity = true;
+		internal Vector3 force;
 
 		public Vector3 position
 		{
@@ -16,7 +18,7 @@ namespace UnityEngine
 
 		public void AddForce(Vector3 force)
 		{
-			if (mass > 0f) velocity = velocity + force / mass;
+			this.force = this.force + force;
 		}
 
 		public void MovePosition(Vector3 position)

@@ -24,9 +24,17 @@ public class InputTests {
 	}
 	static float Parse(string s) { return float.Parse(s.Trim(), CultureInfo.InvariantCulture); }
 
+	// The mayor's office without its opening (its script plays one only in episodes 2 and 5).
+	static GameHost Office() {
+		GameHost host = HostRun.Start("SiedzibaBurmistrza");
+		Manager.CurrentEpisode = Episode.Episode3;
+		Manager.SetLocation(Location.SiedzibaBurmistrza);
+		return host;
+	}
+
 	[Fact]
 	public void FloorClickWalksTheHeroToThePointAndHeStopsThere() {
-		GameHost host = HostRun.Start("SiedzibaBurmistrza");
+		GameHost host = Office();
 		host.Execute("wait 1");
 		Assert.Equal(new Vector3(-15f, -4f, 0f), Shown(host, "Kretes"));
 		host.Execute("click WalkSurface0");
@@ -89,7 +97,7 @@ public class InputTests {
 
 	[Fact]
 	public void CameraFollowsTheHeroButKeepsWithinTheScene() {
-		GameHost host = HostRun.Start("SiedzibaBurmistrza");
+		GameHost host = Office();
 		host.Execute("wait 1");
 		Camera2D cam = Manager.CurrentScene.Cam2D;
 		// The hero at (-15, -4) is near the scene's left edge: the camera stops at its bounds.

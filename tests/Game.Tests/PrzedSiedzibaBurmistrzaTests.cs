@@ -3,8 +3,9 @@ using UnityEngine;
 using Xunit;
 
 // In front of the mayor's seat (PrzedSiedzibaBurmistrza), episode 2, through the host: Kretes's
-// first arrival, the screwdriver he takes and the screw he takes with it, the guard at the gate,
-// the pass that gets him in, saving.
+// first arrival and later ones, the screwdriver he takes and the screw he takes with it, the guard
+// at the gate, the pass that gets him in, saving, the digger, Lucinda, and the outro's copy of the
+// scene.
 public class PrzedSiedzibaBurmistrzaTests : IDisposable {
 	readonly bool showSubtitles = GameConfig.ShowSubtitles;
 	public void Dispose() { GameConfig.ShowSubtitles = showSubtitles; }
@@ -152,11 +153,50 @@ public class PrzedSiedzibaBurmistrzaTests : IDisposable {
 		Assert.True(M.TriggerEnabled(AdventureTrigger.Verb_E2_FotaBurmistrza_Start));
 	}
 
+	// In episode 2 the watching digger keeps Kretes off the siren: he answers, the siren stays.
 	[Fact]
-	public void Explore() {
+	public void InEpisode2TheScrewdriverOnTheSirenOnlyGetsTheDiggersWarning() {
+		GameConfig.ShowSubtitles = true;
 		GameHost host = Free();
 		TakeScrewdriver(host);
 		UseOn(host, "Srubokret", "Syrena");
-		for (int i = 0; i < 20; i++) { host.Execute("wait 1"); Console.WriteLine(i + " " + Playing(PSBConsts.Cutscenes.epizod2_syrena_useSrubokret_1) + " " + M.CutsceneScript.IsPlaying); }
+		host.Execute("wait 1");
+		Assert.True(Playing(PSBConsts.Cutscenes.epizod2_syrena_useSrubokret_1));
+		host.Execute("wait 2");
+		Assert.Contains("\"[PSB.ko_ps096]", host.Execute("show"));
+		host.Execute("wait 6");
+		Assert.False(M.CutsceneScript.IsPlaying);
+		Assert.Equal(AdventureState.ItemSpawned, State(AdventureItemType.SyrenaPSB));
+		Assert.True(Carried(AdventureItemType.Srubokret));
+	}
+
+	// The outro's copy of the scene holds the same script, which makes it the same location.
+	[Fact]
+	public void TheOutroVariantOfTheScenePlaysAsTheLocation() {
+		GameHost host = HostRun.Start("PrzedSiedzibaBurmistrzaOutro");
+		host.Execute("wait 1");
+		Assert.Equal(Location.PrzedSiedzibaBurmistrza, M.CurrentLocation);
+		Assert.NotNull(M.GetAdventureNPC(AdventureItemType.Kretes).NPCObject);
+		Assert.True(Playing(PSBConsts.Cutscenes.epizod2_kretes_talk_1));
+		host.Execute("wait 11");
+		Assert.True(M.TriggerEnabled(AdventureTrigger.Verb_E2_PSB_FirstTime));
+	}
+
+	// Once the guard has asked for a pass, Lucinda sends Kretes to the third office window.
+	[Fact]
+	public void AfterTheGuardsTalkLucindaStartsTheOfficeWindowTask() {
+		GameHost host = Free();
+		host.Execute("click LucindaObject");
+		host.Execute("wait 1");
+		Assert.True(Playing(PSBConsts.Cutscenes.epizod2_lucinda_talk_1));
+		for (int i = 0; i < 40 && M.CutsceneScript.IsPlaying; i++) host.Execute("wait 1");
+		host.Execute("click StraznikObject");
+		for (int i = 0; i < 40 && M.CutsceneScript.IsPlaying; i++) host.Execute("wait 1");
+		host.Execute("click LucindaObject");
+		host.Execute("wait 1");
+		Assert.True(Playing(PSBConsts.Cutscenes.epizod2_lucinda_talk_2));
+		for (int i = 0; i < 60 && M.CutsceneScript.IsPlaying; i++) host.Execute("wait 1");
+		Assert.Equal(AdventureState.TaskInProgress, State(AdventureItemType.E2_Okienko_3Task));
+		Assert.Equal(AdventureState.NPCTalk1Finished, State(AdventureItemType.LucindaPSB));
 	}
 }

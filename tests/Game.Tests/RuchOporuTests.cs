@@ -1,0 +1,204 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+// The resistance's hideout (RuchOporu), where episode 3 goes on with Kretes, through the host: his
+// first arrival, the lens and the magnifier he takes and puts together, the lever machine of room 4,
+// the way back to the dump, saving.
+public class RuchOporuTests : IDisposable {
+	readonly bool showSubtitles = GameConfig.ShowSubtitles;
+	public void Dispose() { GameConfig.ShowSubtitles = showSubtitles; }
+
+	static AdventureManager M { get { return AdventureManager.Instance; } }
+	static AdventureState State(AdventureItemType item) { return M.FindItem(item).CurrentState; }
+	static bool Playing(int cutscene) { return M.CutsceneScript.IsCutscenePlaying(cutscene); }
+	static ObserverCollider Collider(int id) { return M.CurrentScene.Colliders[id]; }
+	static Vector3 Kretes() { return M.CurrentHero.NPCObject.transform.position; }
+
+	// After the first arrival, with the player in control.
+	static GameHost Free() {
+		GameHost host = HostRun.Start("RuchOporu");
+		host.Execute("wait 25");
+		Assert.False(M.CutsceneScript.IsPlaying);
+		return host;
+	}
+
+	[Fact]
+	public void KretesArrivesForTheFirstTimeSaysHisLineThenWalksWhereThePlayerClicks() {
+		GameConfig.ShowSubtitles = true;
+		GameHost host = HostRun.Start("RuchOporu");
+		host.Execute("wait 1");
+		Assert.Equal(Episode.Episode3, M.CurrentEpisode);
+		Assert.True(Playing(RuchOporuConsts.Cutscenes.epizod2_kretes_enter_1));
+		Assert.Equal(AdventureItemType.Kretes, M.CurrentHero.Item);
+		bool said = false;
+		for (int i = 0; i < 50 && !said; i++) {
+			said = host.Execute("show").Contains("kr_ro001");
+			host.Execute("wait 0.5");
+		}
+		Assert.True(said);
+		host.Execute("wait 20");
+		Assert.False(M.CutsceneScript.IsPlaying);
+		Assert.Equal(AdventureState.RO_EnterExit_Episode2_Entered, State(AdventureItemType.ROEnterExit));
+		Vector3 start = Kretes();
+		host.Execute("click WalkSurface0");
+		host.Execute("wait 3");
+		Assert.NotEqual(start, Kretes());
+	}
+
+	static void Take(GameHost host, string collider) {
+		host.Execute("click " + collider);
+		host.Execute("wait 15");
+	}
+
+	[Fact]
+	public void TheTakenLensLeavesTheSceneForTheBar() {
+		GameHost host = Free();
+		host.Execute("click Soczewka");
+		Assert.True(Playing(RuchOporuConsts.Cutscenes.soczewka_take));
+		host.Execute("wait 15");
+		Assert.Equal(AdventureState.ItemTaken, State(AdventureItemType.ROSoczewka));
+		Assert.False(Collider(RuchOporuConsts.Colliders.Soczewka).gameObject.activeInHierarchy);
+		Assert.Contains(M.GetAdventureItem(AdventureItemType.ROSoczewka), M.CarriedItems);
+		Assert.Contains("\nROSoczewka (", host.Execute("show"));
+	}
+
+	[Fact]
+	public void TheLensGoesIntoTheMagnifierAndNotOnTheMachine() {
+		GameHost host = Free();
+		Take(host, "Soczewka");
+		Take(host, "LupaZepsuta");
+		Assert.Equal(AdventureState.ItemTaken, State(AdventureItemType.ROLupa));
+		host.Execute("click pod_ROSoczewka");
+		host.Execute("click Maszyna4Pom");
+		Assert.True(Playing(GlobalCutscenes.KretesNoCanDo));
+		host.Execute("wait 5");
+		Assert.Equal(AdventureState.ItemTaken, State(AdventureItemType.ROSoczewka));
+		host.Execute("click pod_ROSoczewka");
+		host.Execute("click pod_ROLupa");
+		host.Execute("wait 0.1");
+		Assert.True(Playing(RuchOporuConsts.Cutscenes.lupa_soczewka_mix));
+		host.Execute("wait 10");
+		Assert.Equal(AdventureState.ItemReady, State(AdventureItemType.ROLupa));
+		Assert.Equal(AdventureState.ItemFinished, State(AdventureItemType.ROSoczewka));
+		Assert.DoesNotContain(M.GetAdventureItem(AdventureItemType.ROSoczewka), M.CarriedItems);
+	}
+
+	[Fact]
+	public void TheWayOutLeadsBackToTheDump() {
+		GameHost host = Free();
+		host.Execute("click EnterExit");
+		Assert.True(Playing(RuchOporuConsts.Cutscenes.kretes_exit_1));
+		host.Execute("wait 25");
+		Assert.Equal("Wysypisko", Application.loadedLevelName);
+		Assert.Equal(Location.Wysypisko, M.CurrentLocation);
+	}
+
+	[Fact]
+	public void LoadingTheSaveOfTheTakenLensGivesItBack() {
+		GameHost host = Free();
+		Take(host, "Soczewka");
+		Assert.True(M.QuickLoad());
+		host.Execute("wait 2");
+		Assert.Equal("RuchOporu", Application.loadedLevelName);
+		Assert.Equal(AdventureState.ItemTaken, State(AdventureItemType.ROSoczewka));
+		Assert.Equal(AdventureState.RO_EnterExit_Episode2_Entered, State(AdventureItemType.ROEnterExit));
+		Assert.False(M.CutsceneScript.IsPlaying);
+		Assert.False(Collider(RuchOporuConsts.Colliders.Soczewka).gameObject.activeSelf);
+		Assert.Contains(M.GetAdventureItem(AdventureItemType.ROSoczewka), M.CarriedItems);
+	}
+
+	// Pulls a lever of the machine's panel all the way down with the pointer and lets it go.
+	static void Pull(GameHost host, MaszynaScript maszyna, MaszynaScript.Wajchy wajcha) {
+		Vector3 lever = maszyna.wajchy[(int)wajcha].collider.bounds.center;
+		Input.SetMousePosition(Camera.main.WorldToScreenPoint(lever));
+		host.Execute("wait 0.1");
+		Input.SetMouseButton(0, true, true);
+		host.Execute("wait 0.1");
+		Input.SetMousePosition(Camera.main.WorldToScreenPoint(lever - new Vector3(0f, 4f, 0f)));
+		host.Execute("wait 1");
+		Input.SetMouseButton(0, false, true);
+		host.Execute("wait 0.1");
+	}
+
+	[Fact]
+	public void TheLeversTurnTheMachinesPicturesAndSetRightOpenTheChute() {
+		GameConfig.ShowSubtitles = true;
+		GameHost host = Free();
+		host.Execute("click Maszyna4Pom");
+		Assert.True(Playing(RuchOporuConsts.Cutscenes.epizod2_maszyna4Pom_talk_1));
+		host.Execute("wait 10");
+		M.Trigger(AdventureTrigger.Verb_E3_OtworzycZsypTask_Start);
+		Assert.Equal(AdventureState.TaskInProgress, State(AdventureItemType.E3_OtworzycZsypTask));
+		host.Execute("click Maszyna4Pom");
+		Assert.True(Playing(RuchOporuConsts.Cutscenes.epizod2_maszyna4Pom_use_1));
+		host.Execute("wait 10");
+		MaszynaScript maszyna = (MaszynaScript)UnityEngine.Object.FindObjectOfType(typeof(MaszynaScript));
+		Assert.Equal(1f, maszyna.transform.parent.localScale.x);
+		Animation2D[] pictures = { maszyna.leweOko, maszyna.budyn, maszyna.praweOko };
+		foreach (Animation2D picture in pictures) Assert.NotEqual(0, picture.CurrentFrame);
+		int frame = maszyna.leweOko.CurrentFrame;
+		Pull(host, maszyna, MaszynaScript.Wajchy.Lewa);
+		Assert.Equal(frame == 5 ? 0 : frame + 1, maszyna.leweOko.CurrentFrame);
+		// Not set right yet (the pudding is not at 0): Kretes comments on the pull.
+		Assert.True(Playing(RuchOporuConsts.Cutscenes.epizod2_wajchyMaszyna4Pom_talk_1) || Playing(RuchOporuConsts.Cutscenes.epizod2_wajchyMaszyna4Pom_talk_2)
+			|| Playing(RuchOporuConsts.Cutscenes.epizod2_wajchyMaszyna4Pom_talk_3) || Playing(RuchOporuConsts.Cutscenes.epizod2_wajchyMaszyna4Pom_talk_4));
+		host.Execute("wait 8");
+		for (int i = 0; i < pictures.Length; i++)
+			while (pictures[i].CurrentFrame != 0) {
+				Pull(host, maszyna, (MaszynaScript.Wajchy)i);
+				host.Execute("wait 8");
+			}
+		Assert.Equal(AdventureState.TaskFinished, State(AdventureItemType.E3_OtworzycZsypTask));
+		Assert.Equal(AdventureState.ItemFinished, State(AdventureItemType.ROMaszyna4Pom));
+		Assert.Equal(0f, maszyna.transform.parent.localScale.x);
+	}
+
+	[Fact]
+	public void TalkingToAlfredoPlaysTheirTalkWithItsSubtitles() {
+		GameConfig.ShowSubtitles = true;
+		GameHost host = Free();
+		Assert.Equal(AdventureState.NPCSpawned, State(AdventureItemType.AlfredoRO));
+		host.Execute("click Alfredo");
+		Assert.True(Playing(RuchOporuConsts.Cutscenes.epizod2_alfredo_talk_1));
+		bool said = false;
+		for (int i = 0; i < 60 && !said; i++) {
+			said = host.Execute("show").Contains("al_ro067");
+			host.Execute("wait 0.5");
+		}
+		Assert.True(said);
+		host.Execute("wait 30");
+		Assert.False(M.CutsceneScript.IsPlaying);
+	}
+
+	// Back from the dump after the first arrival, Kretes comes in by the second entry.
+	[Fact]
+	public void ComingBackAfterTheFirstArrivalPlaysTheSecondEntry() {
+		GameHost host = Free();
+		host.Execute("click EnterExit");
+		host.Execute("wait 25");
+		Assert.Equal("Wysypisko", Application.loadedLevelName);
+		host.Execute("wait 15");
+		M.SetLocation(Location.RuchOporu);
+		host.Execute("wait 1");
+		Assert.Equal("RuchOporu", Application.loadedLevelName);
+		Assert.True(Playing(RuchOporuConsts.Cutscenes.epizod2_kretes_enter_2));
+		Assert.False(Playing(RuchOporuConsts.Cutscenes.epizod2_kretes_enter_1));
+	}
+
+	// The panel's switch closes it before it is solved; the machine waits to be used again.
+	[Fact]
+	public void TheSwitchClosesThePanelUnsolved() {
+		GameHost host = Free();
+		M.Trigger(AdventureTrigger.Verb_E3_OtworzycZsypTask_Start);
+		host.Execute("click Maszyna4Pom");
+		host.Execute("wait 10");
+		MaszynaScript maszyna = (MaszynaScript)UnityEngine.Object.FindObjectOfType(typeof(MaszynaScript));
+		Assert.Equal(1f, maszyna.transform.parent.localScale.x);
+		host.Execute("click Przelacznik");
+		host.Execute("wait 1");
+		Assert.Equal(0f, maszyna.transform.parent.localScale.x);
+		Assert.Equal(AdventureState.ItemSpawned, State(AdventureItemType.ROMaszyna4Pom));
+		Assert.Equal(AdventureState.TaskInProgress, State(AdventureItemType.E3_OtworzycZsypTask));
+	}
+}
