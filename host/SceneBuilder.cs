@@ -71,6 +71,13 @@ public static partial class SceneBuilder {
 			new[] { 3, 7 }, new[] { 4, 6 }, new[] { 4, 10 }, new[] { 5, 4 }, new[] { 5, 8 }, new[] { 6, 7 }, new[] { 6, 6 } } },
 	};
 
+	// A script of a scene file on the object of its table that it stands for (scene, object, script):
+	// the snake's liver hole (WWConsts.Objects.LiverHole), whose script plays its talk when a body enters
+	// the hole's trigger (the scene file's trigger box is not here).
+	static readonly string[][] sceneParts = {
+		new[] { "WnetrzeWeza", "LiverHole", "LiverHoleScript" },
+	};
+
 	public static void Build(string scene) {
 		made = new List<GameObject>();
 		buttons = 0;
@@ -104,6 +111,9 @@ public static partial class SceneBuilder {
 			Type script = game.GetType(scene) ?? game.GetType(scene + "Script");
 			if (script != null && typeof(MonoBehaviour).IsAssignableFrom(script)) Make(scene, script);
 		}
+		// The components that the scene file held on an object its tables name.
+		foreach (string[] part in sceneParts)
+			if (part[0] == scene) made.Find(m => m.name == part[1]).AddComponent(game.GetType(part[2]));
 		for (int i = 0; i < made.Count; i++)
 			foreach (Component c in made[i].GetComponents(typeof(MonoBehaviour))) Fill(c);
 		if (scene == "Sortownia") SortowniaParts(Find<SortowniaScript>(), cam);
@@ -441,6 +451,16 @@ public static partial class SceneBuilder {
 		GameObject model = Make(go.name.EndsWith("Object") ? go.name.Substring(0, go.name.Length - "Object".Length) : go.name + "Model", typeof(SkinnedMeshRenderer), typeof(Animation));
 		model.transform.parent = go.transform;
 		model.transform.localPosition = Vector3.zero;
+		// Its size with depth (AdventureNPC.PerspectiveScript): the model, kept at the height of its
+		// shadow ("Cien", at its feet); the scene file's sizes are not here, so it keeps its size.
+		PerspectiveCorrection perspective = Get<PerspectiveCorrection>(go);
+		perspective.ScalingTarget = perspective.ScalingTargetRenderer = model.transform;
+		perspective.Cien = Make("Cien").transform;
+		perspective.Cien.parent = go.transform;
+		perspective.Cien.localPosition = Vector3.zero;
+		perspective.Perspective = new PerspectiveInformation();
+		perspective.Perspective.PerspectiveSize = new Vector2(0f, 10f);
+		perspective.Perspective.ScalingTargetSize = Vector2.one;
 		if (go.name == "KretesObject" || go.name == "ReksioObject") go.transform.position = new Vector3(-15f, -4f, 0f);
 		return go;
 	}

@@ -93,7 +93,9 @@ public class AnimationClipInfo : CutsceneCommand
 			return true;
 		if (Length > 0f)
 			return Time.time - startedAt >= Length;
-		return !animation.IsPlaying(ClipName);
+		// Played in full once: a clip set to loop meanwhile runs past its length and still ends.
+		AnimationState state = animation[ClipName];
+		return !animation.IsPlaying(ClipName) || state.time >= state.length;
 	}
 
 	public void Stop()

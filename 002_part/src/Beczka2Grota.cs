@@ -1,21 +1,18 @@
-using UnityEngine;
-
 /// <summary>
-/// The second barrel in the snake's cave (the item's own class is not here; written from the cave's
-/// cutscenes). It lies there until Reksio takes it (beczka2_take fires Verb_Beczka2GrotaTake: it
-/// leaves the scene for the inventory bar); used on the elephant it is loaded onto it (the elephant
-/// picks the cutscene, which fires Verb_Beczka2GrotaUse). Anything else Reksio cannot do with it.
+/// The second barrel in the snake's cave, loaded onto the elephant (see LadunekSloniaGrota).
 /// </summary>
 [AdventureItem(AdventureItemType.Beczka2Grota, AdventureState.ItemSpawned)]
-public class Beczka2Grota : AdventureItem
+public class Beczka2Grota : LadunekSloniaGrota
 {
-	// The bar button's frame (the art's numbering is not here).
 	public Beczka2Grota()
-		: base(Location.GrotaWeza, AdventureItemType.Beczka2Grota, ObjectType.Item, AdventureItemFlags.CanHighlight, new int[] { 0 })
+		: base(AdventureItemType.Beczka2Grota, GrotaWezaConsts.Colliders.beczka2, GrotaWezaConsts.Cutscenes.beczka2_take, GrotaWezaConsts.Objects.beczka2Slon, GrotaWezaConsts.Objects.blokerBeczka2)
 	{
 	}
 
-	public Beczka2Grota(GameBinaryReader reader) : base(reader) { }
+	public Beczka2Grota(GameBinaryReader reader)
+		: base(reader, GrotaWezaConsts.Colliders.beczka2, GrotaWezaConsts.Cutscenes.beczka2_take, GrotaWezaConsts.Objects.beczka2Slon, GrotaWezaConsts.Objects.blokerBeczka2)
+	{
+	}
 
 	[Trigger(AdventureState.ItemTaken, AdventureTrigger.Verb_Beczka2GrotaUse, AdventureState.ItemFinished)]
 	public void ItemAllowedTransitions(StateEventArgs args)
@@ -25,50 +22,6 @@ public class Beczka2Grota : AdventureItem
 	[Trigger(AdventureState.ItemSpawned, AdventureTrigger.Verb_Beczka2GrotaTake, AdventureState.ItemTaken)]
 	public void Wziety(StateEventArgs args)
 	{
-		SetActive(false);
-		DetachObject();
-	}
-
-	[Verb(AdventureVerb.Use, AdventureState.ItemSpawned)]
-	public void Wez(VerbEventArgs args)
-	{
-		CutsceneScript.PlayCutsceneOnce(GrotaWezaConsts.Cutscenes.beczka2_take);
-	}
-
-	[Verb(AdventureVerb.UseWith, AdventureState.Any)]
-	public void DontUseWith(VerbEventArgs args)
-	{
-		CutsceneScript.PlayCutsceneOnce(GlobalCutscenes.ReksioNoCanDo);
-	}
-
-	/// <summary>
-	/// Lying in the scene until taken; once loaded, its part on the elephant (beczka2Slon) and its
-	/// blocker (blokerBeczka2) show again on entry and after a load.
-	/// </summary>
-	[Verb(AdventureVerb.EnterLocation, AdventureState.Any)]
-	public void EnterLocation(Location location)
-	{
-		if (location != ItemLocation)
-			return;
-		ObserverCollider item = ManagerScript.CurrentScene.Colliders[GrotaWezaConsts.Colliders.beczka2];
-		if (CurrentState == AdventureState.ItemFinished)
-		{
-			ManagerScript.CurrentScene.SceneObjects[GrotaWezaConsts.Objects.beczka2Slon].SetActiveRecursively(true);
-			ManagerScript.CurrentScene.SceneObjects[GrotaWezaConsts.Objects.blokerBeczka2].SetActiveRecursively(true);
-		}
-		if (CurrentState != AdventureState.ItemSpawned)
-		{
-			item.gameObject.SetActiveRecursively(false);
-			return;
-		}
-		AddGraphicsObjects(item);
-		AttachObject();
-	}
-
-	[Verb(AdventureVerb.LeaveLocation, AdventureState.Any)]
-	public void LeaveLocation(Location location)
-	{
-		DetachObject();
-		CleanObject();
+		TakeFromScene();
 	}
 }

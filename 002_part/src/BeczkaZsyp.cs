@@ -1,61 +1,21 @@
-using UnityEngine;
-
 /// <summary>
 /// The barrel lying in the chute (the item's own class is not here; written from the scene's
 /// cutscenes): Reksio takes it (beczka_take fires Verb_BeczkaZsypTake and puts it on the bar; Pingiel comments).
+/// See RupiecZsyp.
 /// </summary>
 [AdventureItem(AdventureItemType.BeczkaZsyp)]
-public class BeczkaZsyp : AdventureItem
+public class BeczkaZsyp : RupiecZsyp
 {
-	// The bar button's frame (the art's numbering is not here).
 	public BeczkaZsyp()
-		: base(Location.Zsyp, AdventureItemType.BeczkaZsyp, ObjectType.Item, AdventureItemFlags.CanHighlight, new int[] { 0 })
+		: base(AdventureItemType.BeczkaZsyp, ZsypConsts.Colliders.beczka, ZsypConsts.Cutscenes.beczka_take)
 	{
 	}
 
-	public BeczkaZsyp(GameBinaryReader reader) : base(reader) { }
+	public BeczkaZsyp(GameBinaryReader reader) : base(reader, ZsypConsts.Colliders.beczka, ZsypConsts.Cutscenes.beczka_take) { }
 
 	[Trigger(AdventureState.ItemNotSpawnedYet, AdventureTrigger.Verb_BeczkaZsypTake, AdventureState.ItemTaken)]
 	public void Wziety(StateEventArgs args)
 	{
-		SetActive(false);
-		DetachObject();
-	}
-
-	[Verb(AdventureVerb.Use, AdventureState.ItemNotSpawnedYet)]
-	public void Wez(VerbEventArgs args)
-	{
-		CutsceneScript.PlayCutsceneOnce(ZsypConsts.Cutscenes.beczka_take);
-	}
-
-	[Verb(AdventureVerb.UseWith, AdventureState.ItemNotSpawnedYet)]
-	public void DontUseWith(VerbEventArgs args)
-	{
-		CutsceneScript.PlayCutsceneOnce(GlobalCutscenes.ReksioNoCanDo);
-	}
-
-	/// <summary>
-	/// Lying in the chute until taken; a taken one is not there on entry or after a load.
-	/// </summary>
-	[Verb(AdventureVerb.EnterLocation, AdventureState.Any)]
-	public void EnterLocation(Location location)
-	{
-		if (location != ItemLocation)
-			return;
-		ObserverCollider collider = ManagerScript.CurrentScene.Colliders[ZsypConsts.Colliders.beczka];
-		if (CurrentState != AdventureState.ItemNotSpawnedYet)
-		{
-			collider.gameObject.SetActiveRecursively(false);
-			return;
-		}
-		AddGraphicsObjects(collider);
-		AttachObject();
-	}
-
-	[Verb(AdventureVerb.LeaveLocation, AdventureState.Any)]
-	public void LeaveLocation(Location location)
-	{
-		DetachObject();
-		CleanObject();
+		TakeFromScene();
 	}
 }

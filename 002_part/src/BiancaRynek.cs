@@ -7,14 +7,14 @@ using UnityEngine;
 /// other item gets her one answer.
 /// </summary>
 [AdventureItem(AdventureItemType.BiancaRynek)]
-public class BiancaRynek : AdventureNPC
+public class BiancaRynek : StojacyNPCBase
 {
 	public BiancaRynek()
-		: base(Location.Rynek, AdventureItemType.BiancaRynek, ObjectType.NPC, NPCFlags.HasAnimations | NPCFlags.Clickable)
+		: base(Location.Rynek, AdventureItemType.BiancaRynek, RynekConsts.Objects.BiancaObject, RynekConsts.Objects.biancaStart)
 	{
 	}
 
-	public BiancaRynek(GameBinaryReader reader) : base(reader) { }
+	public BiancaRynek(GameBinaryReader reader) : base(reader, RynekConsts.Objects.BiancaObject, RynekConsts.Objects.biancaStart) { }
 
 	[Trigger(AdventureState.ItemNotSpawnedYet, AdventureTrigger.Verb_RynekLucindaTalk1, AdventureState.Rynek_BiancaAfterTalk0)]
 	[Trigger(AdventureState.ItemNotSpawnedYet, AdventureTrigger.Verb_RynekDostalemBuraka, AdventureState.Rynek_BiancaAfterCebula)]
@@ -48,31 +48,5 @@ public class BiancaRynek : AdventureNPC
 			CutsceneScript.PlayCutsceneOnce(RynekConsts.Cutscenes.epizod2_bianca_useCebula_1);
 		else
 			CutsceneScript.PlayCutsceneOnce(RynekConsts.Cutscenes.epizod2_bianca_useItem_1);
-	}
-
-	/// <summary>
-	/// The stall keeper stands at the stall: the scene's object when it has one, otherwise a new one
-	/// at the start point.
-	/// </summary>
-	[Verb(AdventureVerb.EnterLocation, AdventureState.Any)]
-	public void EnterLocation(Location location)
-	{
-		if (location != ItemLocation)
-			return;
-		GameObject go = ManagerScript.CurrentScene.SceneObjects[RynekConsts.Objects.BiancaObject];
-		if (go == null)
-		{
-			go = ManagerScript.InstantiateNPC(Item, RynekConsts.Objects.biancaStart);
-			ManagerScript.CurrentScene.SceneObjects[RynekConsts.Objects.BiancaObject] = go;
-		}
-		InitComponents(go);
-		AttachObject();
-	}
-
-	[Verb(AdventureVerb.LeaveLocation, AdventureState.Any)]
-	public void LeaveLocation(Location location)
-	{
-		DetachObject();
-		CleanObject();
 	}
 }

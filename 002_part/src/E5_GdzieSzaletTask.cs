@@ -1,15 +1,12 @@
-using UnityEngine;
-
 /// <summary>
 /// Task of the notebook's list: starts on Verb_E5_GdzieSzaletTask_Start and finishes on
-/// Verb_E5_GdzieSzaletTask_Done; it adds no saved state beyond the base task. No spoken task line
-/// was recorded past task_29, so the note plays none (-1).
+/// Verb_E5_GdzieSzaletTask_Done; see NotatnikTaskBase.
 /// </summary>
 [AdventureItem(AdventureItemType.E5_GdzieSzaletTask)]
-public class E5_GdzieSzaletTask : AdventureTask
+public class E5_GdzieSzaletTask : NotatnikTaskBase
 {
 	public E5_GdzieSzaletTask()
-		: base(-1, 3, AdventureItemType.E5_GdzieSzaletTask)
+		: base(AdventureItemType.E5_GdzieSzaletTask)
 	{
 	}
 
@@ -18,28 +15,10 @@ public class E5_GdzieSzaletTask : AdventureTask
 	{
 	}
 
-	public override void Write(GameBinaryWriter writer)
-	{
-		base.Write(writer);
-	}
-
 	[Trigger(AdventureState.ItemNotSpawnedYet, AdventureTrigger.Verb_E5_GdzieSzaletTask_Start, AdventureState.TaskInProgress)]
 	[Trigger(AdventureState.TaskInProgress, AdventureTrigger.Verb_E5_GdzieSzaletTask_Done, AdventureState.TaskFinished)]
 	public void AvailableTrasitions(StateEventArgs args)
 	{
 		_EnterTaskInProgress(args);
-	}
-
-	[Verb(AdventureVerb.EnterLocation, AdventureState.Any)]
-	public void EnterLocation(Location location)
-	{
-	}
-
-	[Verb(AdventureVerb.LeaveLocation, AdventureState.Any)]
-	public void LeaveLocation(Location location)
-	{
-		// Scene references are dropped on leaving a location.
-		ManagerScript = null;
-		CutsceneScript = null;
 	}
 }

@@ -1,15 +1,12 @@
-using UnityEngine;
-
 /// <summary>
 /// Task of the notebook's list: starts on Verb_E5_MagnesTask_Start and finishes on
-/// Verb_E5_MagnesTask_Done; it adds no saved state beyond the base task. No spoken task line was
-/// recorded past task_29, so the note plays none (-1).
+/// Verb_E5_MagnesTask_Done; see NotatnikTaskBase.
 /// </summary>
 [AdventureItem(AdventureItemType.E5_MagnesTask)]
-public class E5_MagnesTask : AdventureTask
+public class E5_MagnesTask : NotatnikTaskBase
 {
 	public E5_MagnesTask()
-		: base(-1, 3, AdventureItemType.E5_MagnesTask)
+		: base(AdventureItemType.E5_MagnesTask)
 	{
 	}
 
@@ -18,28 +15,10 @@ public class E5_MagnesTask : AdventureTask
 	{
 	}
 
-	public override void Write(GameBinaryWriter writer)
-	{
-		base.Write(writer);
-	}
-
 	[Trigger(AdventureState.ItemNotSpawnedYet, AdventureTrigger.Verb_E5_MagnesTask_Start, AdventureState.TaskInProgress)]
 	[Trigger(AdventureState.TaskInProgress, AdventureTrigger.Verb_E5_MagnesTask_Done, AdventureState.TaskFinished)]
 	public void AvailableTrasitions(StateEventArgs args)
 	{
 		_EnterTaskInProgress(args);
-	}
-
-	[Verb(AdventureVerb.EnterLocation, AdventureState.Any)]
-	public void EnterLocation(Location location)
-	{
-	}
-
-	[Verb(AdventureVerb.LeaveLocation, AdventureState.Any)]
-	public void LeaveLocation(Location location)
-	{
-		// Scene references are dropped on leaving a location.
-		ManagerScript = null;
-		CutsceneScript = null;
 	}
 }

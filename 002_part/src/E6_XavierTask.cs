@@ -1,15 +1,12 @@
-using UnityEngine;
-
 /// <summary>
 /// Task of the notebook's list: starts on Verb_E6_XavierTask_Start and finishes on
-/// Verb_E6_XavierTask_Done; it adds no saved state beyond the base task. No spoken task line was
-/// recorded past task_29, so the note plays none (-1).
+/// Verb_E6_XavierTask_Done; see NotatnikTaskBase.
 /// </summary>
 [AdventureItem(AdventureItemType.E6_XavierTask)]
-public class E6_XavierTask : AdventureTask
+public class E6_XavierTask : NotatnikTaskBase
 {
 	public E6_XavierTask()
-		: base(-1, 3, AdventureItemType.E6_XavierTask)
+		: base(AdventureItemType.E6_XavierTask)
 	{
 	}
 
@@ -18,28 +15,10 @@ public class E6_XavierTask : AdventureTask
 	{
 	}
 
-	public override void Write(GameBinaryWriter writer)
-	{
-		base.Write(writer);
-	}
-
 	[Trigger(AdventureState.ItemNotSpawnedYet, AdventureTrigger.Verb_E6_XavierTask_Start, AdventureState.TaskInProgress)]
 	[Trigger(AdventureState.TaskInProgress, AdventureTrigger.Verb_E6_XavierTask_Done, AdventureState.TaskFinished)]
 	public void AvailableTrasitions(StateEventArgs args)
 	{
 		_EnterTaskInProgress(args);
-	}
-
-	[Verb(AdventureVerb.EnterLocation, AdventureState.Any)]
-	public void EnterLocation(Location location)
-	{
-	}
-
-	[Verb(AdventureVerb.LeaveLocation, AdventureState.Any)]
-	public void LeaveLocation(Location location)
-	{
-		// Scene references are dropped on leaving a location.
-		ManagerScript = null;
-		CutsceneScript = null;
 	}
 }

@@ -9,14 +9,14 @@ using UnityEngine;
 /// after that he only reminds Reksio of it (kogut_poucza). He takes nothing.
 /// </summary>
 [AdventureItem(AdventureItemType.Kogut)]
-public class Kogut : AdventureNPC
+public class Kogut : StojacyNPCBase
 {
 	public Kogut()
-		: base(Location.GrotaWeza, AdventureItemType.Kogut, ObjectType.NPC, NPCFlags.HasAnimations | NPCFlags.Clickable)
+		: base(Location.GrotaWeza, AdventureItemType.Kogut, GrotaWezaConsts.Objects.KogutObject, GrotaWezaConsts.Objects.kogutStart)
 	{
 	}
 
-	public Kogut(GameBinaryReader reader) : base(reader) { }
+	public Kogut(GameBinaryReader reader) : base(reader, GrotaWezaConsts.Objects.KogutObject, GrotaWezaConsts.Objects.kogutStart) { }
 
 	[Trigger(AdventureState.ItemNotSpawnedYet, AdventureTrigger.Verb_KogutUse, AdventureState.NPCTalk1Finished)]
 	[Trigger(AdventureState.NPCTalk1Finished, AdventureTrigger.Verb_DrzwiGrotaWioskaUse, AdventureState.NPCTalk2Finished)]
@@ -53,30 +53,5 @@ public class Kogut : AdventureNPC
 	public void DontUseWith(VerbEventArgs args)
 	{
 		CutsceneScript.PlayCutsceneOnce(GlobalCutscenes.ReksioNoCanDo);
-	}
-
-	/// <summary>
-	/// He stands in the cave: the scene's object when it has one, otherwise a new one at his start.
-	/// </summary>
-	[Verb(AdventureVerb.EnterLocation, AdventureState.Any)]
-	public void EnterLocation(Location location)
-	{
-		if (location != ItemLocation)
-			return;
-		GameObject go = ManagerScript.CurrentScene.SceneObjects[GrotaWezaConsts.Objects.KogutObject];
-		if (go == null)
-		{
-			go = ManagerScript.InstantiateNPC(Item, GrotaWezaConsts.Objects.kogutStart);
-			ManagerScript.CurrentScene.SceneObjects[GrotaWezaConsts.Objects.KogutObject] = go;
-		}
-		InitComponents(go);
-		AttachObject();
-	}
-
-	[Verb(AdventureVerb.LeaveLocation, AdventureState.Any)]
-	public void LeaveLocation(Location location)
-	{
-		DetachObject();
-		CleanObject();
 	}
 }

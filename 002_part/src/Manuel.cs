@@ -8,14 +8,14 @@ using UnityEngine;
 /// (Verb_WazWyplucie) he has his last one. He takes nothing.
 /// </summary>
 [AdventureItem(AdventureItemType.Manuel)]
-public class Manuel : AdventureNPC
+public class Manuel : StojacyNPCBase
 {
 	public Manuel()
-		: base(Location.GrotaWeza, AdventureItemType.Manuel, ObjectType.NPC, NPCFlags.HasAnimations | NPCFlags.Clickable)
+		: base(Location.GrotaWeza, AdventureItemType.Manuel, GrotaWezaConsts.Objects.ManuelObject, GrotaWezaConsts.Objects.manuelStart)
 	{
 	}
 
-	public Manuel(GameBinaryReader reader) : base(reader) { }
+	public Manuel(GameBinaryReader reader) : base(reader, GrotaWezaConsts.Objects.ManuelObject, GrotaWezaConsts.Objects.manuelStart) { }
 
 	[Trigger(AdventureState.ItemNotSpawnedYet, AdventureTrigger.Verb_ManuelUse, AdventureState.NPCTalk1Finished)]
 	[Trigger(AdventureState.NPCTalk1Finished, AdventureTrigger.Verb_ElephantTask, AdventureState.NPCTalk2Finished)]
@@ -54,30 +54,5 @@ public class Manuel : AdventureNPC
 	public void DontUseWith(VerbEventArgs args)
 	{
 		CutsceneScript.PlayCutsceneOnce(GlobalCutscenes.ReksioNoCanDo);
-	}
-
-	/// <summary>
-	/// He stands in the cave: the scene's object when it has one, otherwise a new one at his start.
-	/// </summary>
-	[Verb(AdventureVerb.EnterLocation, AdventureState.Any)]
-	public void EnterLocation(Location location)
-	{
-		if (location != ItemLocation)
-			return;
-		GameObject go = ManagerScript.CurrentScene.SceneObjects[GrotaWezaConsts.Objects.ManuelObject];
-		if (go == null)
-		{
-			go = ManagerScript.InstantiateNPC(Item, GrotaWezaConsts.Objects.manuelStart);
-			ManagerScript.CurrentScene.SceneObjects[GrotaWezaConsts.Objects.ManuelObject] = go;
-		}
-		InitComponents(go);
-		AttachObject();
-	}
-
-	[Verb(AdventureVerb.LeaveLocation, AdventureState.Any)]
-	public void LeaveLocation(Location location)
-	{
-		DetachObject();
-		CleanObject();
 	}
 }

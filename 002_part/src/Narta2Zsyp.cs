@@ -1,61 +1,21 @@
-using UnityEngine;
-
 /// <summary>
 /// The second ski lying in the chute (the item's own class is not here; written from the scene's
 /// cutscenes): Reksio takes it (narta2_take fires Verb_Narta2ZsypTake and puts it on the bar; Reksio comments).
+/// See RupiecZsyp.
 /// </summary>
 [AdventureItem(AdventureItemType.Narta2Zsyp)]
-public class Narta2Zsyp : AdventureItem
+public class Narta2Zsyp : RupiecZsyp
 {
-	// The bar button's frame (the art's numbering is not here).
 	public Narta2Zsyp()
-		: base(Location.Zsyp, AdventureItemType.Narta2Zsyp, ObjectType.Item, AdventureItemFlags.CanHighlight, new int[] { 0 })
+		: base(AdventureItemType.Narta2Zsyp, ZsypConsts.Colliders.narta2, ZsypConsts.Cutscenes.narta2_take)
 	{
 	}
 
-	public Narta2Zsyp(GameBinaryReader reader) : base(reader) { }
+	public Narta2Zsyp(GameBinaryReader reader) : base(reader, ZsypConsts.Colliders.narta2, ZsypConsts.Cutscenes.narta2_take) { }
 
 	[Trigger(AdventureState.ItemNotSpawnedYet, AdventureTrigger.Verb_Narta2ZsypTake, AdventureState.ItemTaken)]
 	public void Wziety(StateEventArgs args)
 	{
-		SetActive(false);
-		DetachObject();
-	}
-
-	[Verb(AdventureVerb.Use, AdventureState.ItemNotSpawnedYet)]
-	public void Wez(VerbEventArgs args)
-	{
-		CutsceneScript.PlayCutsceneOnce(ZsypConsts.Cutscenes.narta2_take);
-	}
-
-	[Verb(AdventureVerb.UseWith, AdventureState.ItemNotSpawnedYet)]
-	public void DontUseWith(VerbEventArgs args)
-	{
-		CutsceneScript.PlayCutsceneOnce(GlobalCutscenes.ReksioNoCanDo);
-	}
-
-	/// <summary>
-	/// Lying in the chute until taken; a taken one is not there on entry or after a load.
-	/// </summary>
-	[Verb(AdventureVerb.EnterLocation, AdventureState.Any)]
-	public void EnterLocation(Location location)
-	{
-		if (location != ItemLocation)
-			return;
-		ObserverCollider collider = ManagerScript.CurrentScene.Colliders[ZsypConsts.Colliders.narta2];
-		if (CurrentState != AdventureState.ItemNotSpawnedYet)
-		{
-			collider.gameObject.SetActiveRecursively(false);
-			return;
-		}
-		AddGraphicsObjects(collider);
-		AttachObject();
-	}
-
-	[Verb(AdventureVerb.LeaveLocation, AdventureState.Any)]
-	public void LeaveLocation(Location location)
-	{
-		DetachObject();
-		CleanObject();
+		TakeFromScene();
 	}
 }

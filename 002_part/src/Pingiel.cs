@@ -7,14 +7,14 @@ using UnityEngine;
 /// comments, the first talk's before them). Nothing is given to him.
 /// </summary>
 [AdventureItem(AdventureItemType.Pingiel)]
-public class Pingiel : AdventureNPC
+public class Pingiel : StojacyNPCBase
 {
 	public Pingiel()
-		: base(Location.Zsyp, AdventureItemType.Pingiel, ObjectType.NPC, NPCFlags.HasAnimations | NPCFlags.Clickable)
+		: base(Location.Zsyp, AdventureItemType.Pingiel, ZsypConsts.Objects.PingielObject, ZsypConsts.Objects.pingielTalk)
 	{
 	}
 
-	public Pingiel(GameBinaryReader reader) : base(reader) { }
+	public Pingiel(GameBinaryReader reader) : base(reader, ZsypConsts.Objects.PingielObject, ZsypConsts.Objects.pingielTalk) { }
 
 	[Trigger(AdventureState.ItemNotSpawnedYet, AdventureTrigger.Verb_BeczkaZsypTake, AdventureState.ItemState1)]
 	[Trigger(AdventureState.ItemNotSpawnedYet, AdventureTrigger.Verb_MiskaZsypTake, AdventureState.ItemState1)]
@@ -43,31 +43,5 @@ public class Pingiel : AdventureNPC
 	public void DontUseWith(VerbEventArgs args)
 	{
 		CutsceneScript.PlayCutsceneOnce(GlobalCutscenes.ReksioNoCanDo);
-	}
-
-	/// <summary>
-	/// He stands in the chute: the scene's object when it has one, otherwise a new one at his talk
-	/// point.
-	/// </summary>
-	[Verb(AdventureVerb.EnterLocation, AdventureState.Any)]
-	public void EnterLocation(Location location)
-	{
-		if (location != ItemLocation)
-			return;
-		GameObject go = ManagerScript.CurrentScene.SceneObjects[ZsypConsts.Objects.PingielObject];
-		if (go == null)
-		{
-			go = ManagerScript.InstantiateNPC(Item, ZsypConsts.Objects.pingielTalk);
-			ManagerScript.CurrentScene.SceneObjects[ZsypConsts.Objects.PingielObject] = go;
-		}
-		InitComponents(go);
-		AttachObject();
-	}
-
-	[Verb(AdventureVerb.LeaveLocation, AdventureState.Any)]
-	public void LeaveLocation(Location location)
-	{
-		DetachObject();
-		CleanObject();
 	}
 }

@@ -1,88 +1,16 @@
-using UnityEngine;
-
 /// <summary>
-/// The lift of room 5 of the resistance's hideout. The ride cutscenes open and close its doors by
-/// name (PlayWindaSeqKeyFrame): the two door leaves slide apart by their width and back. Closing the
-/// cabin the hero has just entered (ride) also swings the floor needle in room 5.
+/// The lift of room 5 of the resistance's hideout (see WindaRuchOporu).
 /// </summary>
 [AdventureItem(AdventureItemType.ROWinda5Pom)]
-public class ROWinda5Pom : AdventureItem
+public class ROWinda5Pom : WindaRuchOporu
 {
-	public enum WindaAction
-	{
-		Open,
-		Close
-	}
-
-	/// <summary>
-	/// Seconds the doors take to open or close.
-	/// </summary>
-	public static readonly float CzasDrzwi = 0.8f;
-
-	private Transform lewe;
-	private Transform prawe;
-	private float leweX;
-	private float praweX;
-	private Animate.SequenceKeyFrame drzwi;
-
 	public ROWinda5Pom()
-		: base(Location.RuchOporu, AdventureItemType.ROWinda5Pom, ObjectType.Item, AdventureItemFlags.CanHighlight)
+		: base(AdventureItemType.ROWinda5Pom, RuchOporuConsts.Objects.Winda5PomLDrzwi, RuchOporuConsts.Objects.Winda5PomRDrzwi)
 	{
 	}
 
 	public ROWinda5Pom(GameBinaryReader reader)
-		: base(reader)
+		: base(reader, RuchOporuConsts.Objects.Winda5PomLDrzwi, RuchOporuConsts.Objects.Winda5PomRDrzwi)
 	{
-	}
-
-	public override void Write(GameBinaryWriter writer)
-	{
-		base.Write(writer);
-	}
-
-	public void PlayWindaSeqKeyFrame(WindaAction action, bool ride)
-	{
-		if (lewe == null || prawe == null)
-			return;
-		// Open: each leaf slides aside by its own width (its scale x); Close: back to its place.
-		float szer = action == WindaAction.Open ? lewe.lossyScale.x : 0f;
-		if (drzwi != null)
-			Animate.Instance.StopKeyFrame(drzwi);
-		drzwi = new Animate.SequenceKeyFrame(0,
-			new Animate.SimultaneousKeyFrame(1,
-				new Animate.MoveToLocalX(2, lewe, leweX - szer, CzasDrzwi, Ease.Linear),
-				new Animate.MoveToLocalX(3, prawe, praweX + szer, CzasDrzwi, Ease.Linear)));
-		Animate.Instance.StartKeyFrame(drzwi);
-
-		if (ride && action == WindaAction.Close)
-		{
-			Animation wskazowka = ManagerScript.CurrentScene.SceneObjects[RuchOporuConsts.Objects.Winda5PomWskazowka].animation;
-			if (wskazowka != null)
-				wskazowka.Play();
-		}
-	}
-
-	[Verb(AdventureVerb.EnterLocation, AdventureState.Any)]
-	public void EnterLocation(Location location)
-	{
-		if (location != ItemLocation)
-			return;
-		// The doors stand closed in the scene; their places are the closed positions.
-		lewe = ManagerScript.CurrentScene.SceneObjects[RuchOporuConsts.Objects.Winda5PomLDrzwi].transform;
-		prawe = ManagerScript.CurrentScene.SceneObjects[RuchOporuConsts.Objects.Winda5PomRDrzwi].transform;
-		leweX = lewe.localPosition.x;
-		praweX = prawe.localPosition.x;
-	}
-
-	[Verb(AdventureVerb.LeaveLocation, AdventureState.Any)]
-	public void LeaveLocation(Location location)
-	{
-		if (drzwi != null && Animate.Instance != null)
-			Animate.Instance.StopKeyFrame(drzwi);
-		drzwi = null;
-		lewe = null;
-		prawe = null;
-		DetachObject();
-		CleanObject();
 	}
 }

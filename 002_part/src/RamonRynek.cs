@@ -6,14 +6,14 @@ using UnityEngine;
 /// the onion and any other item get their own answers.
 /// </summary>
 [AdventureItem(AdventureItemType.RamonRynek)]
-public class RamonRynek : AdventureNPC
+public class RamonRynek : StojacyNPCBase
 {
 	public RamonRynek()
-		: base(Location.Rynek, AdventureItemType.RamonRynek, ObjectType.NPC, NPCFlags.HasAnimations | NPCFlags.Clickable)
+		: base(Location.Rynek, AdventureItemType.RamonRynek, RynekConsts.Objects.RamonObject, RynekConsts.Objects.ramonStart)
 	{
 	}
 
-	public RamonRynek(GameBinaryReader reader) : base(reader) { }
+	public RamonRynek(GameBinaryReader reader) : base(reader, RynekConsts.Objects.RamonObject, RynekConsts.Objects.ramonStart) { }
 
 	[Trigger(AdventureState.ItemNotSpawnedYet, AdventureTrigger.Verb_RynekRamonTalk1, AdventureState.Rynek_RamonAfterTalk1)]
 	public void ItemAllowedTransitions(StateEventArgs args)
@@ -39,31 +39,5 @@ public class RamonRynek : AdventureNPC
 			CutsceneScript.PlayCutsceneOnce(RynekConsts.Cutscenes.epizod2_ramon_useCebula_1);
 		else
 			CutsceneScript.PlayCutsceneOnce(RynekConsts.Cutscenes.epizod2_ramon_useItem_1);
-	}
-
-	/// <summary>
-	/// The stall keeper stands at the stall: the scene's object when it has one, otherwise a new one
-	/// at the start point.
-	/// </summary>
-	[Verb(AdventureVerb.EnterLocation, AdventureState.Any)]
-	public void EnterLocation(Location location)
-	{
-		if (location != ItemLocation)
-			return;
-		GameObject go = ManagerScript.CurrentScene.SceneObjects[RynekConsts.Objects.RamonObject];
-		if (go == null)
-		{
-			go = ManagerScript.InstantiateNPC(Item, RynekConsts.Objects.ramonStart);
-			ManagerScript.CurrentScene.SceneObjects[RynekConsts.Objects.RamonObject] = go;
-		}
-		InitComponents(go);
-		AttachObject();
-	}
-
-	[Verb(AdventureVerb.LeaveLocation, AdventureState.Any)]
-	public void LeaveLocation(Location location)
-	{
-		DetachObject();
-		CleanObject();
 	}
 }

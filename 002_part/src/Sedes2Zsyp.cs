@@ -1,61 +1,21 @@
-using UnityEngine;
-
 /// <summary>
 /// The second toilet seat lying in the chute (the item's own class is not here; written from the scene's
 /// cutscenes): Reksio takes it (sedes2_take fires Verb_Sedes2ZsypTake and puts it on the bar; Reksio comments).
+/// See RupiecZsyp.
 /// </summary>
 [AdventureItem(AdventureItemType.Sedes2Zsyp)]
-public class Sedes2Zsyp : AdventureItem
+public class Sedes2Zsyp : RupiecZsyp
 {
-	// The bar button's frame (the art's numbering is not here).
 	public Sedes2Zsyp()
-		: base(Location.Zsyp, AdventureItemType.Sedes2Zsyp, ObjectType.Item, AdventureItemFlags.CanHighlight, new int[] { 0 })
+		: base(AdventureItemType.Sedes2Zsyp, ZsypConsts.Colliders.sedes2, ZsypConsts.Cutscenes.sedes2_take)
 	{
 	}
 
-	public Sedes2Zsyp(GameBinaryReader reader) : base(reader) { }
+	public Sedes2Zsyp(GameBinaryReader reader) : base(reader, ZsypConsts.Colliders.sedes2, ZsypConsts.Cutscenes.sedes2_take) { }
 
 	[Trigger(AdventureState.ItemNotSpawnedYet, AdventureTrigger.Verb_Sedes2ZsypTake, AdventureState.ItemTaken)]
 	public void Wziety(StateEventArgs args)
 	{
-		SetActive(false);
-		DetachObject();
-	}
-
-	[Verb(AdventureVerb.Use, AdventureState.ItemNotSpawnedYet)]
-	public void Wez(VerbEventArgs args)
-	{
-		CutsceneScript.PlayCutsceneOnce(ZsypConsts.Cutscenes.sedes2_take);
-	}
-
-	[Verb(AdventureVerb.UseWith, AdventureState.ItemNotSpawnedYet)]
-	public void DontUseWith(VerbEventArgs args)
-	{
-		CutsceneScript.PlayCutsceneOnce(GlobalCutscenes.ReksioNoCanDo);
-	}
-
-	/// <summary>
-	/// Lying in the chute until taken; a taken one is not there on entry or after a load.
-	/// </summary>
-	[Verb(AdventureVerb.EnterLocation, AdventureState.Any)]
-	public void EnterLocation(Location location)
-	{
-		if (location != ItemLocation)
-			return;
-		ObserverCollider collider = ManagerScript.CurrentScene.Colliders[ZsypConsts.Colliders.sedes2];
-		if (CurrentState != AdventureState.ItemNotSpawnedYet)
-		{
-			collider.gameObject.SetActiveRecursively(false);
-			return;
-		}
-		AddGraphicsObjects(collider);
-		AttachObject();
-	}
-
-	[Verb(AdventureVerb.LeaveLocation, AdventureState.Any)]
-	public void LeaveLocation(Location location)
-	{
-		DetachObject();
-		CleanObject();
+		TakeFromScene();
 	}
 }

@@ -6,14 +6,14 @@ using UnityEngine;
 /// the onion and any other item get their own answers.
 /// </summary>
 [AdventureItem(AdventureItemType.SergioRynek)]
-public class SergioRynek : AdventureNPC
+public class SergioRynek : StojacyNPCBase
 {
 	public SergioRynek()
-		: base(Location.Rynek, AdventureItemType.SergioRynek, ObjectType.NPC, NPCFlags.HasAnimations | NPCFlags.Clickable)
+		: base(Location.Rynek, AdventureItemType.SergioRynek, RynekConsts.Objects.SergioObject, RynekConsts.Objects.sergioStart)
 	{
 	}
 
-	public SergioRynek(GameBinaryReader reader) : base(reader) { }
+	public SergioRynek(GameBinaryReader reader) : base(reader, RynekConsts.Objects.SergioObject, RynekConsts.Objects.sergioStart) { }
 
 	[Trigger(AdventureState.ItemNotSpawnedYet, AdventureTrigger.Verb_RynekSergioTalk1, AdventureState.Rynek_SergioAfterTalk1)]
 	public void ItemAllowedTransitions(StateEventArgs args)
@@ -39,31 +39,5 @@ public class SergioRynek : AdventureNPC
 			CutsceneScript.PlayCutsceneOnce(RynekConsts.Cutscenes.epizod2_sergio_useCebula_1);
 		else
 			CutsceneScript.PlayCutsceneOnce(RynekConsts.Cutscenes.epizod2_sergio_useItem_1);
-	}
-
-	/// <summary>
-	/// The stall keeper stands at the stall: the scene's object when it has one, otherwise a new one
-	/// at the start point.
-	/// </summary>
-	[Verb(AdventureVerb.EnterLocation, AdventureState.Any)]
-	public void EnterLocation(Location location)
-	{
-		if (location != ItemLocation)
-			return;
-		GameObject go = ManagerScript.CurrentScene.SceneObjects[RynekConsts.Objects.SergioObject];
-		if (go == null)
-		{
-			go = ManagerScript.InstantiateNPC(Item, RynekConsts.Objects.sergioStart);
-			ManagerScript.CurrentScene.SceneObjects[RynekConsts.Objects.SergioObject] = go;
-		}
-		InitComponents(go);
-		AttachObject();
-	}
-
-	[Verb(AdventureVerb.LeaveLocation, AdventureState.Any)]
-	public void LeaveLocation(Location location)
-	{
-		DetachObject();
-		CleanObject();
 	}
 }

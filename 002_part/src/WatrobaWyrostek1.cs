@@ -1,66 +1,16 @@
-using UnityEngine;
-
 /// <summary>
-/// Palp 1 of the snake's liver. Using it plays Reksio's touch cutscene, which ends by calling
-/// HitLiverPalp: the liver script animates the palp and checks the touch order of the liver game.
-/// It spawns with episode four and is finished when the liver game is solved.
+/// Palp 1 of the snake's liver (see WatrobaWyrostek).
 /// </summary>
 [AdventureItem(AdventureItemType.WatrobaWyrostek1)]
-public class WatrobaWyrostek1 : AdventureItem
+public class WatrobaWyrostek1 : WatrobaWyrostek
 {
-	/// <summary>
-	/// Set only while the player is in this item's location.
-	/// </summary>
-	private LiverScript liverScript;
-
 	public WatrobaWyrostek1()
-		: base(Location.WnetrzeWeza, AdventureItemType.WatrobaWyrostek1, ObjectType.Item, AdventureItemFlags.CanHighlight)
+		: base(AdventureItemType.WatrobaWyrostek1, WWConsts.Colliders.WatrobaMacka1, WWConsts.Cutscenes.WatrobaMacka1Touch)
 	{
 	}
 
 	public WatrobaWyrostek1(GameBinaryReader reader)
-		: base(reader)
+		: base(reader, WWConsts.Colliders.WatrobaMacka1, WWConsts.Cutscenes.WatrobaMacka1Touch)
 	{
-	}
-
-	public override void Write(GameBinaryWriter writer)
-	{
-		base.Write(writer);
-	}
-
-	[Trigger(AdventureState.ItemNotSpawnedYet, AdventureTrigger.StartEpisode4, AdventureState.ItemSpawned)]
-	[Trigger(AdventureState.ItemSpawned, AdventureTrigger.Verb_LiverGameFinished, AdventureState.ItemFinished)]
-	public void ItemAllowedTransitions(StateEventArgs args) {}
-
-	[Verb(AdventureVerb.Use, AdventureState.ItemSpawned)]
-	public void ItemSpawnedUse(VerbEventArgs args)
-	{
-		CutsceneScript.PlayCutsceneOnce(WWConsts.Cutscenes.WatrobaMacka1Touch);
-	}
-
-	/// <summary>
-	/// Needs the player to be in the location, since liverScript is null otherwise.
-	/// </summary>
-	public void HitLiverPalp()
-	{
-		liverScript.AnimLivelPalp(ManagerScript.CurrentScene.Colliders[WWConsts.Colliders.WatrobaMacka1].GetComponent(typeof(Animation2D)) as Animation2D);
-	}
-
-	[Verb(AdventureVerb.EnterLocation, AdventureState.Any)]
-	public void EnterLocation(Location location)
-	{
-		if (location != ItemLocation)
-			return;
-		AddGraphicsObjects(ManagerScript.CurrentScene.Colliders[WWConsts.Colliders.WatrobaMacka1]);
-		liverScript = ManagerScript.CurrentScene.SceneObjects[WWConsts.Objects.LiverScript].GetComponent(typeof(LiverScript)) as LiverScript;
-		AttachObject();
-	}
-
-	[Verb(AdventureVerb.LeaveLocation, AdventureState.Any)]
-	public void LeaveLocation(Location location)
-	{
-		liverScript = null;
-		DetachObject();
-		CleanObject();
 	}
 }

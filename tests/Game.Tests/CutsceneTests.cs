@@ -117,4 +117,17 @@ public class CutsceneTests {
 		Assert.Equal(16f, cam.orthographicSize);
 		Assert.True(AdventureManager.Instance.CurrentScene.Cam2D.enabled);
 	}
+
+	// A group waits for all its steps, blocking or not. The rats' catch plays Reksio's hands-up clip
+	// without blocking and then sets it to loop: the clip ends after one full pass, so the catch
+	// ends and the queued restart brings Reksio back to the start.
+	[Fact]
+	public void TheCatchsLoopedHandsUpClipEndsAfterOnePassAndTheRestartFollows() {
+		GameHost host = HostRun.Start("GniazdoSzczurow");
+		host.Execute("wait 14");
+		typeof(GniazdoSzczurow).GetMethod("ReksioZlapany", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(AdventureManager.Instance.CurrentScene, null);
+		Until(host, () => Cutscenes.IsCutscenePlaying(GniazdoSzczurowConsts.Cutscenes.restart_modulu), 30f);
+		Until(host, () => !Cutscenes.IsPlaying, 10f);
+		Assert.Equal(AdventureManager.Instance.CurrentScene.SceneObjects[GniazdoSzczurowConsts.Objects.rexStart].transform.position.x, Reksio.position.x, 2);
+	}
 }

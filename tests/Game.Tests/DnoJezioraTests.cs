@@ -1,6 +1,7 @@
 using System;
 using UnityEngine;
 using Xunit;
+using static HostRun;
 
 // The lake bed (DnoJeziora) through the host: the entry, the sack of seeds taken and sown on the
 // lawn, the mower's talk, the magnet got in and taken, the statue and its plaque, the map out,
@@ -10,10 +11,6 @@ public class DnoJezioraTests : IDisposable {
 	public void Dispose() { GameConfig.ShowSubtitles = showSubtitles; }
 
 	static AdventureManager M { get { return AdventureManager.Instance; } }
-	static AdventureState State(AdventureItemType item) { return M.FindItem(item).CurrentState; }
-	static bool Playing(int cutscene) { return M.CutsceneScript.IsCutscenePlaying(cutscene); }
-	static Vector3 Kretes() { return M.GetAdventureNPC(AdventureItemType.Kretes).NPCObject.transform.position; }
-	static ObserverCollider Collider(int id) { return M.CurrentScene.Colliders[id]; }
 
 	// The entry has played.
 	static GameHost Free() {
@@ -21,21 +18,6 @@ public class DnoJezioraTests : IDisposable {
 		host.Execute("wait 15");
 		Assert.False(M.CutsceneScript.IsPlaying);
 		return host;
-	}
-
-	static void Play(GameHost host, string command, int cutscene, float seconds) {
-		host.Execute(command);
-		Assert.True(Playing(cutscene));
-		host.Execute("wait " + seconds);
-		Assert.False(Playing(cutscene));
-	}
-
-	// Until the cutscene and what it leads to are over.
-	static void PlayOut(GameHost host, string command, int cutscene) {
-		host.Execute(command);
-		Assert.True(Playing(cutscene));
-		for (int i = 0; i < 120 && M.CutsceneScript.IsPlaying; i++) host.Execute("wait 1");
-		Assert.False(M.CutsceneScript.IsPlaying);
 	}
 
 	static GameHost WithSack() {

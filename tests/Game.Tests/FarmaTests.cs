@@ -1,5 +1,6 @@
 using UnityEngine;
 using Xunit;
+using static HostRun;
 
 // The farm (Farma), which runs on the plain location script (no script of its own came, so none of
 // its cutscenes but the doors exist), through the host: the start, Santiago's dozing by his
@@ -7,7 +8,6 @@ using Xunit;
 public class FarmaTests {
 	static AdventureManager M { get { return AdventureManager.Instance; } }
 	static SantiagoFarma Santiago { get { return M.GetAdventureObject<SantiagoFarma>(AdventureItemType.Santiago); } }
-	static Vector3 Kretes() { return M.GetAdventureNPC(AdventureItemType.Kretes).NPCObject.transform.position; }
 
 	[Fact]
 	public void TheFarmStartsWithNoOpeningAndKretesWalksOnHisPathWhereThePlayerClicks() {

@@ -1,6 +1,7 @@
 using System;
 using UnityEngine;
 using Xunit;
+using static HostRun;
 
 // The snake's cave (GrotaWeza) through the host, entered from the village in episode 4 (the
 // opening of Reksio spat out by the snake is in Animation2DTests): the walk in, Manuel's talk and
@@ -12,10 +13,6 @@ public class GrotaWezaTests : IDisposable {
 	public void Dispose() { GameConfig.ShowSubtitles = showSubtitles; }
 
 	static AdventureManager M { get { return AdventureManager.Instance; } }
-	static AdventureState State(AdventureItemType item) { return M.FindItem(item).CurrentState; }
-	static bool Playing(int cutscene) { return M.CutsceneScript.IsCutscenePlaying(cutscene); }
-	static Vector3 Reksio() { return M.GetAdventureNPC(AdventureItemType.Reksio).NPCObject.transform.position; }
-	static ObserverCollider Collider(int id) { return M.CurrentScene.Colliders[id]; }
 
 	// Episode 4 begun in the village (as the scene's episode would), then into the cave.
 	static GameHost Enter() {
@@ -32,17 +29,6 @@ public class GrotaWezaTests : IDisposable {
 		GameHost host = Enter();
 		Done(host);
 		return host;
-	}
-
-	static void Done(GameHost host) {
-		for (int i = 0; i < 120 && M.CutsceneScript.IsPlaying; i++) host.Execute("wait 1");
-		Assert.False(M.CutsceneScript.IsPlaying);
-	}
-
-	static void PlayOut(GameHost host, string command, int cutscene) {
-		host.Execute(command);
-		Assert.True(Playing(cutscene));
-		Done(host);
 	}
 
 	// Out to the village and (as the map would take him) back into the cave.

@@ -2,6 +2,7 @@ using System;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
+using static HostRun;
 
 // The first cellar (PiwnicaKretesa1), where a new game starts with Reksio, through the host: the
 // intro, the things he takes and piles on the washing machine, the hook that leads out, saving.
@@ -10,10 +11,6 @@ public class PiwnicaKretesa1Tests : IDisposable {
 	public void Dispose() { GameConfig.ShowSubtitles = showSubtitles; }
 
 	static AdventureManager M { get { return AdventureManager.Instance; } }
-	static AdventureState State(AdventureItemType item) { return M.FindItem(item).CurrentState; }
-	static bool Playing(int cutscene) { return M.CutsceneScript.IsCutscenePlaying(cutscene); }
-	static Vector3 Reksio() { return M.GetAdventureNPC(AdventureItemType.Reksio).NPCObject.transform.position; }
-	static ObserverCollider Collider(int id) { return M.CurrentScene.Colliders[id]; }
 
 	// The intro and the first walk (tutorial stage 1) through the host, then the notebook lesson:
 	// the host builds no notebook (its prefab is not here), so the scene's own handlers of the

@@ -2,6 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 using PK2 = SoundSystemEvents.PK2Speech.PK2;
+using static HostRun;
 
 // The second cellar (PiwnicaKretesa2), where Kretes builds a lift out of a hamster, a treadmill, a
 // bicycle, a winch and a cage, through the host: the intro, the things he takes and fits on the
@@ -11,9 +12,6 @@ public class PiwnicaKretesa2Tests : IDisposable {
 	public void Dispose() { GameConfig.ShowSubtitles = showSubtitles; }
 
 	static AdventureManager M { get { return AdventureManager.Instance; } }
-	static AdventureState State(AdventureItemType item) { return M.FindItem(item).CurrentState; }
-	static bool Playing(int cutscene) { return M.CutsceneScript.IsCutscenePlaying(cutscene); }
-	static Vector3 Kretes() { return M.GetAdventureNPC(AdventureItemType.Kretes).NPCObject.transform.position; }
 	static GameObject Collider(int id) { return M.CurrentScene.Colliders[id].gameObject; }
 
 	static void Wait(GameHost host) {

@@ -1,6 +1,7 @@
 using System;
 using UnityEngine;
 using Xunit;
+using static HostRun;
 
 // In front of the mayor's seat (PrzedSiedzibaBurmistrza), episode 2, through the host: Kretes's
 // first arrival and later ones, the screwdriver he takes and the screw he takes with it, the guard
@@ -11,10 +12,7 @@ public class PrzedSiedzibaBurmistrzaTests : IDisposable {
 	public void Dispose() { GameConfig.ShowSubtitles = showSubtitles; }
 
 	static AdventureManager M { get { return AdventureManager.Instance; } }
-	static AdventureState State(AdventureItemType item) { return M.FindItem(item).CurrentState; }
-	static bool Playing(int cutscene) { return M.CutsceneScript.IsCutscenePlaying(cutscene); }
 	static bool Carried(AdventureItemType item) { return M.CarriedItems.Contains(M.GetAdventureItem(item)); }
-	static ObserverCollider Collider(int id) { return M.CurrentScene.Colliders[id]; }
 
 	// After the opening, with control.
 	static GameHost Free() {

@@ -1,6 +1,7 @@
 using System;
 using UnityEngine;
 using Xunit;
+using static HostRun;
 
 // The resistance's hideout (RuchOporu), where episode 3 goes on with Kretes, through the host: his
 // first arrival, the lens and the magnifier he takes and puts together, the lever machine of room 4,
@@ -10,9 +11,6 @@ public class RuchOporuTests : IDisposable {
 	public void Dispose() { GameConfig.ShowSubtitles = showSubtitles; }
 
 	static AdventureManager M { get { return AdventureManager.Instance; } }
-	static AdventureState State(AdventureItemType item) { return M.FindItem(item).CurrentState; }
-	static bool Playing(int cutscene) { return M.CutsceneScript.IsCutscenePlaying(cutscene); }
-	static ObserverCollider Collider(int id) { return M.CurrentScene.Colliders[id]; }
 	static Vector3 Kretes() { return M.CurrentHero.NPCObject.transform.position; }
 
 	// After the first arrival, with the player in control.

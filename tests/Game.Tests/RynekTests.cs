@@ -1,6 +1,7 @@
 using System;
 using UnityEngine;
 using Xunit;
+using static HostRun;
 
 // The market (Rynek) through the host: the first visit's intro, the doors between its two paths,
 // the onion that lies there and goes to Bianca for a beet, the talks at Lucinda's window, saving.
@@ -9,10 +10,6 @@ public class RynekTests : IDisposable {
 	public void Dispose() { GameConfig.ShowSubtitles = showSubtitles; }
 
 	static AdventureManager M { get { return AdventureManager.Instance; } }
-	static AdventureState State(AdventureItemType item) { return M.FindItem(item).CurrentState; }
-	static bool Playing(int cutscene) { return M.CutsceneScript.IsCutscenePlaying(cutscene); }
-	static Vector3 Kretes() { return M.GetAdventureNPC(AdventureItemType.Kretes).NPCObject.transform.position; }
-	static ObserverCollider Collider(int id) { return M.CurrentScene.Colliders[id]; }
 	static bool OnPath(int path) { return M.CurrentHero.CurrentWalker == M.CurrentScene.Walkers[path]; }
 	static bool Carried(AdventureItemType item) { return M.ContainsItemUI(item); }
 
@@ -22,13 +19,6 @@ public class RynekTests : IDisposable {
 		host.Execute("wait 25");
 		Assert.False(M.CutsceneScript.IsPlaying);
 		return host;
-	}
-
-	static void Play(GameHost host, string command, int cutscene, float seconds) {
-		host.Execute(command);
-		Assert.True(Playing(cutscene));
-		host.Execute("wait " + seconds);
-		Assert.False(Playing(cutscene));
 	}
 
 	// Through door 1 to the onion, which Kretes takes.

@@ -1,6 +1,7 @@
 using System;
 using UnityEngine;
 using Xunit;
+using static HostRun;
 
 // The mayor's office (SiedzibaBurmistrza) through the host: the audience of episode 2 (the opening,
 // the cheese, the photo, the mayor's talk, the way out), the secret passage of episode 5, the
@@ -10,8 +11,6 @@ public class SiedzibaBurmistrzaTests : IDisposable {
 	public void Dispose() { GameConfig.ShowSubtitles = showSubtitles; }
 
 	static AdventureManager M { get { return AdventureManager.Instance; } }
-	static AdventureState State(AdventureItemType item) { return M.FindItem(item).CurrentState; }
-	static bool Playing(int cutscene) { return M.CutsceneScript.IsCutscenePlaying(cutscene); }
 	static bool Carried(AdventureItemType item) { return M.CarriedItems.Contains(M.GetAdventureItem(item)); }
 	static void Near(Vector3 expected, Vector3 actual) { Assert.True((expected - actual).magnitude < 0.01f, expected + " != " + actual); }
 	static Transform Portrait() { return M.CurrentScene.Colliders[SiedzibaConsts.Colliders.zdjecieObject].transform; }

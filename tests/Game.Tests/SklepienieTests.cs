@@ -1,6 +1,7 @@
 using System;
 using UnityEngine;
 using Xunit;
+using static HostRun;
 
 // The vault (Sklepienie) through the host: Kretes's first entry, Xavier's talk that gives the key,
 // the key on the door, the tile puzzle on the safe and the photo in it, the magnet on the rope
@@ -10,11 +11,7 @@ public class SklepienieTests : IDisposable {
 	public void Dispose() { GameConfig.ShowSubtitles = showSubtitles; }
 
 	static AdventureManager M { get { return AdventureManager.Instance; } }
-	static AdventureState State(AdventureItemType item) { return M.FindItem(item).CurrentState; }
-	static bool Playing(int cutscene) { return M.CutsceneScript.IsCutscenePlaying(cutscene); }
-	static Vector3 Kretes() { return M.GetAdventureNPC(AdventureItemType.Kretes).NPCObject.transform.position; }
 	static GameObject Object(int id) { return M.CurrentScene.SceneObjects[id]; }
-	static ObserverCollider Collider(int id) { return M.CurrentScene.Colliders[id]; }
 
 	// The tiles that slide the puzzle from its start (cell 0_1 empty) to its solved layout.
 	static readonly string[] Solution = { "1_1", "1_0", "0_0", "1_1", "1_0", "0_0", "2_0", "2_1", "0_0", "1_0", "0_2", "1_2", "2_2", "0_0", "1_0", "0_2", "1_2", "2_2", "0_2", "2_0", "1_1", "1_2", "2_0", "1_1", "2_1", "1_0", "1_1" };
@@ -24,14 +21,6 @@ public class SklepienieTests : IDisposable {
 		host.Execute("wait 15");
 		Assert.False(M.CutsceneScript.IsPlaying);
 		return host;
-	}
-
-	// Until the cutscene and what it leads to are over.
-	static void PlayOut(GameHost host, string command, int cutscene) {
-		host.Execute(command);
-		Assert.True(Playing(cutscene));
-		for (int i = 0; i < 120 && M.CutsceneScript.IsPlaying; i++) host.Execute("wait 1");
-		Assert.False(M.CutsceneScript.IsPlaying);
 	}
 
 	static GameHost WithKey() {

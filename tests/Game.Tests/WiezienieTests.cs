@@ -1,6 +1,7 @@
 using System;
 using UnityEngine;
 using Xunit;
+using static HostRun;
 
 // The prison (Wiezienie), where Kretes comes in episode 2, through the host: the entry, the poster
 // he takes, the screw he unscrews, the guards and Lucinda he talks to, the vaccination behind the
@@ -10,9 +11,6 @@ public class WiezienieTests : IDisposable {
 	public void Dispose() { GameConfig.ShowSubtitles = showSubtitles; }
 
 	static AdventureManager M { get { return AdventureManager.Instance; } }
-	static AdventureState State(AdventureItemType item) { return M.FindItem(item).CurrentState; }
-	static bool Playing(int cutscene) { return M.CutsceneScript.IsCutscenePlaying(cutscene); }
-	static ObserverCollider Collider(int id) { return M.CurrentScene.Colliders[id]; }
 
 	// Runs the game until the playing cutscene is over (at most a minute).
 	static void Finish(GameHost host) {

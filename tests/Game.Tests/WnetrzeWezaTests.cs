@@ -1,6 +1,7 @@
 using System;
 using UnityEngine;
 using Xunit;
+using static HostRun;
 
 // Inside the snake (WnetrzeWeza) through the host, entered in episode 4 as from the village: the
 // opening, the throat's burps that push Reksio back, the feather taken and played on the
@@ -11,10 +12,6 @@ public class WnetrzeWezaTests : IDisposable {
 	public void Dispose() { AdventureManager.IsDeveloper = false; }
 
 	static AdventureManager M { get { return AdventureManager.Instance; } }
-	static AdventureState State(AdventureItemType item) { return M.FindItem(item).CurrentState; }
-	static bool Playing(int cutscene) { return M.CutsceneScript.IsCutscenePlaying(cutscene); }
-	static Vector3 Reksio() { return M.GetAdventureNPC(AdventureItemType.Reksio).NPCObject.transform.position; }
-	static ObserverCollider Collider(int id) { return M.CurrentScene.Colliders[id]; }
 	static int Area() { return Array.IndexOf(M.CurrentScene.Walkers, M.CurrentWalker); }
 	static Instrumenty Instruments() { return (Instrumenty)M.GetAdventureItem(AdventureItemType.Instrumenty); }
 
@@ -26,11 +23,6 @@ public class WnetrzeWezaTests : IDisposable {
 		M.SetLocation(Location.WnetrzeWeza);
 		host.Execute("wait 0.1");
 		return host;
-	}
-
-	static void Done(GameHost host) {
-		for (int i = 0; i < 120 && M.CutsceneScript.IsPlaying; i++) host.Execute("wait 1");
-		Assert.False(M.CutsceneScript.IsPlaying);
 	}
 
 	// Down to the bottom-left area (the developer key 4) and the feather taken there.

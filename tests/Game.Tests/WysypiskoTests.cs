@@ -1,6 +1,7 @@
 using System;
 using UnityEngine;
 using Xunit;
+using static HostRun;
 
 // The dump (Wysypisko), where episode 2 goes on with Kretes, through the host: his arrival, the
 // hook he takes, Alfredo and Lucinda, the valves of the pipes task, the tunnel to the farm, saving.
@@ -9,9 +10,6 @@ public class WysypiskoTests : IDisposable {
 	public void Dispose() { GameConfig.ShowSubtitles = showSubtitles; }
 
 	static AdventureManager M { get { return AdventureManager.Instance; } }
-	static AdventureState State(AdventureItemType item) { return M.FindItem(item).CurrentState; }
-	static bool Playing(int cutscene) { return M.CutsceneScript.IsCutscenePlaying(cutscene); }
-	static ObserverCollider Collider(int id) { return M.CurrentScene.Colliders[id]; }
 	static Vector3 Kretes() { return M.CurrentHero.NPCObject.transform.position; }
 
 	// Whether the screen shows the text within the given seconds.

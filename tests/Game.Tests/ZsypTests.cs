@@ -1,6 +1,7 @@
 using System;
 using UnityEngine;
 using Xunit;
+using static HostRun;
 
 // The chute (Zsyp) through the host: Reksio falls in and meets Pingiel, takes the junk lying there,
 // talks to Pingiel, flies out on the balloons with the village's crook, walks out to the village,
@@ -10,9 +11,6 @@ public class ZsypTests : IDisposable {
 	public void Dispose() { GameConfig.ShowSubtitles = showSubtitles; }
 
 	static AdventureManager M { get { return AdventureManager.Instance; } }
-	static AdventureState State(AdventureItemType item) { return M.FindItem(item).CurrentState; }
-	static bool Playing(int cutscene) { return M.CutsceneScript.IsCutscenePlaying(cutscene); }
-	static ObserverCollider Collider(int id) { return M.CurrentScene.Colliders[id]; }
 
 	// The scene after its opening, with the player in control.
 	static GameHost Free() {

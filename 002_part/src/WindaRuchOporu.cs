@@ -1,0 +1,93 @@
+using UnityEngine;
+
+/// <summary>
+/// A lift of the resistance's hideout (ROWinda1Pom in room 1, ROWinda5Pom in room 5). The ride
+/// cutscenes open and close its doors by name (PlayWindaSeqKeyFrame): the two door leaves slide
+/// apart by their width and back. Closing the cabin the hero has just entered (ride) also swings the
+/// floor needle in room 5.
+/// </summary>
+public abstract class WindaRuchOporu : AdventureItem
+{
+	public enum WindaAction
+	{
+		Open,
+		Close
+	}
+
+	/// <summary>
+	/// Seconds the doors take to open or close.
+	/// </summary>
+	public static readonly float CzasDrzwi = 0.8f;
+
+	private Transform lewe;
+	private Transform prawe;
+	private float leweX;
+	private float praweX;
+	private Animate.SequenceKeyFrame drzwi;
+
+	/// <summary>
+	/// The scene objects (RuchOporuConsts.Objects) of its left and right door leaves.
+	/// </summary>
+	private readonly int leweDrzwi;
+	private readonly int praweDrzwi;
+
+	protected WindaRuchOporu(AdventureItemType item, int leweDrzwi, int praweDrzwi)
+		: base(Location.RuchOporu, item, ObjectType.Item, AdventureItemFlags.CanHighlight)
+	{
+		this.leweDrzwi = leweDrzwi;
+		this.praweDrzwi = praweDrzwi;
+	}
+
+	protected WindaRuchOporu(GameBinaryReader reader, int leweDrzwi, int praweDrzwi)
+		: base(reader)
+	{
+		this.leweDrzwi = leweDrzwi;
+		this.praweDrzwi = praweDrzwi;
+	}
+
+	public void PlayWindaSeqKeyFrame(WindaAction action, bool ride)
+	{
+		if (lewe == null || prawe == null)
+			return;
+		// Open: each leaf slides aside by its own width (its scale x); Close: back to its place.
+		float szer = action == WindaAction.Open ? lewe.lossyScale.x : 0f;
+		if (drzwi != null)
+			Animate.Instance.StopKeyFrame(drzwi);
+		drzwi = new Animate.SequenceKeyFrame(0,
+			new Animate.SimultaneousKeyFrame(1,
+				new Animate.MoveToLocalX(2, lewe, leweX - szer, CzasDrzwi, Ease.Linear),
+				new Animate.MoveToLocalX(3, prawe, praweX + szer, CzasDrzwi, Ease.Linear)));
+		Animate.Instance.StartKeyFrame(drzwi);
+
+		if (ride && action == WindaAction.Close)
+		{
+			Animation wskazowka = ManagerScript.CurrentScene.SceneObjects[RuchOporuConsts.Objects.Winda5PomWskazowka].animation;
+			if (wskazowka != null)
+				wskazowka.Play();
+		}
+	}
+
+	[Verb(AdventureVerb.EnterLocation, AdventureState.Any)]
+	public void EnterLocation(Location location)
+	{
+		if (location != ItemLocation)
+			return;
+		// The doors stand closed in the scene; their places are the closed positions.
+		lewe = ManagerScript.CurrentScene.SceneObjects[leweDrzwi].transform;
+		prawe = ManagerScript.CurrentScene.SceneObjects[praweDrzwi].transform;
+		leweX = lewe.localPosition.x;
+		praweX = prawe.localPosition.x;
+	}
+
+	[Verb(AdventureVerb.LeaveLocation, AdventureState.Any)]
+	public void LeaveLocation(Location location)
+	{
+		if (drzwi != null && Animate.Instance != null)
+			Animate.Instance.StopKeyFrame(drzwi);
+		drzwi = null;
+		lewe = null;
+		prawe = null;
+		DetachObject();
+		CleanObject();
+	}
+}
