@@ -18,6 +18,8 @@ public class GameHost {
 
 	public void Start(string scene) {
 		Engine.Reset();
+		// Every run plays the same random choices, so that a run can be repeated.
+		UnityEngine.Random.seed = 0;
 		Engine.SceneBuilder = SceneBuilder.Build;
 		Engine.LoadScene(scene);
 		Frame();

@@ -5,6 +5,9 @@ namespace UnityEngine
 	{
 		private static System.Random rng = new System.Random();
 
+		// The engine's seed: setting it starts the same sequence again.
+		public static int seed { set { rng = new System.Random(value); } }
+
 		// A float in [0, 1], both ends included.
 		public static float value { get { return rng.Next(0x1000000 + 1) / (float)0x1000000; } }
 

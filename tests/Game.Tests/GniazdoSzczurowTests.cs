@@ -3,8 +3,8 @@ using UnityEngine;
 using Xunit;
 
 // The rats' nest (GniazdoSzczurow) through the host: the opening, the rat's patrol beside Reksio's
-// doors, the plaster taken to the bar and tried on the cog wheel, the king's talk, the hole out,
-// saving. The rat catches Reksio on his path, so the walks are timed to miss him.
+// doors, the plaster taken to the bar, tried on the cog wheel and stuck on the duck, the king's
+// talk, the hole out, saving. The rat catches Reksio on his path, so the walks are timed to miss him.
 public class GniazdoSzczurowTests : IDisposable {
 	readonly bool showSubtitles = GameConfig.ShowSubtitles;
 	public void Dispose() { GameConfig.ShowSubtitles = showSubtitles; }
@@ -81,6 +81,40 @@ public class GniazdoSzczurowTests : IDisposable {
 		Assert.True(Playing(GlobalCutscenes.ReksioNoCanDo));
 		host.Execute("wait 5");
 		Assert.Equal(AdventureState.ItemTaken, State(AdventureItemType.Plaster));
+	}
+
+	// Reksio goes to an item and takes it; the rat's patrol is random, so when it catches him
+	// on the way he tries again once he is back at the start.
+	static void Take(GameHost host, AdventureItemType item, Action go) {
+		for (int i = 0; i < 6 && State(item) != AdventureState.ItemTaken; i++) {
+			for (int j = 0; j < 30 && M.CutsceneScript.IsPlaying; j++) host.Execute("wait 1");
+			go();
+			host.Execute("click " + (item == AdventureItemType.Kaczka ? "kaczka" : "plaster"));
+			host.Execute("wait 10");
+		}
+	}
+
+	// The duck is taken on L3 (the scene's developer teleport, key 5), the plaster on L4 (from the
+	// start, key 1, up by the doors). Each take opens the bar; there the plaster used on the duck
+	// patches it (kaczka_plaser_mix): the plaster is used up.
+	[Fact]
+	public void ThePlasterUsedOnTheDuckOnTheBarPatchesIt() {
+		GameHost host = Entered();
+		Take(host, AdventureItemType.Kaczka, () => { M.CutsceneScript.PlayCutsceneOnce(505); host.Execute("wait 0.2"); });
+		Take(host, AdventureItemType.Plaster, () => {
+			M.CutsceneScript.PlayCutsceneOnce(501);
+			host.Execute("wait 1");
+			Through(host, 0);
+			Through(host, 4);
+		});
+		Assert.Equal(GameUIState.Visible, M.GameUI.UIState);
+		Assert.Equal("", host.Execute("click pod_Plaster"));
+		Assert.Equal("", host.Execute("click pod_Kaczka"));
+		host.Execute("wait 1");
+		Assert.Equal(AdventureState.KaczkaZaplastrowana, State(AdventureItemType.Kaczka));
+		Assert.Equal(AdventureState.ItemFinished, State(AdventureItemType.Plaster));
+		Assert.False(OnTheBar(AdventureItemType.Plaster));
+		Assert.True(OnTheBar(AdventureItemType.Kaczka));
 	}
 
 	// Reksio is put on the top floor by the scene's own developer teleport (key 7), where the caged
