@@ -76,6 +76,9 @@ public static partial class SceneBuilder {
 	// the hole's trigger (the scene file's trigger box is not here).
 	static readonly string[][] sceneParts = {
 		new[] { "WnetrzeWeza", "LiverHole", "LiverHoleScript" },
+		// The acid that drips in the snake's acid chamber (path 1, where WnetrzeWezaScript starts it; it
+		// finds it by type, no table names it): an object of its own, the floor its drops fall on.
+		new[] { "WnetrzeWeza", "AcidScript", "AcidScript", "1" },
 	};
 
 	public static void Build(string scene) {
@@ -113,7 +116,7 @@ public static partial class SceneBuilder {
 		}
 		// The components that the scene file held on an object its tables name.
 		foreach (string[] part in sceneParts)
-			if (part[0] == scene) made.Find(m => m.name == part[1]).AddComponent(game.GetType(part[2]));
+			if (part[0] == scene) (made.Find(m => m.name == part[1]) ?? Floor(part[1], int.Parse(part[3]))).AddComponent(game.GetType(part[2]));
 		for (int i = 0; i < made.Count; i++)
 			foreach (Component c in made[i].GetComponents(typeof(MonoBehaviour))) Fill(c);
 		if (scene == "Sortownia") SortowniaParts(Find<SortowniaScript>(), cam);
@@ -131,6 +134,15 @@ public static partial class SceneBuilder {
 		}
 		SoundData.Attach(Find<SoundSystem>(), Find<SubtitlesManager>());
 		foreach (GameObject go in made.ToArray()) go.SetActive(true);
+	}
+
+	// A floor under a path's walk surface that stays when the path is left (clicks pass through it).
+	static GameObject Floor(string name, int path) {
+		GameObject floor = Make(name, typeof(BoxCollider));
+		floor.layer = (int)Layers.IgnoreRaycast;
+		floor.transform.position = new Vector3(path * 40f, -4f, 5f);
+		floor.collider.size = new Vector3(40f, 4f, 1f);
+		return floor;
 	}
 
 	// The game's messages (Resources "Messages/" + language; the asset's file is not here): one line
@@ -661,17 +673,49 @@ public static partial class SceneBuilder {
 	// An array of a scene's own script (the scene file's, not here): its parts, as many as the script
 	// reads ("ThroatScript.burpPoints": the burp's end and start), each a blank object named after the
 	// field and its number, in a row leftwards on the floor, 10 units apart; else empty.
+	// AcidScript's three drops, the spots they fall from and their scripts (its three spot methods);
+	// a drop's eight splash pieces (DropRainScript's loops).
 	static readonly Dictionary<string, int> ownParts = new Dictionary<string, int> {
 		{ "ThroatScript.burpPoints", 2 },
+		{ "AcidScript.acidDrop", 3 }, { "AcidScript.acidSpots", 3 }, { "DropRainScript.splashDrops", 8 },
+	};
+	// Parts that are other objects' components, by those objects' names: the liver's palps are the
+	// pictures of the palps' colliders (WatrobaWyrostek1..4 hand over the Animation2D of
+	// WWConsts.Colliders.WatrobaMacka1..4); a drop's script is on the drop.
+	static readonly Dictionary<string, string[]> namedParts = new Dictionary<string, string[]> {
+		{ "LiverScript.liverPalps", new[] { "WatrobaMacka1", "WatrobaMacka2", "WatrobaMacka3", "WatrobaMacka4" } },
+		{ "AcidScript.acidDropScript", new[] { "acidDrop0", "acidDrop1", "acidDrop2" } },
+	};
+	// What a part is made of: a drop is seen, falls, meets things by its trigger (DropRainScript's
+	// OnTriggerEnter) and bursts into particles.
+	static readonly Dictionary<string, Type[]> partKits = new Dictionary<string, Type[]> {
+		{ "AcidScript.acidDrop", new[] { typeof(MeshRenderer), typeof(Rigidbody), typeof(SphereCollider), typeof(ParticleEmitter) } },
+	};
+	// Parts that lie 8 units over a path's walk surface: the acid's spots over the acid chamber
+	// (path 1, where WnetrzeWezaScript starts the acid).
+	static readonly Dictionary<string, int> partsOver = new Dictionary<string, int> {
+		{ "AcidScript.acidSpots", 1 },
 	};
 	static Array Parts(string field, Type t) {
-		int count;
+		int count, path;
+		string[] names;
+		Type[] kit;
+		if (namedParts.TryGetValue(field, out names)) {
+			Array named = Array.CreateInstance(t, names.Length);
+			for (int i = 0; i < names.Length; i++) {
+				GameObject go = made.Find(m => m.name == names[i]);
+				named.SetValue(go.GetComponent(t) ?? go.AddComponent(t), i);
+			}
+			return named;
+		}
 		ownParts.TryGetValue(field, out count);
+		partKits.TryGetValue(field, out kit);
 		Array parts = Array.CreateInstance(t, count);
 		string name = field.Substring(field.IndexOf('.') + 1);
 		for (int i = 0; i < count; i++) {
-			Component part = t == typeof(GameObject) || t == typeof(Transform) ? Make(name + i).transform : Instance(t, name + i);
-			part.transform.position = new Vector3(-10f * i, -4f, 0f);
+			Component part = t == typeof(GameObject) || t == typeof(Transform) ? Make(name + i, kit ?? Type.EmptyTypes).transform : Instance(t, name + i);
+			part.transform.position = partsOver.TryGetValue(field, out path) ? new Vector3(40f * path + 10f - 10f * i, 4f, 5f) : new Vector3(-10f * i, -4f, 0f);
+			if (kit != null && part.collider != null) part.collider.isTrigger = true;
 			parts.SetValue(t == typeof(GameObject) ? (object)part.gameObject : part, i);
 		}
 		return parts;

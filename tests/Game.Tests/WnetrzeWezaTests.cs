@@ -149,4 +149,53 @@ public class WnetrzeWezaTests : IDisposable {
 		Assert.False(Collider(WWConsts.Colliders.Piorko).gameObject.activeSelf);
 		Assert.Contains(M.GetAdventureItem(AdventureItemType.Piorko), M.CarriedItems);
 	}
+
+	// In the acid chamber (the developer key 3) by the liver's first palp.
+	static GameHost Chamber() {
+		GameHost host = Enter();
+		Done(host);
+		AdventureManager.IsDeveloper = true;
+		host.Execute("key Alpha3");
+		host.Execute("wait 1");
+		Assert.Equal(WWConsts.Paths.Sciezka_SrodekLewo, Area());
+		return host;
+	}
+	static AcidScript Acid() { return (AcidScript)UnityEngine.Object.FindObjectOfType(typeof(AcidScript)); }
+
+	// Touching a palp plays Reksio's touch and then the palp's own animation.
+	[Fact]
+	public void TouchingALiverPalpMakesThePalpMove() {
+		GameHost host = Chamber();
+		Animation2D palp = Collider(WWConsts.Colliders.WatrobaMacka1).GetComponent<Animation2D>();
+		host.Execute("click WatrobaMacka1");
+		Assert.True(Playing(WWConsts.Cutscenes.WatrobaMacka1Touch));
+		for (int i = 0; i < 80 && !palp.IsPlaying; i++) host.Execute("wait 0.1");
+		Assert.True(palp.IsPlaying);
+	}
+
+	// A drop that falls on Reksio plays one of his acid scenes.
+	[Fact]
+	public void AnAcidDropOnReksioPlaysHisAcidScene() {
+		GameHost host = Chamber();
+		Acid().acidSpots[0].position = Reksio() + new Vector3(0f, 3f, 0f);
+		for (int i = 0; i < 60 && !Playing(WWConsts.Cutscenes.AcidTouchedRex1) && !Playing(WWConsts.Cutscenes.AcidTouchedRex2); i++) host.Execute("wait 0.25");
+		Assert.True(Playing(WWConsts.Cutscenes.AcidTouchedRex1) || Playing(WWConsts.Cutscenes.AcidTouchedRex2));
+	}
+
+	// A drop falls from its spot, splashes on the floor and goes out, to fall again.
+	[Fact]
+	public void AcidDropsFallAndSplashOnTheFloor() {
+		GameHost host = Chamber();
+		GameObject drop = Acid().acidDrop[0];
+		DropRainScript rain = Acid().acidDropScript[0];
+		for (int i = 0; i < 40 && !(drop.activeSelf && !rain.rainSplashParent.gameObject.activeSelf); i++) host.Execute("wait 0.1");
+		float y = drop.transform.position.y;
+		host.Execute("wait 0.3");
+		Assert.True(drop.transform.position.y < y);
+		for (int i = 0; i < 40 && !rain.rainSplashParent.gameObject.activeSelf; i++) host.Execute("wait 0.1");
+		Assert.True(rain.rainSplashParent.gameObject.activeSelf);
+		Assert.True(drop.rigidbody.isKinematic);
+		host.Execute("wait 3");
+		Assert.False(drop.activeSelf);
+	}
 }
