@@ -1,22 +1,18 @@
-using UnityEngine;
-
 /// <summary>
-/// The first coconut of the village (the item's own class is not here; written from the village's
-/// cutscenes). It lies there until Reksio takes it (kokos1_take fires Verb_Kokos1WioskaTake: it
-/// leaves the scene for the inventory bar); used on the puffball it is put against it (the puffball
-/// picks kokos1_use, which fires Verb_Kokos1WioskaUse and takes it off the bar), and from then on it
-/// shows there (kokosPurchawa1). Anything else Reksio cannot do with it.
+/// The first coconut of the village (kokos1_take fires Verb_Kokos1WioskaTake; on the
+/// puffball kokos1_use fires Verb_Kokos1WioskaUse, and it shows there as kokosPurchawa1).
+/// See KokosWioska.
 /// </summary>
 [AdventureItem(AdventureItemType.Kokos1Wioska, AdventureState.ItemSpawned)]
-public class Kokos1Wioska : AdventureItem
+public class Kokos1Wioska : KokosWioska
 {
-	// The bar button's frame (the art's numbering is not here).
 	public Kokos1Wioska()
-		: base(Location.Wioska, AdventureItemType.Kokos1Wioska, ObjectType.Item, AdventureItemFlags.CanHighlight, new int[] { 0 })
+		: base(AdventureItemType.Kokos1Wioska, WioskaConsts.Cutscenes.kokos1_take, WioskaConsts.Objects.kokosPurchawa1, WioskaConsts.Colliders.kokos1)
 	{
 	}
 
-	public Kokos1Wioska(GameBinaryReader reader) : base(reader) { }
+	public Kokos1Wioska(GameBinaryReader reader)
+		: base(reader, WioskaConsts.Cutscenes.kokos1_take, WioskaConsts.Objects.kokosPurchawa1, WioskaConsts.Colliders.kokos1) { }
 
 	[Trigger(AdventureState.ItemTaken, AdventureTrigger.Verb_Kokos1WioskaUse, AdventureState.ItemFinished)]
 	public void ItemAllowedTransitions(StateEventArgs args)
@@ -26,47 +22,6 @@ public class Kokos1Wioska : AdventureItem
 	[Trigger(AdventureState.ItemSpawned, AdventureTrigger.Verb_Kokos1WioskaTake, AdventureState.ItemTaken)]
 	public void Wziety(StateEventArgs args)
 	{
-		SetActive(false);
-		DetachObject();
-	}
-
-	[Verb(AdventureVerb.Use, AdventureState.ItemSpawned)]
-	public void Wez(VerbEventArgs args)
-	{
-		CutsceneScript.PlayCutsceneOnce(WioskaConsts.Cutscenes.kokos1_take);
-	}
-
-	[Verb(AdventureVerb.UseWith, AdventureState.Any)]
-	public void DontUseWith(VerbEventArgs args)
-	{
-		CutsceneScript.PlayCutsceneOnce(GlobalCutscenes.ReksioNoCanDo);
-	}
-
-	/// <summary>
-	/// Lying in the village until taken; once put against the puffball it shows there, on entry and
-	/// after a load.
-	/// </summary>
-	[Verb(AdventureVerb.EnterLocation, AdventureState.Any)]
-	public void EnterLocation(Location location)
-	{
-		if (location != ItemLocation)
-			return;
-		BaseAdventureScene scene = ManagerScript.CurrentScene;
-		scene.SceneObjects[WioskaConsts.Objects.kokosPurchawa1].SetActiveRecursively(CurrentState == AdventureState.ItemFinished);
-		ObserverCollider kokos = scene.Colliders[WioskaConsts.Colliders.kokos1];
-		if (CurrentState != AdventureState.ItemSpawned)
-		{
-			kokos.gameObject.SetActiveRecursively(false);
-			return;
-		}
-		AddGraphicsObjects(kokos);
-		AttachObject();
-	}
-
-	[Verb(AdventureVerb.LeaveLocation, AdventureState.Any)]
-	public void LeaveLocation(Location location)
-	{
-		DetachObject();
-		CleanObject();
+		TakeFromScene();
 	}
 }

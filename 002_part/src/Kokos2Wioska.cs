@@ -1,22 +1,18 @@
-using UnityEngine;
-
 /// <summary>
-/// The second coconut of the village (the item's own class is not here; written from the village's
-/// cutscenes). It lies there until Reksio takes it (kokos2_take fires Verb_Kokos2WioskaTake: it
-/// leaves the scene for the inventory bar); used on the puffball it is put against it (the puffball
-/// picks kokos2_use, which fires Verb_Kokos2WioskaUse and takes it off the bar), and from then on it
-/// shows there (kokosPurchawa2). Anything else Reksio cannot do with it.
+/// The second coconut of the village (kokos2_take fires Verb_Kokos2WioskaTake; on the
+/// puffball kokos2_use fires Verb_Kokos2WioskaUse, and it shows there as kokosPurchawa2).
+/// See KokosWioska.
 /// </summary>
 [AdventureItem(AdventureItemType.Kokos2Wioska, AdventureState.ItemSpawned)]
-public class Kokos2Wioska : AdventureItem
+public class Kokos2Wioska : KokosWioska
 {
-	// The bar button's frame (the art's numbering is not here).
 	public Kokos2Wioska()
-		: base(Location.Wioska, AdventureItemType.Kokos2Wioska, ObjectType.Item, AdventureItemFlags.CanHighlight, new int[] { 0 })
+		: base(AdventureItemType.Kokos2Wioska, WioskaConsts.Cutscenes.kokos2_take, WioskaConsts.Objects.kokosPurchawa2, WioskaConsts.Colliders.kokos2)
 	{
 	}
 
-	public Kokos2Wioska(GameBinaryReader reader) : base(reader) { }
+	public Kokos2Wioska(GameBinaryReader reader)
+		: base(reader, WioskaConsts.Cutscenes.kokos2_take, WioskaConsts.Objects.kokosPurchawa2, WioskaConsts.Colliders.kokos2) { }
 
 	[Trigger(AdventureState.ItemTaken, AdventureTrigger.Verb_Kokos2WioskaUse, AdventureState.ItemFinished)]
 	public void ItemAllowedTransitions(StateEventArgs args)
@@ -26,47 +22,6 @@ public class Kokos2Wioska : AdventureItem
 	[Trigger(AdventureState.ItemSpawned, AdventureTrigger.Verb_Kokos2WioskaTake, AdventureState.ItemTaken)]
 	public void Wziety(StateEventArgs args)
 	{
-		SetActive(false);
-		DetachObject();
-	}
-
-	[Verb(AdventureVerb.Use, AdventureState.ItemSpawned)]
-	public void Wez(VerbEventArgs args)
-	{
-		CutsceneScript.PlayCutsceneOnce(WioskaConsts.Cutscenes.kokos2_take);
-	}
-
-	[Verb(AdventureVerb.UseWith, AdventureState.Any)]
-	public void DontUseWith(VerbEventArgs args)
-	{
-		CutsceneScript.PlayCutsceneOnce(GlobalCutscenes.ReksioNoCanDo);
-	}
-
-	/// <summary>
-	/// Lying in the village until taken; once put against the puffball it shows there, on entry and
-	/// after a load.
-	/// </summary>
-	[Verb(AdventureVerb.EnterLocation, AdventureState.Any)]
-	public void EnterLocation(Location location)
-	{
-		if (location != ItemLocation)
-			return;
-		BaseAdventureScene scene = ManagerScript.CurrentScene;
-		scene.SceneObjects[WioskaConsts.Objects.kokosPurchawa2].SetActiveRecursively(CurrentState == AdventureState.ItemFinished);
-		ObserverCollider kokos = scene.Colliders[WioskaConsts.Colliders.kokos2];
-		if (CurrentState != AdventureState.ItemSpawned)
-		{
-			kokos.gameObject.SetActiveRecursively(false);
-			return;
-		}
-		AddGraphicsObjects(kokos);
-		AttachObject();
-	}
-
-	[Verb(AdventureVerb.LeaveLocation, AdventureState.Any)]
-	public void LeaveLocation(Location location)
-	{
-		DetachObject();
-		CleanObject();
+		TakeFromScene();
 	}
 }
