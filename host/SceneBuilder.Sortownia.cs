@@ -6,7 +6,7 @@ using UnityEngine;
 // that slides in to the view's centre) and the small menu button, three chances, a sound for each
 // OneShotSounds; the train of carts "0".."4" (one per CarriageID before None, each with Wheel/0 and
 // Wheel/1, its trigger and lamps) on a kinematic body at the bottom; the floor under them, the None
-// trigger; three tracks along the top, each path of points "0" and "1" dropping towards the middle,
+// trigger; three tracks along the top, each path of track nodes "0" and "1" dropping towards the middle,
 // and three pieces of rubbish of each kind (layer 17) waiting above the view.
 public static partial class SceneBuilder {
 	const float CartGap = 13.66667f;
@@ -61,8 +61,8 @@ public static partial class SceneBuilder {
 			float side = i == 1 ? 1f : -1f, y = 13f - 3f * i;
 			tracks.tracks[i] = Anim("Track" + i, null, centre + new Vector3(side * 14f, y, 0f));
 			tracks.tracksPath[i] = Make("TrackPath" + i).transform;
-			Child("0", tracks.tracksPath[i], centre + new Vector3(side * 21f, y, 0f));
-			Child("1", tracks.tracksPath[i], centre + new Vector3(side * 7f, y, 0f));
+			Child("0", tracks.tracksPath[i], centre + new Vector3(side * 21f, y, 0f), typeof(TrackNode));
+			Child("1", tracks.tracksPath[i], centre + new Vector3(side * 7f, y, 0f), typeof(TrackNode));
 		}
 		Transform pool = Make("Trashes").transform;
 		pool.position = centre + new Vector3(0f, 60f, 0f);

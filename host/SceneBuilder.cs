@@ -122,6 +122,8 @@ public static partial class SceneBuilder {
 		if (scene == "Sortownia") SortowniaParts(Find<SortowniaScript>(), cam);
 		if (Find<SklepienieScript>() != null) SklepienieParts(Find<SklepienieScript>());
 		if (Find<MagnifierScript>() != null) LupaParts(Find<MagnifierScript>(), cam);
+		// The snake's breath (its one particle emitter) turns with the scene file's ParticleScript.
+		if (Find<WnetrzeWezaScript>() != null) Find<WnetrzeWezaScript>().emmiter.gameObject.AddComponent<ParticleScript>().particle = Find<WnetrzeWezaScript>().emmiter.transform;
 		// The game's UI hangs two levels under the UI's root, 100 units in front of the UI camera at
 		// the centre of its view (the map opens under that root: GameUI.CreateMapUI).
 		GameUI ui = Find<GameUI>();
@@ -460,6 +462,8 @@ public static partial class SceneBuilder {
 	static GameObject Character(GameObject go) {
 		Clickable(go);
 		Get<PathSearcher>(go);
+		// The head that the cutscenes turn (SetHeadController) is the character's own.
+		Get<HeadController>(go);
 		GameObject model = Make(go.name.EndsWith("Object") ? go.name.Substring(0, go.name.Length - "Object".Length) : go.name + "Model", typeof(SkinnedMeshRenderer), typeof(Animation));
 		model.transform.parent = go.transform;
 		model.transform.localPosition = Vector3.zero;

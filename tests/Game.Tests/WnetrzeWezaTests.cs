@@ -52,6 +52,16 @@ public class WnetrzeWezaTests : IDisposable {
 		Assert.Equal(Reksio(), throat.rex.position);
 	}
 
+	// The breath's emitter (ParticleScript) turns about its X axis at one radian a second.
+	[Fact]
+	public void TheSnakesBreathTurnsSteadily() {
+		GameHost host = Enter();
+		Transform breath = ((WnetrzeWezaScript)M.CurrentScene).emmiter.transform;
+		Vector3 up = breath.localRotation * Vector3.up;
+		host.Execute("wait 1");
+		Assert.Equal(Mathf.Cos(1f), Vector3.Dot(up, breath.localRotation * Vector3.up), 2);
+	}
+
 	// A burp that reaches Reksio (he does not hold on) plays the first wave's scene and pushes him
 	// back towards the burp's start; the next one that reaches him plays his look at the burp.
 	[Fact]
