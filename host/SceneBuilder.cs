@@ -123,7 +123,8 @@ public static partial class SceneBuilder {
 		if (Find<SklepienieScript>() != null) SklepienieParts(Find<SklepienieScript>());
 		if (Find<MagnifierScript>() != null) LupaParts(Find<MagnifierScript>(), cam);
 		// The snake's breath (its one particle emitter) turns with the scene file's ParticleScript.
-		if (Find<WnetrzeWezaScript>() != null) Find<WnetrzeWezaScript>().emmiter.gameObject.AddComponent<ParticleScript>().particle = Find<WnetrzeWezaScript>().emmiter.transform;
+		WnetrzeWezaScript snake = Find<WnetrzeWezaScript>();
+		if (snake != null) snake.emmiter.gameObject.AddComponent<ParticleScript>().particle = snake.emmiter.transform;
 		// The game's UI hangs two levels under the UI's root, 100 units in front of the UI camera at
 		// the centre of its view (the map opens under that root: GameUI.CreateMapUI).
 		GameUI ui = Find<GameUI>();
