@@ -44,6 +44,22 @@ public static partial class SceneBuilder {
 		{ "Outro", new[] { "OutroScript" } },
 	};
 
+	// The episode that a location's scene holds (BaseAdventureScene.CurrentEpisode): the one in which
+	// the files first have it played. A new game started there begins that episode (its StartEpisode
+	// trigger). A variant (outro) holds its location's. 1: Reksio in the cellar; 2: Kretes from his
+	// cellar (E2 tasks, StartEpisode2 items); 3: the resistance (RuchOporu's and the magnifier's
+	// branches); 4: Reksio from the chute to the snake (E4 tasks, StartEpisode4 items); 5: Kretes and
+	// Reksio (E5 tasks; the vault's Episode5End); 6: Reksio in the rats' nest after it (no trigger).
+	static readonly Dictionary<Location, Episode> firstEpisodes = new Dictionary<Location, Episode> {
+		{ Location.PiwnicaKretesa1, Episode.Episode1 }, { Location.PiwnicaKretesa2, Episode.Episode2 },
+		{ Location.Wysypisko, Episode.Episode2 }, { Location.Wiezienie, Episode.Episode2 }, { Location.Sortownia, Episode.Episode2 },
+		{ Location.PrzedSiedzibaBurmistrza, Episode.Episode2 }, { Location.Rynek, Episode.Episode2 }, { Location.Farma, Episode.Episode2 },
+		{ Location.SiedzibaBurmistrza, Episode.Episode2 }, { Location.RuchOporu, Episode.Episode3 }, { Location.Lupa, Episode.Episode3 },
+		{ Location.Zsyp, Episode.Episode4 }, { Location.Wioska, Episode.Episode4 }, { Location.GrotaWeza, Episode.Episode4 },
+		{ Location.WnetrzeWeza, Episode.Episode4 }, { Location.Sklepienie, Episode.Episode5 }, { Location.DnoJeziora, Episode.Episode5 },
+		{ Location.GniazdoSzczurow, Episode.Episode6 },
+	};
+
 	// Walk graphs that a location's script walks through by node number (the scene file's, not
 	// here): how many nodes its first walker has, linked in a row along the surface.
 	static readonly Dictionary<string, int> walkerNodes = new Dictionary<string, int> {
@@ -250,10 +266,7 @@ public static partial class SceneBuilder {
 		foreach (string other in scenes.Keys)
 			if (scene != other && scene.StartsWith(other) && scenes[other][0] == script.Name) place = other;
 		location.SceneLocation = (Location)Enum.Parse(typeof(Location), place);
-		if (location.SceneLocation == Location.PiwnicaKretesa1) location.CurrentEpisode = Episode.Episode1;
-		// The resistance's hideout is first reached in episode 3 (its script plays its entries only in 3 and 5).
-		// The magnifier is reached from the hideout (its exit leads back there), first in episode 3.
-		if (location.SceneLocation == Location.RuchOporu || location.SceneLocation == Location.Lupa) location.CurrentEpisode = Episode.Episode3;
+		location.CurrentEpisode = firstEpisodes[location.SceneLocation];
 		location.AdventureItems = LocationItems(location.SceneLocation);
 		int slot = 0;
 		Make("CursorUI", typeof(CursorUI));

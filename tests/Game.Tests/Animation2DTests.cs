@@ -35,9 +35,8 @@ public class Animation2DTests {
 	[Fact]
 	public void PlayedInstrumentsKeepCyclingTheirFrames() {
 		GameHost host = HostRun.Start("WnetrzeWeza");
-		// The episode's start (the location's episode switch fires it) brings the instruments out;
-		// a tap on one fires its verb, as the instrument cutscenes do.
-		Manager.Trigger(AdventureTrigger.StartEpisode4);
+		// Started by name in its episode, 4, whose start brings the instruments out; a tap on one
+		// fires its verb, as the instrument cutscenes do.
 		Manager.Trigger(AdventureTrigger.Verb_Werbel);
 		Animation2D werbel = Manager.CurrentScene.Animations[WWConsts.Animations.WerbelAnim];
 		Animation2DEvent ev = werbel.EventsAsset[AnimationEvents.WnetrzeWeza.scena.werbel];
@@ -97,7 +96,6 @@ public class Animation2DTests {
 	[Fact]
 	public void ContractionsOpenBackwardsAtHalfSpeedAndRestOnTheFirstFrame() {
 		GameHost host = HostRun.Start("WnetrzeWeza");
-		Manager.Trigger(AdventureTrigger.StartEpisode4);
 		Manager.Trigger(AdventureTrigger.Verb_SkurczeOtwarte);
 		Animation2D skurcz = Manager.CurrentScene.Animations[WWConsts.Animations.Skurcz1Anim];
 		Assert.Equal(AnimationEvents.WnetrzeWeza.scena.skurcza1, skurcz.CurrentEvent);

@@ -3,8 +3,8 @@ using UnityEngine;
 using Xunit;
 using static HostRun;
 
-// The snake's cave (GrotaWeza) through the host, entered from the village in episode 4 (the
-// opening of Reksio spat out by the snake is in Animation2DTests): the walk in, Manuel's talk and
+// The snake's cave (GrotaWeza) through the host, started by name in its episode, 4 (the opening
+// of Reksio spat out by the snake is in Animation2DTests): the walk in, Manuel's talk and
 // his blast, Kogut's talks and (after a trip out to the village) his elephant task, the barrels
 // taken and loaded onto the elephant, the way out, saving. The outro variant (GrotaWezaOutro) is
 // reached by no code and places no hero: not here.
@@ -14,14 +14,23 @@ public class GrotaWezaTests : IDisposable {
 
 	static AdventureManager M { get { return AdventureManager.Instance; } }
 
-	// Episode 4 begun in the village (as the scene's episode would), then into the cave.
+	// Started by name: the cave's opening for any way in but the village's gate, Reksio spat out.
 	static GameHost Enter() {
+		GameHost host = HostRun.Start("GrotaWeza");
+		host.Execute("wait 1");
+		return host;
+	}
+
+	// The first way in, from the village (started by name, in episode 4 too) through its gate, set
+	// here: the gate opens after the village's spy test (played in WioskaTests).
+	static GameHost FromTheVillage() {
 		GameHost host = HostRun.Start("Wioska");
 		host.Execute("wait 1");
-		M.Trigger(AdventureTrigger.StartEpisode4);
-		M.CurrentEpisode = Episode.Episode4;
+		Done(host);
 		M.SetLocation(Location.GrotaWeza);
 		host.Execute("wait 1");
+		Assert.True(Playing(GrotaWezaConsts.Cutscenes.grota_weza_wejscie));
+		Done(host);
 		return host;
 	}
 
@@ -31,7 +40,8 @@ public class GrotaWezaTests : IDisposable {
 		return host;
 	}
 
-	// Out to the village and (as the map would take him) back into the cave.
+	// Out to the village and (as the map would take him; the village's gate back opens only after
+	// its own spy test, not played here) back into the cave, walking in.
 	static void Trip(GameHost host) {
 		host.Execute("click wioskaGrota");
 		Assert.True(Playing(GrotaWezaConsts.Cutscenes.grota_weza_wyjscie));
@@ -40,13 +50,13 @@ public class GrotaWezaTests : IDisposable {
 		host.Execute("wait 1");
 		M.SetLocation(Location.GrotaWeza);
 		host.Execute("wait 1");
+		Assert.True(Playing(GrotaWezaConsts.Cutscenes.grota_weza_wejscie));
 		Done(host);
 	}
 
-	// Manuel's blast, Kogut's first talk, the trip out, then Kogut's elephant task.
+	// Kogut's first talk, the trip out, then Kogut's elephant task.
 	static GameHost Task() {
 		GameHost host = Free();
-		PlayOut(host, "click ManuelObject", GrotaWezaConsts.Cutscenes.manuel_talk_first);
 		PlayOut(host, "click KogutObject", GrotaWezaConsts.Cutscenes.kogut_talk_first);
 		Trip(host);
 		PlayOut(host, "click KogutObject", GrotaWezaConsts.Cutscenes.kogut_start_task);
@@ -60,11 +70,10 @@ public class GrotaWezaTests : IDisposable {
 	}
 
 	[Fact]
-	public void FromTheVillageReksioWalksInThenWalksWhereThePlayerClicks() {
+	public void StartedByNameReksioIsSpatOutThenWalksWhereThePlayerClicks() {
 		GameHost host = Enter();
 		Assert.Equal("GrotaWeza", Application.loadedLevelName);
-		Assert.Equal(Location.Wioska, M.PrevLocation);
-		Assert.True(Playing(GrotaWezaConsts.Cutscenes.grota_weza_wejscie));
+		Assert.True(Playing(GrotaWezaConsts.Cutscenes.wyplucie_przez_weza));
 		Done(host);
 		Vector3 start = Reksio();
 		host.Execute("click WalkSurface0");
@@ -86,7 +95,7 @@ public class GrotaWezaTests : IDisposable {
 	[Fact]
 	public void ManuelsFirstTalkIsSubtitledAndEndsWithTheBlastThenHeAndKogutRepeatThemselves() {
 		GameConfig.ShowSubtitles = true;
-		GameHost host = Free();
+		GameHost host = FromTheVillage();
 		host.Execute("click ManuelObject");
 		Assert.True(Playing(GrotaWezaConsts.Cutscenes.manuel_talk_first));
 		string said = "";
@@ -101,9 +110,11 @@ public class GrotaWezaTests : IDisposable {
 		Assert.Equal(AdventureState.TaskNotStartedYet, State(AdventureItemType.E4_ElephantTask));
 	}
 
+	// Started by name the cave is in episode 4, whose start readies Kogut's task for him to give.
 	[Fact]
-	public void AfterKogutsTaskTheBarrelGoesOnTheElephantAndNotOnKogut() {
+	public void StartedByNameAfterKogutsTaskTheBarrelGoesOnTheElephantAndNotOnKogut() {
 		GameHost host = Task();
+		Assert.Equal(Episode.Episode4, M.CurrentEpisode);
 		PlayOut(host, "click beczka1", GrotaWezaConsts.Cutscenes.beczka1_take);
 		host.Execute("click pod_Beczka1Grota");
 		host.Execute("click KogutObject");
@@ -123,7 +134,6 @@ public class GrotaWezaTests : IDisposable {
 		GameHost host = Free();
 		PlayOut(host, "click miotla", GrotaWezaConsts.Cutscenes.miotla_take);
 		Load(host, "MiotlaGrota", "slon", GrotaWezaConsts.Cutscenes.bad_elephant_manuel);
-		PlayOut(host, "click ManuelObject", GrotaWezaConsts.Cutscenes.manuel_talk_first);
 		PlayOut(host, "click KogutObject", GrotaWezaConsts.Cutscenes.kogut_talk_first);
 		Trip(host);
 		PlayOut(host, "click KogutObject", GrotaWezaConsts.Cutscenes.kogut_start_task);

@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static HostRun;
 
-// Inside the snake (WnetrzeWeza) through the host, entered in episode 4 as from the village: the
+// Inside the snake (WnetrzeWeza) through the host, started by name in its episode, 4: the
 // opening, the throat's burps that push Reksio back, the feather taken and played on the
 // instruments, the box that ends the level, saving. The lower areas are reached by the game's own
 // developer keys (4: bottom-left, 5: bottom), as the puzzles before them would. Reksio has no one
@@ -16,11 +16,7 @@ public class WnetrzeWezaTests : IDisposable {
 	static Instrumenty Instruments() { return (Instrumenty)M.GetAdventureItem(AdventureItemType.Instrumenty); }
 
 	static GameHost Enter() {
-		GameHost host = HostRun.Start("Wioska");
-		host.Execute("wait 1");
-		M.Trigger(AdventureTrigger.StartEpisode4);
-		M.CurrentEpisode = Episode.Episode4;
-		M.SetLocation(Location.WnetrzeWeza);
+		GameHost host = HostRun.Start("WnetrzeWeza");
 		host.Execute("wait 0.1");
 		return host;
 	}
