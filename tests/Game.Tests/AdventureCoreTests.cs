@@ -106,15 +106,15 @@ public class AdventureCoreTests {
 		host.Execute("wait 6");
 		Assert.Equal(AdventureState.ItemUsed, StateOf(AdventureItemType.DJWajcha));
 		Manager.AddItemUI(AdventureItemType.Bataty);
-		Manager.Trigger(AdventureTrigger.Verb_SantiagoTalk1);
+		Manager.Trigger(AdventureTrigger.Verb_WysypiskoReksioFirstEnter);
 		Manager.SaveGame(1);
 
 		Manager.RemoveItemUI(AdventureItemType.Bataty);
-		Manager.Trigger(AdventureTrigger.Verb_E2_ZdobylemZalaczniki);
+		Manager.Trigger(AdventureTrigger.Verb_E5_PomnikTask_Done);
 		Manager.SetLocation(Location.Farma);
 		host.Execute("wait 1");
 		Assert.Equal("Farma", Application.loadedLevelName);
-		Assert.Equal(AdventureState.NPCTalk2Finished, StateOf(AdventureItemType.Santiago));
+		Assert.Equal(AdventureState.ItemState3, StateOf(AdventureItemType.Reksio));
 
 		Assert.True(Manager.LoadGame(1));
 		host.Execute("wait 1");
@@ -122,9 +122,9 @@ public class AdventureCoreTests {
 		Assert.Equal(ManagerState.Playing, Manager.CurrentState);
 		Assert.Equal(Location.DnoJeziora, Manager.CurrentLocation);
 		Assert.Equal(AdventureState.ItemUsed, StateOf(AdventureItemType.DJWajcha));
-		Assert.Equal(AdventureState.NPCTalk1Finished, StateOf(AdventureItemType.Santiago));
-		Assert.True(Manager.TriggerEnabled(AdventureTrigger.Verb_SantiagoTalk1));
-		Assert.False(Manager.TriggerEnabled(AdventureTrigger.Verb_E2_ZdobylemZalaczniki));
+		Assert.Equal(AdventureState.ItemState1, StateOf(AdventureItemType.Reksio));
+		Assert.True(Manager.TriggerEnabled(AdventureTrigger.Verb_WysypiskoReksioFirstEnter));
+		Assert.False(Manager.TriggerEnabled(AdventureTrigger.Verb_E5_PomnikTask_Done));
 		Assert.True(Manager.ContainsItemUI(AdventureItemType.Bataty));
 		host.Execute("click Wajcha");
 		Assert.Equal(DnoJezioraConsts.Cutscenes.epizod5_wajcha_use_2, Playing());
