@@ -63,12 +63,15 @@ public static partial class SceneBuilder {
 	};
 
 	// Doors that a location's script reaches by number past those its door cutscenes name (the scene
-	// file's, not here): for each door, its walk surface and the door it leads to where no name says.
+	// file's, not here): for each door, its walk surface and the door it leads to where no name says;
+	// a door that no name gives a cutscene walks through under the next id after the named ones.
 	static readonly Dictionary<string, int[][]> sceneDoors = new Dictionary<string, int[][]> {
 		// The rats' nest: the rat's own passages (CreateSzczurDoorCutscene) use doors 4 and 6 to 12, on
-		// the paths its walks before and after them take (doors 8 to 12 are his alone).
-		{ "GniazdoSzczurow", new[] { new[] { 0, 1 }, new[] { 2, 0 }, new[] { 2, 3 }, new[] { 3, 2 }, new[] { 2, 5 }, new[] { 5, 4 },
-			new[] { 3, 7 }, new[] { 4, 6 }, new[] { 4, 10 }, new[] { 5, 4 }, new[] { 5, 8 }, new[] { 6, 7 }, new[] { 6, 6 } } },
+		// the paths its walks before and after them take (doors 8 to 12 are his, on his floors L3 to
+		// L5); Reksio's doors join the seven floors: L1_L-L2_L (0-1), L1_P-L2_P (2-3), L2_L-L4 (4-5),
+		// L2_P-L3 (6-7), L3-L4 (8-10), L4-L5 (9-11), and 12 leads from L5 down to door 6.
+		{ "GniazdoSzczurow", new[] { new[] { 0, 1 }, new[] { 2, 0 }, new[] { 1, 3 }, new[] { 3, 2 }, new[] { 2, 5 }, new[] { 5, 4 },
+			new[] { 3, 7 }, new[] { 4, 6 }, new[] { 4, 10 }, new[] { 5, 11 }, new[] { 5, 8 }, new[] { 6, 9 }, new[] { 6, 6 } } },
 	};
 
 	// A script of a scene file on the object of its table that it stands for (scene, object, script):
@@ -365,29 +368,39 @@ public static partial class SceneBuilder {
 	}
 
 	// The location's doors, named by its door cutscenes "door_A_B" (door A leads to door B): each a
-	// point after the scene's objects, on the first walk surface, with two walk points into it.
+	// point after the scene's objects, on the first walk surface, with two walk points into it. Each
+	// is clicked as the scene's collider from CollidersDoorStart where its table names none there:
+	// the door itself, its box standing over its point on the floor (clear of the floor's own clicks).
 	static DoorDescription[] Doors(BaseAdventureScene location, Type consts) {
 		List<DoorDescription> doors = new List<DoorDescription>();
+		int next = -1;
 		foreach (KeyValuePair<int, string> kv in Names(consts, "Cutscenes")) {
 			string[] part = kv.Value.Split('_');
 			int from, to;
 			if (part.Length != 3 || part[0] != "door" || !int.TryParse(part[1], out from) || !int.TryParse(part[2], out to)) continue;
 			while (doors.Count <= Math.Max(from, to)) doors.Add(null);
 			doors[from] = new DoorDescription { DoorId = to, CutsceneId = kv.Key };
+			next = Math.Max(next, kv.Key + 1);
 		}
 		int[][] given;
 		if (sceneDoors.TryGetValue(location.name, out given))
 			for (int i = 0; i < given.Length; i++) {
 				while (doors.Count <= i) doors.Add(null);
-				if (doors[i] == null) doors[i] = new DoorDescription { DoorId = given[i][1], CutsceneId = -1 };
+				if (doors[i] == null) doors[i] = new DoorDescription { DoorId = given[i][1], CutsceneId = next++ };
 				doors[i].WalkSurfaceId = given[i][0];
 			}
 		GameObject[] objects = location.SceneObjects;
+		ObserverCollider[] colliders = location.Colliders;
 		location.SceneObjectsDoorStart = objects.Length;
 		Array.Resize(ref objects, objects.Length + doors.Count);
+		Array.Resize(ref colliders, Math.Max(colliders.Length, location.CollidersDoorStart + doors.Count));
 		for (int i = 0; i < doors.Count; i++) {
 			GameObject door = objects[location.SceneObjectsDoorStart + i] = Make("Door" + i, typeof(Node));
 			door.transform.position = new Vector3(-18f + i * 1.5f, -4f, 0f);
+			if (colliders[location.CollidersDoorStart + i] == null) {
+				colliders[location.CollidersDoorStart + i] = Clickable(door);
+				door.collider.center = new Vector3(0f, 3f, 0f);
+			}
 			if (doors[i] == null) doors[i] = new DoorDescription { DoorId = i, CutsceneId = -1 };
 			doors[i].WalkPoints = new Node[2];
 			for (int j = 0; j < 2; j++) {
@@ -396,6 +409,7 @@ public static partial class SceneBuilder {
 			}
 		}
 		location.SceneObjects = objects;
+		location.Colliders = colliders;
 		return doors.ToArray();
 	}
 

@@ -53,4 +53,36 @@ public class DrzwiGniazdo : AdventureItem
 	public bool door_11 { get { return DoorStan[11]; } }
 	public bool door_12 { get { return DoorStan[12]; } }
 	public bool door_13 { get { return DoorStan[13]; } }
+
+	/// <summary>
+	/// A click on a door walks Reksio through it: the scene's door cutscene of that door.
+	/// </summary>
+	[Verb(AdventureVerb.Use, AdventureState.Any)]
+	public void Przejdz(VerbEventArgs args)
+	{
+		int i = System.Array.IndexOf(GraphicsObjects, args.Source);
+		if (i >= 0)
+			CutsceneScript.PlayCutsceneOnce(ManagerScript.CurrentScene.Doors[i].CutsceneId);
+	}
+
+	/// <summary>
+	/// The doors' colliders follow each other from the scene's CollidersDoorStart, in Doors order.
+	/// </summary>
+	[Verb(AdventureVerb.EnterLocation, AdventureState.Any)]
+	public void EnterLocation(Location location)
+	{
+		if (location != ItemLocation)
+			return;
+		BaseAdventureScene scene = ManagerScript.CurrentScene;
+		for (int i = 0; i < scene.Doors.Length; i++)
+			AddGraphicsObjects(scene.Colliders[scene.CollidersDoorStart + i]);
+		AttachObject();
+	}
+
+	[Verb(AdventureVerb.LeaveLocation, AdventureState.Any)]
+	public void LeaveLocation(Location location)
+	{
+		DetachObject();
+		CleanObject();
+	}
 }

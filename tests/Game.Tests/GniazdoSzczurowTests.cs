@@ -20,19 +20,16 @@ public class GniazdoSzczurowTests : IDisposable {
 		return host;
 	}
 
-	// Reksio walks through a door of the scene (its door cutscene) to the paired door's path.
-	static void Through(GameHost host, int door) {
-		M.CutsceneScript.PlayCutsceneOnce(M.CurrentScene.Doors[door].CutsceneId);
-		host.Execute("wait 11");
+	// Commands in a row ("click Door0; wait 11").
+	static void Run(GameHost host, string commands) {
+		foreach (string c in commands.Split(';')) host.Execute(c);
 	}
 
-	// Up to path L4 and the plaster there, which Reksio takes.
+	// Up to path L4 (L1_L, door 0 to L2_L, door 4 to L4, once the rat has left L4) and the plaster
+	// there, which Reksio takes.
 	static GameHost PlasterTaken() {
 		GameHost host = Entered();
-		Through(host, 0);
-		Through(host, 4);
-		host.Execute("click plaster");
-		host.Execute("wait 8");
+		Run(host, "click Door0; wait 14; click Door4; wait 11; click plaster; wait 8");
 		return host;
 	}
 
@@ -83,30 +80,15 @@ public class GniazdoSzczurowTests : IDisposable {
 		Assert.Equal(AdventureState.ItemTaken, State(AdventureItemType.Plaster));
 	}
 
-	// Reksio goes to an item and takes it; the rat's patrol is random, so when it catches him
-	// on the way he tries again once he is back at the start.
-	static void Take(GameHost host, AdventureItemType item, Action go) {
-		for (int i = 0; i < 6 && State(item) != AdventureState.ItemTaken; i++) {
-			for (int j = 0; j < 30 && M.CutsceneScript.IsPlaying; j++) host.Execute("wait 1");
-			go();
-			host.Execute("click " + (item == AdventureItemType.Kaczka ? "kaczka" : "plaster"));
-			host.Execute("wait 10");
-		}
-	}
-
-	// The duck is taken on L3 (the scene's developer teleport, key 5), the plaster on L4 (from the
-	// start, key 1, up by the doors). Each take opens the bar; there the plaster used on the duck
-	// patches it (kaczka_plaser_mix): the plaster is used up.
+	// The duck is taken on L3 (up by doors 0, 4 and 10 while the rat is away; the rat then passes
+	// by out of reach), the plaster on L4 (door 8, after the rat). Each take opens the bar; there the
+	// plaster used on the duck patches it (kaczka_plaser_mix): the plaster is used up.
 	[Fact]
 	public void ThePlasterUsedOnTheDuckOnTheBarPatchesIt() {
 		GameHost host = Entered();
-		Take(host, AdventureItemType.Kaczka, () => { M.CutsceneScript.PlayCutsceneOnce(505); host.Execute("wait 0.2"); });
-		Take(host, AdventureItemType.Plaster, () => {
-			M.CutsceneScript.PlayCutsceneOnce(501);
-			host.Execute("wait 1");
-			Through(host, 0);
-			Through(host, 4);
-		});
+		Run(host, "click Door0; wait 14; click Door4; wait 3; click Door10; wait 4; click kaczka; wait 39; click Door8; wait 7; click plaster; wait 8");
+		Assert.Equal(AdventureState.ItemTaken, State(AdventureItemType.Kaczka));
+		Assert.Equal(AdventureState.ItemTaken, State(AdventureItemType.Plaster));
 		Assert.Equal(GameUIState.Visible, M.GameUI.UIState);
 		Assert.Equal("", host.Execute("click pod_Plaster"));
 		Assert.Equal("", host.Execute("click pod_Kaczka"));
@@ -117,14 +99,13 @@ public class GniazdoSzczurowTests : IDisposable {
 		Assert.True(OnTheBar(AdventureItemType.Kaczka));
 	}
 
-	// Reksio is put on the top floor by the scene's own developer teleport (key 7), where the caged
-	// king hangs at first; the first talk is their conversation.
+	// Reksio goes up to the top floor (doors 0, 4 and 9), where the caged king hangs at first; the
+	// first talk is their conversation.
 	[Fact]
 	public void TalkingToTheKingPlaysTheirConversationWithSubtitles() {
 		GameConfig.ShowSubtitles = true;
 		GameHost host = Entered();
-		M.CutsceneScript.PlayCutsceneOnce(507);
-		host.Execute("wait 1");
+		Run(host, "click Door0; wait 14; click Door4; wait 3; click Door9; wait 4");
 		Assert.Equal(GniazdoSzczurowConsts.Paths.L5, Walker(AdventureItemType.Reksio));
 		host.Execute("click KrolObject");
 		host.Execute("wait 0.5");
@@ -142,8 +123,7 @@ public class GniazdoSzczurowTests : IDisposable {
 	[Fact]
 	public void TheHoleLeadsOutOnlyAfterTheSwimmingKing() {
 		GameHost host = Entered();
-		Through(host, 0);
-		host.Execute("click otwor");
+		Run(host, "click Door0; wait 11; click otwor");
 		Assert.True(Playing(GlobalCutscenes.ReksioNoCanDo));
 		host.Execute("wait 5");
 		foreach (AdventureTrigger t in new[] { AdventureTrigger.Verb_KrolKretowZjazd, AdventureTrigger.Verb_KrolKretowZjazd, AdventureTrigger.Verb_KrolKretowZjazd,
@@ -156,15 +136,15 @@ public class GniazdoSzczurowTests : IDisposable {
 		Assert.Equal("Epizod", Application.loadedLevelName);
 	}
 
+	// A door clicked leads to the paired door's floor; while the rat walks through doors 4 and 5,
+	// Reksio's door 4 stops at the door.
 	[Fact]
-	public void DoorZeroLeadsUpToTheSecondFloorUnlessTheRatIsInItsPassage() {
+	public void ADoorClickedLeadsToThePairedDoorsFloorUnlessTheRatIsInItsPassage() {
 		GameHost host = Entered();
-		DrzwiGniazdo doors = (DrzwiGniazdo)M.GetAdventureItem(AdventureItemType.DrzwiGniazdo);
-		doors.setDoor(1);
-		Through(host, 0);
-		Assert.Equal(GniazdoSzczurowConsts.Paths.L1_L, Walker(AdventureItemType.Reksio));
-		doors.clearDoor(1);
-		Through(host, 0);
+		Run(host, "click Door0; wait 9");
+		Assert.Equal(GniazdoSzczurowConsts.Paths.L2_L, Walker(AdventureItemType.Reksio));
+		Assert.True(((DrzwiGniazdo)M.GetAdventureItem(AdventureItemType.DrzwiGniazdo)).door_4);
+		Run(host, "click Door4; wait 3");
 		Assert.Equal(GniazdoSzczurowConsts.Paths.L2_L, Walker(AdventureItemType.Reksio));
 	}
 
