@@ -1,5 +1,6 @@
 using UnityEngine;
 using Xunit;
+using L = SoundSystemEvents.LupaSpeech.Lupa;
 
 // The magnifier (Lupa), reached from the hideout, through the host: its opening with the help on
 // the photo board, the photos its episode and tasks open, the magnifier finding a photo's detail,
@@ -113,8 +114,10 @@ public class LupaTests {
 		Assert.True(Tick(3, 1).gameObject.activeSelf);
 	}
 
+	// The crosshair over no detail finds nothing and says one of the no-detail lines; over a detail,
+	// that detail's own line.
 	[Fact]
-	public void TheCrosshairOverNoDetailFindsNothing() {
+	public void TheCrosshairSaysTheNoDetailLineOverNothingAndTheDetailsLineOverADetail() {
 		GameHost host = Free();
 		host.Execute("click Photo0");
 		host.Execute("wait 1");
@@ -122,7 +125,14 @@ public class LupaTests {
 		host.Execute("wait 10");
 		host.Execute("click crosshair");
 		host.Execute("wait 0.5");
+		Assert.Contains(new[] { L.kr_lp031, L.kr_lp033, L.fe_lp035 }, HostRun.Playing);
 		for (int j = 0; j < 6; j++) Assert.False(M.CheckLupaDetail(0, j));
+		host.Execute("wait 10");
+		MoveMagnifier(host, Detail(0, 0).position);
+		host.Execute("wait 10");
+		host.Execute("click crosshair");
+		host.Execute("wait 0.5");
+		Assert.True(HostRun.Playing(L.kr_lp008));
 	}
 
 	[Fact]
