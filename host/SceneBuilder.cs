@@ -452,10 +452,10 @@ public static partial class SceneBuilder {
 	}
 
 	// An entry named after one of the location's own characters less the location's mark ("Alfredo"
-	// of the hideout's AlfredoRO).
+	// of the hideout's AlfredoRO, "Kopacz" of the prison's WiezienieKopacz1).
 	static bool LocationNpc(BaseAdventureScene location, string name) {
 		foreach (AdventureItemType t in location.AdventureItems)
-			if (t.ToString().StartsWith(name) && t.ToString() != name && Npc(t.ToString())) return true;
+			if ((t.ToString().StartsWith(name) || t.ToString().StartsWith(location.SceneLocation + name)) && t.ToString() != name && Npc(t.ToString())) return true;
 		return false;
 	}
 

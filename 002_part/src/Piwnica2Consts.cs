@@ -68,6 +68,14 @@ public class Piwnica2Consts
 		/// The cage hung on the left rope: the lift (klatka0 is the cage lying on the floor).
 		/// </summary>
 		public static readonly int klatka1 = 14;
+		/// <summary>
+		/// The junk that Kretes only looks at.
+		/// </summary>
+		public static readonly int karabin = 15;
+		public static readonly int rudolf = 16;
+		public static readonly int spodek = 17;
+		public static readonly int tortury = 18;
+		public static readonly int zloto = 19;
 	}
 
 	public class Animations

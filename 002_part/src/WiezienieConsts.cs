@@ -83,6 +83,10 @@ public class WiezienieConsts
 		public static readonly int Okno8 = 14;
 		public static readonly int Okno9 = 15;
 		public static readonly int Okno10 = 16;
+		/// <summary>
+		/// The bat-mole, the same object as Objects.batmole that its look faces.
+		/// </summary>
+		public static readonly int batmole = 17;
 	}
 
 	public class Cutscenes

@@ -108,6 +108,23 @@ public class PiwnicaKretesa2Tests : IDisposable {
 		Assert.False(M.CutsceneScript.IsPlaying);
 	}
 
+	// The junk of the cellar: the rifle, Rudolf, the saucer, the gold and the torture rack each get
+	// Kretes' line, as often as he looks.
+	[Fact]
+	public void EachThingOfTheJunkAnswersItsLookWithKretesLine() {
+		GameHost host = Cellar();
+		var junk = new[] { ("karabin", Piwnica2Consts.Cutscenes.karabin_use, PK2.kr_dod23), ("rudolf", Piwnica2Consts.Cutscenes.rudolf_use, PK2.kr_dod27),
+			("spodek", Piwnica2Consts.Cutscenes.spodek_use, PK2.kr_dod26), ("zloto", Piwnica2Consts.Cutscenes.zloto_use, PK2.kr_dod25),
+			("tortury", Piwnica2Consts.Cutscenes.tortury_use, PK2.kr_pk061r), ("karabin", Piwnica2Consts.Cutscenes.karabin_use, PK2.kr_dod23) };
+		foreach (var (name, cutscene, line) in junk) {
+			host.Execute("click " + name);
+			Assert.True(Playing(cutscene));
+			Assert.True(WaitFor(host, () => SoundSystem.Instance.IsPlaying(line)));
+			Wait(host);
+			Assert.False(M.CutsceneScript.IsPlaying);
+		}
+	}
+
 	static bool WaitFor(GameHost host, Func<bool> condition) {
 		for (int i = 0; i < 300 && !condition(); i++) host.Execute("wait 0.1");
 		return condition();

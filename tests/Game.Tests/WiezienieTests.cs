@@ -161,6 +161,23 @@ public class WiezienieTests : IDisposable {
 		Assert.True(Playing(WiezienieConsts.Cutscenes.LucindaTalk1));
 	}
 
+	// Kretes looks down at the sleeping digger and up at the bat-mole, with a line of his for each.
+	[Fact]
+	public void KretesHasALineForTheSleepingDiggerAndTheBatMole() {
+		GameHost host = Prison();
+		Assert.True(M.GetAdventureNPC(AdventureItemType.WiezienieKopacz1).NPCAnimation.IsPlaying(KopaczPracujacyAnimations.Spi));
+		host.Execute("click Kopacz");
+		Assert.True(Playing(WiezienieConsts.Cutscenes.kopacz_talk1));
+		for (int i = 0; i < 30 && !SoundSystem.Instance.IsPlaying(SoundSystemEvents.WiezienieSpeech.Wiezienie.kr_dod37); i++) host.Execute("wait 0.5");
+		Assert.True(SoundSystem.Instance.IsPlaying(SoundSystemEvents.WiezienieSpeech.Wiezienie.kr_dod37));
+		Finish(host);
+		host.Execute("click batmole");
+		Assert.True(Playing(WiezienieConsts.Cutscenes.batmole_talk1));
+		for (int i = 0; i < 30 && !SoundSystem.Instance.IsPlaying(SoundSystemEvents.WiezienieSpeech.Wiezienie.kr_dod38); i++) host.Execute("wait 0.5");
+		Assert.True(SoundSystem.Instance.IsPlaying(SoundSystemEvents.WiezienieSpeech.Wiezienie.kr_dod38));
+		Finish(host);
+	}
+
 	// Episode 3 (as the scene's own developer button starts it): the stone in the yard ends the
 	// visit, Kretes goes to the dump with it.
 	static GameHost Episode3(GameHost host) {
