@@ -178,8 +178,9 @@ public class WiezienieTests : IDisposable {
 		Finish(host);
 	}
 
-	// Episode 3 (as the scene's own developer button starts it): the stone in the yard ends the
-	// visit, Kretes goes to the dump with it.
+	// Episode 3, set in code as the scene's own developer button sets it: no other file moves a
+	// running game into episode 3 (the prison's scene holds episode 2; where episode 3 begins is not
+	// in the files). The stone in the yard ends the visit, Kretes goes to the dump with it.
 	static GameHost Episode3(GameHost host) {
 		M.Trigger(AdventureTrigger.StartEpisode3);
 		M.CurrentEpisode = Episode.Episode3;
@@ -223,7 +224,9 @@ public class WiezienieTests : IDisposable {
 	}
 
 	// Back in the prison with the stone (as from the dump), Kretes throws it at a window: only
-	// Reksio's (window 3) answers with Reksio, which takes the stone and opens the wall.
+	// Reksio's (window 3) answers with Reksio, which takes the stone and opens the wall. The stone
+	// is given in code: the dump's arrest, which brings him back with it, stops in the host (the
+	// dump's Alfredo has no CutsceneIdleBehaviour, a component of its scene file).
 	[Fact]
 	public void TheStoneThrownAtReksiosWindowFindsHimAndOpensTheWall() {
 		GameHost host = Episode3(Prison());
