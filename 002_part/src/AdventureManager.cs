@@ -469,6 +469,8 @@ public class AdventureManager : MonoBehaviour {
 		bool newGame = CurrentState == ManagerState.Uninitialized;
 		if (newGame) {
 			NewGame(episode);
+			// The story has opened the place that the game starts in.
+			SetLocationAvailability(scene.SceneLocation, true);
 		}
 		if (CurrentLocation != scene.SceneLocation) {
 			PrevLocation = CurrentLocation;

@@ -5,7 +5,11 @@ using UnityEngine;
 /// written from the scene's cutscenes). The statue (Pomnik0, Pomnik1) is talked to in three steps,
 /// each saved by its trigger: epizod5_pomnik_talk_1 (Verb_DJPomnik_Talk1), epizod5_pomnik_talk_2
 /// (Verb_DJPomnik_Talk2, where to find the toilet is answered) and the hand's first line
-/// epizod5_pomnik_reka_talk_1 (Verb_DJPomnik_Talk3); then the hand's other lines come in turn.
+/// epizod5_pomnik_reka_talk_1 (Verb_DJPomnik_Talk3). Then each talk moves the hand on to the next
+/// thing it holds, and Kretes turns to it: the first time round he names the thing
+/// (epizod5_pomnik_bagietka_talk_1 ... wedka_talk_1), the second time he is fed up with it (the
+/// _talk_2 lines), after that the hand's other lines come in turn; the 20th and the 50th move he
+/// tells the player (epizod5_pomnik_reka_20_talk, epizod5_pomnik_reka_50_talk).
 /// The plaque (PomnikTablica0..2) gets a plain line until then; after it, with the statue task
 /// running, Kretes reads it (epizod5_pomnik_tablica_talk_2: Verb_DJPomnikTablica_Talk1 and the
 /// task is done), asks the mower about it (epizod5_pomnik_tablica_talk_3:
@@ -25,10 +29,34 @@ public class DJPomnik : AdventureItem
 		DnoJezioraConsts.Cutscenes.epizod5_pomnik_reka_talk_7
 	};
 
+	// The things in the hand, in the order of the scene's cutscenes: the first and the second line
+	// on each.
+	private static readonly int[] RzeczyTalks = new int[]
+	{
+		DnoJezioraConsts.Cutscenes.epizod5_pomnik_bagietka_talk_1,
+		DnoJezioraConsts.Cutscenes.epizod5_pomnik_sierp_talk_1,
+		DnoJezioraConsts.Cutscenes.epizod5_pomnik_mlot_talk_1,
+		DnoJezioraConsts.Cutscenes.epizod5_pomnik_szabla_talk_1,
+		DnoJezioraConsts.Cutscenes.epizod5_pomnik_mikser_talk_1,
+		DnoJezioraConsts.Cutscenes.epizod5_pomnik_okulele_talk_1,
+		DnoJezioraConsts.Cutscenes.epizod5_pomnik_kielnia_talk_1,
+		DnoJezioraConsts.Cutscenes.epizod5_pomnik_wedka_talk_1,
+		DnoJezioraConsts.Cutscenes.epizod5_pomnik_bagietka_talk_2,
+		DnoJezioraConsts.Cutscenes.epizod5_pomnik_sierp_talk_2,
+		DnoJezioraConsts.Cutscenes.epizod5_pomnik_mlot_talk_2,
+		DnoJezioraConsts.Cutscenes.epizod5_pomnik_szabla_talk_2,
+		DnoJezioraConsts.Cutscenes.epizod5_pomnik_mikser_talk_2,
+		DnoJezioraConsts.Cutscenes.epizod5_pomnik_okulele_talk_2,
+		DnoJezioraConsts.Cutscenes.epizod5_pomnik_kielnia_talk_2,
+		DnoJezioraConsts.Cutscenes.epizod5_pomnik_wedka_talk_2
+	};
+
 	/// <summary>
-	/// Which of the hand's lines comes next (not saved: after a load they start again).
+	/// Which of the hand's lines comes next, and how often the hand was moved (not saved: after a
+	/// load they start again).
 	/// </summary>
 	private int reka = 0;
+	private int ruchy = 0;
 
 	public DJPomnik()
 		: base(Location.DnoJeziora, AdventureItemType.DJPomnik, ObjectType.Item, AdventureItemFlags.CanHighlight)
@@ -64,6 +92,13 @@ public class DJPomnik : AdventureItem
 			return DnoJezioraConsts.Cutscenes.epizod5_pomnik_talk_2;
 		if (CurrentState == AdventureState.ItemState2)
 			return DnoJezioraConsts.Cutscenes.epizod5_pomnik_reka_talk_1;
+		ruchy++;
+		if (ruchy == 20)
+			return DnoJezioraConsts.Cutscenes.epizod5_pomnik_reka_20_talk;
+		if (ruchy == 50)
+			return DnoJezioraConsts.Cutscenes.epizod5_pomnik_reka_50_talk;
+		if (ruchy <= RzeczyTalks.Length)
+			return RzeczyTalks[ruchy - 1];
 		int talk = RekaTalks[reka];
 		reka = (reka + 1) % RekaTalks.Length;
 		return talk;

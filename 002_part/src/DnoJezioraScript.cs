@@ -87,9 +87,8 @@ public class DnoJezioraScript : BaseAdventureScene
 		else
 		{
 			ManagerScript.IsMapVisible = true;
-			// PlayCutsceneOnce with Enter2 means Enter1 is registered but is not started from this
-			// method.
-			CutsceneScript.PlayCutsceneOnce(DnoJezioraConsts.Cutscenes.epizod5_kretes_enter_2);
+			// Enter1 on the first entry, Enter2 on the later ones.
+			CutsceneScript.PlayCutsceneOnce(ManagerScript.GetAdventureObject<EnterDnoJeziora>(AdventureItemType.EnterDnoJeziora).Wejscie());
 		}
 
 		// Cutscene testing is prepared from the whole Cutscenes constants type. Each of its ids

@@ -4,7 +4,9 @@ using UnityEngine;
 /// Xavier, hammering in the vault (the character's own class is not here; written from the vault's
 /// cutscenes). The first talk gives Kretes the key and the photo task (Verb_XavierTalk1), the second
 /// tells more (Verb_XavierTalk2); once the rope was asked about he tells where the lake bed is
-/// (Xavier_talk_5), otherwise he repeats himself.
+/// (Xavier_talk_5), otherwise he repeats himself. Once the lake bed is known he has his last talk
+/// (Xavier_talk_end) and is done (ItemFinished, where the vault's entry wstep1 leaves out his
+/// reply): then Kretes only says his line without stopping him (Xavier_talk_4).
 /// </summary>
 [AdventureItem(AdventureItemType.Xavier, AdventureState.NPCSpawned)]
 public class Xavier : AdventureNPC
@@ -39,8 +41,19 @@ public class Xavier : AdventureNPC
 	{
 		if (ManagerScript.TriggerEnabled(AdventureTrigger.Verb_SklepienieLinaFirst) && !ManagerScript.TriggerEnabled(AdventureTrigger.Verb_E5_OdkrycieDnaJeziora))
 			CutsceneScript.PlayCutsceneOnce(SklepienieConsts.Cutscenes.Xavier_talk_5);
+		else if (ManagerScript.TriggerEnabled(AdventureTrigger.Verb_E5_OdkrycieDnaJeziora))
+		{
+			if (CutsceneScript.PlayCutsceneOnce(SklepienieConsts.Cutscenes.Xavier_talk_end) == CutsceneStatus.Started)
+				SetState(AdventureState.ItemFinished);
+		}
 		else
 			CutsceneScript.PlayCutsceneOnce(SklepienieConsts.Cutscenes.Xavier_talk_3);
+	}
+
+	[Verb(AdventureVerb.Use, AdventureState.ItemFinished)]
+	public void Talk4(VerbEventArgs args)
+	{
+		CutsceneScript.PlayCutsceneOnce(SklepienieConsts.Cutscenes.Xavier_talk_4);
 	}
 
 	[Verb(AdventureVerb.UseWith, AdventureState.Any)]

@@ -4,8 +4,9 @@ using Xunit;
 using static HostRun;
 
 // The lake bed (DnoJeziora) through the host: the entry, the sack of seeds taken and sown on the
-// lawn, the mower's talk, the magnet got in and taken, the statue and its plaque, the map out,
-// saving. The lever's no-can-do and a save and load of the lever are in AdventureCoreTests.
+// lawn, the mower's talk, the magnet got in and taken, the statue, its hand and its plaque, the
+// way in from the vault and back by the map, saving. The lever's no-can-do and a save and load of
+// the lever are in AdventureCoreTests.
 public class DnoJezioraTests : IDisposable {
 	readonly bool showSubtitles = GameConfig.ShowSubtitles;
 	public void Dispose() { GameConfig.ShowSubtitles = showSubtitles; }
@@ -20,6 +21,14 @@ public class DnoJezioraTests : IDisposable {
 		return host;
 	}
 
+	// The statue's three talks, the last of which moves its hand the first time.
+	static void MoveTheHand(GameHost host) {
+		PlayOut(host, "click Pomnik0", DnoJezioraConsts.Cutscenes.epizod5_pomnik_talk_1);
+		PlayOut(host, "click Pomnik1", DnoJezioraConsts.Cutscenes.epizod5_pomnik_talk_2);
+		PlayOut(host, "click Pomnik1", DnoJezioraConsts.Cutscenes.epizod5_pomnik_reka_talk_1);
+		Assert.Equal(AdventureState.ItemState3, State(AdventureItemType.DJPomnik));
+	}
+
 	static GameHost WithSack() {
 		GameHost host = Free();
 		Play(host, "click WorekZNasionami", DnoJezioraConsts.Cutscenes.epizod5_worekznasionami_take, 15);
@@ -30,7 +39,7 @@ public class DnoJezioraTests : IDisposable {
 	public void KretesWalksInThenGoesWhereThePlayerClicks() {
 		GameHost host = HostRun.Start("DnoJeziora");
 		host.Execute("wait 1");
-		Assert.True(Playing(DnoJezioraConsts.Cutscenes.epizod5_kretes_enter_2));
+		Assert.True(Playing(DnoJezioraConsts.Cutscenes.epizod5_kretes_enter_1));
 		Assert.True(M.IsMapVisible);
 		host.Execute("wait 14");
 		Assert.False(M.CutsceneScript.IsPlaying);
@@ -97,18 +106,49 @@ public class DnoJezioraTests : IDisposable {
 		Assert.False(Collider(DnoJezioraConsts.Colliders.Magnes).gameObject.activeInHierarchy);
 	}
 
-	[Fact]
-	public void TheMapTakesKretesToTheMarket() {
-		GameHost host = Free();
-		M.SetLocationAvailability(Location.Rynek, true);
-		Assert.True(M.IsMapAvailable);
+	static void Travel(GameHost host, string place, string scene) {
 		host.Execute("click MapButton");
 		for (int i = 0; i < 100 && UnityEngine.Object.FindObjectOfType(typeof(MapUI)) == null; i++) host.Execute("wait 0.1");
 		host.Execute("wait 3");
-		host.Execute("click btn_rynek");
-		for (int i = 0; i < 100 && Application.loadedLevelName != "Rynek"; i++) host.Execute("wait 0.1");
-		Assert.Equal("Rynek", Application.loadedLevelName);
+		host.Execute("click " + place);
+		for (int i = 0; i < 100 && Application.loadedLevelName != scene; i++) host.Execute("wait 0.1");
+		Assert.Equal(scene, Application.loadedLevelName);
+		host.Execute("wait 1");
+	}
+
+	// Xavier in the vault tells of the lake bed, which opens it on the map; the first entry has
+	// Kretes say the lake's first line, the map takes him back to the vault and in again.
+	[Fact]
+	public void TheLakeIsReachedFromTheVaultAndLeftBackToIt() {
+		GameHost host = SklepienieTests.LakeBedKnown();
+		Travel(host, "btn_dnojeziora", "DnoJeziora");
+		Assert.True(Playing(DnoJezioraConsts.Cutscenes.epizod5_kretes_enter_1));
+		Done(host);
+		Travel(host, "btn_sklepienie", "Sklepienie");
 		Assert.Equal(Location.DnoJeziora, M.PrevLocation);
+		Done(host);
+		Travel(host, "btn_dnojeziora", "DnoJeziora");
+		Assert.True(Playing(DnoJezioraConsts.Cutscenes.epizod5_kretes_enter_2));
+	}
+
+	// After the hand's first move each talk moves it on: each thing in it is named, then found
+	// dull, then the hand's own lines come; the 20th and 50th moves are told to the player.
+	[Fact]
+	public void TheStatuesHandShowsItsThingsInTurn() {
+		GameHost host = Free();
+		MoveTheHand(host);
+		for (int i = 0; i < 16; i++)
+			PlayOut(host, "click Pomnik1", DnoJezioraConsts.Cutscenes.epizod5_pomnik_bagietka_talk_1 + i % 8 * 2 + i / 8);
+		PlayOut(host, "click Pomnik0", DnoJezioraConsts.Cutscenes.epizod5_pomnik_reka_talk_2);
+		PlayOut(host, "click Pomnik0", DnoJezioraConsts.Cutscenes.epizod5_pomnik_reka_talk_3);
+		PlayOut(host, "click Pomnik0", DnoJezioraConsts.Cutscenes.epizod5_pomnik_reka_talk_4);
+		PlayOut(host, "click Pomnik0", DnoJezioraConsts.Cutscenes.epizod5_pomnik_reka_20_talk);
+		for (int i = 21; i < 50; i++) {
+			host.Execute("click Pomnik1");
+			Assert.False(Playing(DnoJezioraConsts.Cutscenes.epizod5_pomnik_reka_50_talk));
+			Done(host);
+		}
+		PlayOut(host, "click Pomnik1", DnoJezioraConsts.Cutscenes.epizod5_pomnik_reka_50_talk);
 	}
 
 	// The magnet's first look saves at its end, after the sack was taken.
@@ -136,11 +176,8 @@ public class DnoJezioraTests : IDisposable {
 	public void ThePlaqueIsReadAfterTheStatuesTalksAndOnlyWithItsTask() {
 		GameHost host = Free();
 		PlayOut(host, "click PomnikTablica0", DnoJezioraConsts.Cutscenes.epizod5_pomnik_tablica_talk_1);
-		PlayOut(host, "click Pomnik0", DnoJezioraConsts.Cutscenes.epizod5_pomnik_talk_1);
-		PlayOut(host, "click Pomnik1", DnoJezioraConsts.Cutscenes.epizod5_pomnik_talk_2);
-		PlayOut(host, "click Pomnik1", DnoJezioraConsts.Cutscenes.epizod5_pomnik_reka_talk_1);
-		Assert.Equal(AdventureState.ItemState3, State(AdventureItemType.DJPomnik));
-		PlayOut(host, "click Pomnik0", DnoJezioraConsts.Cutscenes.epizod5_pomnik_reka_talk_2);
+		MoveTheHand(host);
+		PlayOut(host, "click Pomnik0", DnoJezioraConsts.Cutscenes.epizod5_pomnik_bagietka_talk_1);
 		PlayOut(host, "click PomnikTablica1", DnoJezioraConsts.Cutscenes.epizod5_pomnik_tablica_talk_5);
 		M.Trigger(AdventureTrigger.Verb_E5_PomnikTask_Start);
 		PlayOut(host, "click PomnikTablica1", DnoJezioraConsts.Cutscenes.epizod5_pomnik_tablica_talk_2);

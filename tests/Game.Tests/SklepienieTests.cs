@@ -4,8 +4,8 @@ using Xunit;
 using static HostRun;
 
 // The vault (Sklepienie) through the host: Kretes's first entry, Xavier's talk that gives the key,
-// the key on the door, the tile puzzle on the safe and the photo in it, the magnet on the rope
-// that ends the episode, saving.
+// the key on the door, the tile puzzle on the safe and the photo in it, Xavier's last talks and
+// the rope once he has told of the lake bed, the magnet on the rope that ends the episode, saving.
 public class SklepienieTests : IDisposable {
 	readonly bool showSubtitles = GameConfig.ShowSubtitles;
 	public void Dispose() { GameConfig.ShowSubtitles = showSubtitles; }
@@ -26,6 +26,15 @@ public class SklepienieTests : IDisposable {
 	static GameHost WithKey() {
 		GameHost host = Free();
 		PlayOut(host, "click XavierObject", SklepienieConsts.Cutscenes.Xavier_talk_1);
+		return host;
+	}
+
+	// Xavier has told of the lake bed (it is open on the map), after the rope was asked about.
+	public static GameHost LakeBedKnown() {
+		GameHost host = WithKey();
+		PlayOut(host, "click XavierObject", SklepienieConsts.Cutscenes.Xavier_talk_2);
+		PlayOut(host, "click lina", SklepienieConsts.Cutscenes.lina_first_ask);
+		PlayOut(host, "click XavierObject", SklepienieConsts.Cutscenes.Xavier_talk_5);
 		return host;
 	}
 
@@ -171,5 +180,20 @@ public class SklepienieTests : IDisposable {
 		Assert.Equal(kostium + 1, ((E6_ZdemaskowacBurmistrzaTask)M.FindItem(AdventureItemType.E6_ZdemaskowacBurmistrzaTask)).TriggerKostium);
 		PlayOut(host, "click lina", SklepienieConsts.Cutscenes.lina_ask);
 		Assert.Equal(kostium + 1, ((E6_ZdemaskowacBurmistrzaTask)M.FindItem(AdventureItemType.E6_ZdemaskowacBurmistrzaTask)).TriggerKostium);
+	}
+
+	// Once Xavier has told of the lake bed, the rope is Kretes's to look down and Xavier has his
+	// last talk, after which Kretes leaves him hammering.
+	[Fact]
+	public void XaviersLastTalksAndTheRopeOnceTheLakeBedIsKnown() {
+		GameHost host = LakeBedKnown();
+		PlayOut(host, "click lina", SklepienieConsts.Cutscenes.Kretes_Lina_talk_1);
+		// The magnet task starts where the costume's clues come together, elsewhere in the town.
+		M.Trigger(AdventureTrigger.Verb_E5_MagnesTask_Start);
+		PlayOut(host, "click lina", SklepienieConsts.Cutscenes.Kretes_Lina_talk_2);
+		PlayOut(host, "click XavierObject", SklepienieConsts.Cutscenes.Xavier_talk_end);
+		Assert.Equal(AdventureState.ItemFinished, State(AdventureItemType.Xavier));
+		PlayOut(host, "click XavierObject", SklepienieConsts.Cutscenes.Xavier_talk_4);
+		Assert.Equal(AdventureState.ItemFinished, State(AdventureItemType.Xavier));
 	}
 }
