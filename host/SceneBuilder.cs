@@ -82,6 +82,8 @@ public static partial class SceneBuilder {
 		// The acid that drips in the snake's acid chamber (path 1, where WnetrzeWezaScript starts it; it
 		// finds it by type, no table names it): an object of its own, the floor its drops fall on.
 		new[] { "WnetrzeWeza", "AcidScript", "AcidScript", "1" },
+		// The mole king idles by cutscenes (GniazdoSzczurow.odlaczenieKlatki switches them off).
+		new[] { "GniazdoSzczurow", "KrolObject", "CutsceneIdleBehaviour" },
 	};
 
 	public static void Build(string scene) {
@@ -128,6 +130,9 @@ public static partial class SceneBuilder {
 		// The snake's breath (its one particle emitter) turns with the scene file's ParticleScript.
 		WnetrzeWezaScript snake = Find<WnetrzeWezaScript>();
 		if (snake != null) snake.emmiter.gameObject.AddComponent<ParticleScript>().particle = snake.emmiter.transform;
+		// The duck that the king holds in the water, a picture hidden until he is given it.
+		GniazdoSzczurow nest = Find<GniazdoSzczurow>();
+		if (nest != null) nest.kaczkaKrol.AddComponent<MeshRenderer>().enabled = false;
 		// The game's UI hangs two levels under the UI's root, 100 units in front of the UI camera at
 		// the centre of its view (the map opens under that root: GameUI.CreateMapUI).
 		GameUI ui = Find<GameUI>();

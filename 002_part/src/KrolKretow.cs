@@ -84,6 +84,34 @@ public class KrolKretow : AdventureNPC
 		CutsceneScript.PlayCutsceneOnce(GniazdoSzczurowConsts.Cutscenes.krol_gada4);
 	}
 
+	/// <summary>
+	/// Down at the hole in his cage: the scissors cut him free (uwalniam_krola); anything else is only
+	/// tried (uwalniam_krola_proba).
+	/// </summary>
+	[Verb(AdventureVerb.UseWith, AdventureState.KrolZjechal)]
+	public void Uwolnij(VerbEventArgs args)
+	{
+		if (args.UseWith != null && args.UseWith.Item == AdventureItemType.Nozyczki)
+			CutsceneScript.PlayCutsceneOnce(GniazdoSzczurowConsts.Cutscenes.uwalniam_krola);
+		else
+			CutsceneScript.PlayCutsceneOnce(GniazdoSzczurowConsts.Cutscenes.uwalniam_krola_proba);
+	}
+
+	/// <summary>
+	/// Freed in the water: he takes the pumped-up duck (daje_kaczke) and turns down the duck that is
+	/// not (odrzuca_kaczke).
+	/// </summary>
+	[Verb(AdventureVerb.UseWith, AdventureState.KrolUwolniony)]
+	public void DajKaczke(VerbEventArgs args)
+	{
+		if (args.UseWith == null || args.UseWith.Item != AdventureItemType.Kaczka)
+			CutsceneScript.PlayCutsceneOnce(GlobalCutscenes.ReksioNoCanDo);
+		else if (args.UseWith.CurrentState == AdventureState.KaczkaNapompowana)
+			CutsceneScript.PlayCutsceneOnce(GniazdoSzczurowConsts.Cutscenes.daje_kaczke);
+		else
+			CutsceneScript.PlayCutsceneOnce(GniazdoSzczurowConsts.Cutscenes.odrzuca_kaczke);
+	}
+
 	[Verb(AdventureVerb.EnterLocation, AdventureState.Any)]
 	public void EnterLocation(Location location)
 	{

@@ -32,6 +32,23 @@ public class MotylekRura : AdventureItem
 	}
 
 	/// <summary>
+	/// The fixed valve fills the shaft from the small tank once that is full (zbiornik_napelniam);
+	/// with the king holding the duck in the water he floats up with it (zbiornik_napelniam_krol).
+	/// With the king in the water and no duck Reksio does not open it (zbiornik_napelniam_bez_kaczki).
+	/// </summary>
+	[Verb(AdventureVerb.Use, AdventureState.ItemFinished)]
+	public void Napelnij(VerbEventArgs args)
+	{
+		AdventureState krol = ManagerScript.FindItem(AdventureItemType.KrolKretow).CurrentState;
+		if (krol == AdventureState.KrolUwolniony)
+			CutsceneScript.PlayCutsceneOnce(GniazdoSzczurowConsts.Cutscenes.zbiornik_napelniam_bez_kaczki);
+		else if (ManagerScript.FindItem(AdventureItemType.MalyZbiornik).CurrentState != AdventureState.Zbiornik_Pelen)
+			CutsceneScript.PlayCutsceneOnce(GlobalCutscenes.ReksioNoCanDo);
+		else
+			CutsceneScript.PlayCutsceneOnce(krol == AdventureState.KrolMaKaczke ? GniazdoSzczurowConsts.Cutscenes.zbiornik_napelniam_krol : GniazdoSzczurowConsts.Cutscenes.zbiornik_napelniam);
+	}
+
+	/// <summary>
 	/// The handle shows on the pipe once it is fixed, also after a load.
 	/// </summary>
 	[Verb(AdventureVerb.EnterLocation, AdventureState.Any)]
