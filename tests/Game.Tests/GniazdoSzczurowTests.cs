@@ -52,7 +52,7 @@ public class GniazdoSzczurowTests : IDisposable {
 
 	// As a player does: Reksio goes by the doors to a floor, waiting at each door while the rat is
 	// on the floor behind it, and there does the commands; when the rat catches him (he is back at
-	// the start) he goes again, until it is done.
+	// the start) he goes again, until it is done (or the cutscene that does it has started).
 	static void Visit(GameHost host, int floor, string commands, Func<bool> done) {
 		for (int i = 0; i < 10 && !done(); i++) {
 			if (i > 0) host.Execute("wait 2");
@@ -65,9 +65,8 @@ public class GniazdoSzczurowTests : IDisposable {
 			}
 			if (Walker(AdventureItemType.Reksio) != floor) continue;
 			Run(host, commands);
-			bool started = done();
+			if (done()) return;
 			Idle(host);
-			if (started) return;
 		}
 		Assert.True(done());
 	}
@@ -140,6 +139,7 @@ public class GniazdoSzczurowTests : IDisposable {
 		GameHost host = Entered();
 		Take(host, L3, "kaczka", AdventureItemType.Kaczka);
 		Sees(host, L1_P, "click pod_Kaczka; click kompresor", GniazdoSzczurowConsts.Cutscenes.kaczka_ulatuje);
+		Idle(host);
 		Assert.Equal(AdventureState.ItemTaken, State(AdventureItemType.Kaczka));
 		Assert.True(OnTheBar(AdventureItemType.Kaczka));
 		Take(host, L4, "plaster", AdventureItemType.Plaster);
