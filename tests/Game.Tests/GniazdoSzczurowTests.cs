@@ -151,6 +151,20 @@ public class GniazdoSzczurowTests : IDisposable {
 		Assert.True(OnTheBar(AdventureItemType.Kaczka));
 	}
 
+	// Hidden in a barrel on L3, Reksio is passed by the rat there; the next walk takes him out.
+	[Fact]
+	public void InABarrelTheRatPassesReksioBy() {
+		GameHost host = Entered();
+		Visit(host, L3, "click beczka2", () => State(AdventureItemType.Beczki) == AdventureState.BeczkaUzywana);
+		Idle(host);
+		for (int i = 0; i < 60 && Walker(AdventureItemType.StraznikSzczur) != L3; i++) host.Execute("wait 1");
+		for (int i = 0; i < 60 && Walker(AdventureItemType.StraznikSzczur) == L3; i++) host.Execute("wait 1");
+		Assert.Equal(L3, Walker(AdventureItemType.Reksio));
+		Run(host, "click kaczka; wait 10");
+		Assert.Equal(AdventureState.ItemSpawned, State(AdventureItemType.Beczki));
+		Assert.Equal(AdventureState.ItemTaken, State(AdventureItemType.Kaczka));
+	}
+
 	[Fact]
 	public void TheExtinguisherBesideTheDuckIsOnlyLookedAt() {
 		GameHost host = Entered();
