@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Reflection;
 using System.Text;
@@ -57,39 +58,64 @@ public class GameHost {
 		return "";
 	}
 
-	// Points at the first object, presses, moves to the second and releases there.
+	// Points at the first object and presses; for a drag, moves to the second over a few frames and
+	// holds there a moment, as a hand does; releases.
+	const int MoveFrames = 5, HoldFrames = 10;
 	string Drag(string from, string to) {
 		Vector3 a, b;
-		if (!ScreenPoint(from, out a)) return "no object " + from + "\n";
-		if (!ScreenPoint(to, out b)) return "no object " + to + "\n";
+		string why = ScreenPoint(from, out a);
+		if (why != null) return why;
+		why = ScreenPoint(to, out b);
+		if (why != null) return why;
 		Input.SetMousePosition(a);
 		Frame();
 		Input.SetMouseButton(0, true, true);
 		Frame();
 		if (from != to) {
-			Input.SetMousePosition(b);
-			Frame();
+			for (int i = 1; i <= MoveFrames; i++) {
+				Input.SetMousePosition(Vector3.Lerp(a, b, (float)i / MoveFrames));
+				Frame();
+			}
+			for (int i = 0; i < HoldFrames; i++) Frame();
 		}
 		Input.SetMouseButton(0, false, true);
 		Frame();
 		return "";
 	}
 
-	static bool ScreenPoint(string name, out Vector3 point) {
+	// The screen point of the object NAME: the centre of the part of its collider (else its place) that
+	// a camera showing its layer shows, the top camera first; of several objects so named, the one
+	// that the screen shows. Returns null, or why there is none: no such object, or it is not on
+	// screen (outside the cameras' views, or scaled down to nothing).
+	static string ScreenPoint(string name, out Vector3 point) {
 		point = Vector3.zero;
-		GameObject go = GameObject.Find(name);
-		// Of several objects so named, the one that the screen shows (not one scaled down to nothing).
-		foreach (GameObject o in Engine.SceneObjects)
-			if (o.name == name && o.activeInHierarchy && o.transform.lossyScale.x != 0f && o.transform.lossyScale.y != 0f) { go = o; break; }
-		Camera cam = Camera.main;
-		if (go == null || cam == null) return false;
-		// An object of the UI is pointed at through the top camera that shows its layer (the UI camera).
-		foreach (Camera c in UnityEngine.Object.FindObjectsOfType(typeof(Camera)))
-			if (c.enabled && (c.cullingMask & (1 << go.layer)) != 0 && c.depth > cam.depth) cam = c;
-		Vector3 world = go.collider != null ? go.collider.bounds.center : go.transform.position;
-		point = cam.WorldToScreenPoint(world);
-		point.z = 0f;
-		return true;
+		string why = "no object " + name + "\n";
+		List<Camera> cameras = new List<Camera>();
+		foreach (Camera c in UnityEngine.Object.FindObjectsOfType(typeof(Camera))) if (c.enabled) cameras.Add(c);
+		cameras.Sort((a, b) => b.depth.CompareTo(a.depth));
+		Camera2D scene = (Camera2D)UnityEngine.Object.FindObjectOfType(typeof(Camera2D));
+		foreach (GameObject go in Engine.SceneObjects) {
+			if (go.name != name || !go.activeInHierarchy) continue;
+			why = "not on screen " + name + "\n";
+			if (go.transform.lossyScale.x == 0f || go.transform.lossyScale.y == 0f) continue;
+			foreach (Camera cam in cameras) {
+				if ((cam.cullingMask & (1 << go.layer)) == 0) continue;
+				Vector3 a = cam.WorldToScreenPoint(go.collider != null ? go.collider.bounds.min : go.transform.position);
+				Vector3 b = cam.WorldToScreenPoint(go.collider != null ? go.collider.bounds.max : go.transform.position);
+				// A location's own objects lie in a row wider than its scrolling camera reaches (the scene
+				// file's layout is not here), and the notebook opens before that camera, laid out for the
+				// UI camera's view, which the host keeps apart: both are pointed at where they are.
+				if (scene != null && (go.layer != (int)Layers.GUI || go.transform.IsChildOf(scene.transform))) {
+					point = new Vector3((a.x + b.x) / 2f, (a.y + b.y) / 2f, 0f);
+					return null;
+				}
+				Vector2 min = new Vector2(Mathf.Max(0f, Mathf.Min(a.x, b.x)), Mathf.Max(0f, Mathf.Min(a.y, b.y)));
+				Vector2 max = new Vector2(Mathf.Min(Screen.width, Mathf.Max(a.x, b.x)), Mathf.Min(Screen.height, Mathf.Max(a.y, b.y)));
+				point = new Vector3((min.x + max.x) / 2f, (min.y + max.y) / 2f, 0f);
+				if (min.x <= max.x && min.y <= max.y) return null;
+			}
+		}
+		return why;
 	}
 
 	// The scene's name, then each active object with an enabled renderer or a visible text.

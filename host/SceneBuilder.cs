@@ -9,6 +9,8 @@ using UnityEngine;
 public static partial class SceneBuilder {
 	static readonly Assembly game = typeof(AdventureManager).Assembly;
 	static List<GameObject> made;
+	// Objects that the scene holds hidden until a script shows them (the menu's popups).
+	static List<GameObject> hidden;
 	static bool movieScene;
 	static int buttons;
 
@@ -73,9 +75,10 @@ public static partial class SceneBuilder {
 
 	// A script of a scene file on the object of its table that it stands for (scene, object, script):
 	// the snake's liver hole (WWConsts.Objects.LiverHole), whose script plays its talk when a body enters
-	// the hole's trigger (the scene file's trigger box is not here).
+	// the hole's trigger box; the lake's statue (DnoJezioraConsts.Objects.PomnikScript).
 	static readonly string[][] sceneParts = {
 		new[] { "WnetrzeWeza", "LiverHole", "LiverHoleScript" },
+		new[] { "DnoJeziora", "PomnikScript", "DJPomnikScript" },
 		// The acid that drips in the snake's acid chamber (path 1, where WnetrzeWezaScript starts it; it
 		// finds it by type, no table names it): an object of its own, the floor its drops fall on.
 		new[] { "WnetrzeWeza", "AcidScript", "AcidScript", "1" },
@@ -83,6 +86,7 @@ public static partial class SceneBuilder {
 
 	public static void Build(string scene) {
 		made = new List<GameObject>();
+		hidden = new List<GameObject>();
 		buttons = 0;
 		movieScene = Enum.IsDefined(typeof(Movies), scene.Replace("_EN", ""));
 		Resources.PrefabMaker = Prefab;
@@ -125,6 +129,8 @@ public static partial class SceneBuilder {
 		// The snake's breath (its one particle emitter) turns with the scene file's ParticleScript.
 		WnetrzeWezaScript snake = Find<WnetrzeWezaScript>();
 		if (snake != null) snake.emmiter.gameObject.AddComponent<ParticleScript>().particle = snake.emmiter.transform;
+		LiverHoleScript hole = Find<LiverHoleScript>();
+		if (hole != null) hole.gameObject.AddComponent<BoxCollider>().isTrigger = true;
 		// The game's UI hangs two levels under the UI's root, 100 units in front of the UI camera at
 		// the centre of its view (the map opens under that root: GameUI.CreateMapUI).
 		GameUI ui = Find<GameUI>();
@@ -134,9 +140,11 @@ public static partial class SceneBuilder {
 			parent.transform.parent = root.transform;
 			parent.transform.localPosition = Vector3.zero;
 			ui.transform.parent = parent.transform;
+			// Where its bar shows (GameUI's show sequences), at the UI's depth (as the map: CreateMapUI).
+			ui.transform.localPosition = new Vector3(0f, -17.133f, -90f);
 		}
 		SoundData.Attach(Find<SoundSystem>(), Find<SubtitlesManager>());
-		foreach (GameObject go in made.ToArray()) go.SetActive(true);
+		foreach (GameObject go in made.ToArray()) if (!hidden.Contains(go)) go.SetActive(true);
 	}
 
 	// A floor under a path's walk surface that stays when the path is left (clicks pass through it).
@@ -162,15 +170,19 @@ public static partial class SceneBuilder {
 	}
 
 	// The main menu: its boards (the camera moves between their backgrounds), each board's buttons
-	// numbered and named by the script's enums (each with a highlight as child 0), the six save
-	// slots, the popups, the texts it sets (up to 7), and the cursor, touch and sound objects.
+	// numbered and named by the script's enums (each with a highlight as child 0, a volume slider's
+	// pointer), the six save slots, the popups (hidden until opened), the texts it sets (up to 7),
+	// the load effect's material, and the cursor, touch and sound objects.
 	static void BuildMenu(string scene, GameObject cam) {
 		Make("CursorUI", typeof(CursorUI));
 		Make("DragObserver", typeof(DragObserver));
 		Make("SoundSystem", typeof(SoundSystem), typeof(SubtitlesManager));
 		IPadMenuScript menu = Make(scene, typeof(IPadMenuScript)).GetComponent<IPadMenuScript>();
 		menu.menuCamera = cam.camera;
-		Vector3[] boards = { Vector3.zero, new Vector3(30f, 0f, 0f), new Vector3(0f, -30f, 0f), new Vector3(0f, 30f, 0f), new Vector3(30f, -3f, 0f) };
+		menu.ParticleMat = new Material();
+		// Main, Options and Credits in a column (the camera moves between them up and down), at the x
+		// where the volume sliders' maths reads them; Continue and Websave in a column to the right.
+		Vector3[] boards = { new Vector3(51f, 0f, 0f), new Vector3(81f, 0f, 0f), new Vector3(51f, -30f, 0f), new Vector3(51f, 30f, 0f), new Vector3(81f, -3f, 0f) };
 		menu.menuBackgrounds = new Transform[boards.Length];
 		for (int i = 0; i < boards.Length; i++) {
 			menu.menuBackgrounds[i] = Make("Board" + (IPadMenuScript.Boards)i).transform;
@@ -179,6 +191,10 @@ public static partial class SceneBuilder {
 		menu.mainButtons = Buttons(typeof(IPadMenuScript.MainButtons), boards[0]);
 		menu.continueButtons = Buttons(typeof(IPadMenuScript.ContinueButtons), boards[1]);
 		menu.optionsButtons = Buttons(typeof(IPadMenuScript.OptionsButtons), boards[2]);
+		// The volume sliders, over the row, centred where the script's slider maths reads them (the
+		// pointers' clamps: music at x 50.8, sounds and speech at x 51.25843).
+		menu.optionsButtons[(int)IPadMenuScript.OptionsButtons.MusicVolume].transform.position = new Vector3(50.8f, boards[2].y + 2f, 0f);
+		menu.optionsButtons[(int)IPadMenuScript.OptionsButtons.SfxSpeechVolume].transform.position = new Vector3(51.25843f, boards[2].y + 3.5f, 0f);
 		menu.creditsButtons = Buttons(typeof(IPadMenuScript.CreditsButtons), boards[3]);
 		menu.websaveButtons = Buttons(typeof(IPadMenuScript.WebsaveButtons), boards[4]);
 		menu.loadGameType = new[] { Make("Localsave"), Make("Websave") };
@@ -186,11 +202,25 @@ public static partial class SceneBuilder {
 		for (int i = 0; i < menu.slots.Length; i++) Fill(menu.slots[i] = new StorageSlot());
 		Fill(menu.slotWebsave = new StorageSlot());
 		UICamera();
-		Fill(menu.passwordPopup = new PasswordPopup());
-		Fill(menu.forgotPopup = new ForgotPopup());
-		Fill(menu.infoPopup = new InfoPopup());
+		menu.passwordPopup = Popup(new PasswordPopup());
+		menu.forgotPopup = Popup(new ForgotPopup());
+		menu.infoPopup = Popup(new InfoPopup());
 		menu.SpriteTextElements = new SpriteText[8];
 		for (int i = 0; i < menu.SpriteTextElements.Length; i++) menu.SpriteTextElements[i] = Make("SpriteText" + i, typeof(SpriteText)).GetComponent<SpriteText>();
+	}
+
+	// A popup: its parts under its root, all hidden until the menu opens it.
+	static T Popup<T>(T popup) {
+		Fill(popup);
+		GameObject root = (GameObject)typeof(T).GetField("rootObj").GetValue(popup);
+		hidden.Add(root);
+		foreach (FieldInfo f in typeof(T).GetFields()) {
+			Component part = f.GetValue(popup) as Component;
+			if (part == null) continue;
+			part.transform.parent = root.transform;
+			hidden.Add(part.gameObject);
+		}
+		return popup;
 	}
 
 	// A board's buttons in a row, one for each name of the enum, named board and button ("MainNewGame").
@@ -258,10 +288,9 @@ public static partial class SceneBuilder {
 		int slot = 0;
 		Make("CursorUI", typeof(CursorUI));
 		// A plain object marks a point of the scene, which scripts also walk through as a path Node;
-		// "XxxObject" is a character, unless Xxx (or XxxObject itself) is one of the scene's colliders
-		// (then it is that thing's). A plain object can play the clips a script names on it.
-		List<string> things = new List<string>(Names(consts, "Colliders").Values);
-		location.SceneObjects = Table<GameObject>(consts, "Objects", ref slot, go => go.name.EndsWith("Object") && !things.Contains(go.name) && !things.Contains(go.name.Substring(0, go.name.Length - "Object".Length)) || Npc(go.name) || LocationNpc(location, go.name) ? Character(go) : go.name == "Rock" ? Rock(go) : Get<Animation>(Get<Node>(go).gameObject).gameObject);
+		// "Xxx" or "XxxObject" named after a character is that character. A plain object can play the
+		// clips a script names on it.
+		location.SceneObjects = Table<GameObject>(consts, "Objects", ref slot, go => LocationNpc(location, go.name) ? Character(go) : go.name == "Rock" ? Rock(go) : Get<Animation>(Get<Node>(go).gameObject).gameObject);
 		// An object named "xxxPathN" is a walk: its Nodes are its children, walked in child order.
 		foreach (GameObject go in location.SceneObjects)
 			if (go != null && System.Text.RegularExpressions.Regex.IsMatch(go.name, "Path[0-9]*$"))
@@ -451,11 +480,14 @@ public static partial class SceneBuilder {
 		return false;
 	}
 
-	// An entry named after one of the location's own characters less the location's mark ("Alfredo"
-	// of the hideout's AlfredoRO).
+	// An entry named after a character of the game ("Kopacz2", "ReksioObject") or after one of the
+	// location's own less the location's mark ("Alfredo" of the hideout's AlfredoRO, "KosiarzObject"
+	// of the lake's DJKosiarz).
 	static bool LocationNpc(BaseAdventureScene location, string name) {
+		if (name.EndsWith("Object")) name = name.Substring(0, name.Length - "Object".Length);
+		if (Npc(name)) return true;
 		foreach (AdventureItemType t in location.AdventureItems)
-			if (t.ToString().StartsWith(name) && t.ToString() != name && Npc(t.ToString())) return true;
+			if (t.ToString().Contains(name) && t.ToString() != name && Npc(t.ToString())) return true;
 		return false;
 	}
 
@@ -659,10 +691,15 @@ public static partial class SceneBuilder {
 	// A public field that the scene would have set: an empty array (a list of materials holds one
 	// blank material), a new [Serializable] object, the scene's one instance of one of the game's
 	// component types, one camera for the UI, a blank prefab, or a blank object named after the field.
+	// The parts that a script of the UI moves are its children: GameUI's buttons and pictures in a row
+	// along its bar at the bottom of the view, its inventory's at the top (where its scroll zones are),
+	// CursorUI's pictures where it is.
 	static void Fill(object target) {
+		int row = 0;
 		foreach (FieldInfo f in target.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public)) {
 			if (f.GetValue(target) != null || f.IsInitOnly || f.IsNotSerialized) continue;
 			Type t = f.FieldType;
+			int before = made.Count;
 			if (t == typeof(AdventureManager)) continue;
 			if (t == typeof(Material[])) f.SetValue(target, new Material[] { new Material() });
 			else if (t.IsArray) f.SetValue(target, Parts(target.GetType().Name + "." + f.Name, t.GetElementType()));
@@ -672,6 +709,11 @@ public static partial class SceneBuilder {
 			else if (t == typeof(Camera)) f.SetValue(target, UICamera());
 			else if (typeof(Component).IsAssignableFrom(t) && !t.IsAbstract) f.SetValue(target, Instance(t, f.Name));
 			else if (t.IsClass && t.IsSerializable && t.GetConstructor(Type.EmptyTypes) != null && !typeof(UnityEngine.Object).IsAssignableFrom(t)) f.SetValue(target, Activator.CreateInstance(t));
+			if (target is GameUI && t != typeof(Camera) || target is CursorUI && t == typeof(Animation2D))
+				for (int i = before; i < made.Count; i++) {
+					made[i].transform.parent = ((Component)target).transform;
+					made[i].transform.localPosition = target is GameUI ? new Vector3(-20f + 1.2f * row++, f.Name.StartsWith("Inventory") || f.Name == "BackingBtn" ? 31f : 3.8f, 0f) : Vector3.zero;
+				}
 		}
 	}
 

@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine's coroutines (the engine is not here): a coroutine steps once a frame,
 // waits out WaitForSeconds in game time, runs a nested enumerator to its end, and waits for another
-// coroutine that it yields.
+// coroutine that it yields. An exception thrown inside it is logged and ends that coroutine only.
+using System;
 using System.Collections;
 using System.Collections.Generic;
 
@@ -36,7 +37,9 @@ namespace UnityEngine {
 			waitFor = null;
 			while (stack.Count > 0) {
 				IEnumerator top = stack.Peek();
-				if (!top.MoveNext()) { stack.Pop(); continue; }
+				bool more;
+				try { more = top.MoveNext(); } catch (Exception e) { Application.Report(e, LogType.Exception); break; }
+				if (!more) { stack.Pop(); continue; }
 				object current = top.Current;
 				if (current is IEnumerator) { stack.Push((IEnumerator)current); continue; }
 				if (current is WaitForSeconds) waitUntil = Time.time + ((WaitForSeconds)current).seconds;

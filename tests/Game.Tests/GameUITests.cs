@@ -121,7 +121,10 @@ public class GameUITests {
 		Assert.True(Manager.CurrentScene.HintUIScript.InHighlight);
 		Assert.Equal(before + 1, Shown(host, "nora"));
 		Assert.Equal(before + 1, Shown(host, "miska"));
-		// A tap on a highlighted object ends the highlight and uses the object.
+		// A tap on a highlighted object ends the highlight and uses the object (the view follows the
+		// pointer while it is out of the view's middle: the player aims again where it stops).
+		host.Execute("click nora");
+		host.Execute("wait 2");
 		host.Execute("click nora");
 		host.Execute("wait 1");
 		Assert.False(Manager.CurrentScene.HintUIScript.InHighlight);

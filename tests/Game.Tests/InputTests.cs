@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -90,7 +91,8 @@ public class InputTests {
 		to.TouchDown += t => events.Add("other");
 		to.TouchUp += t => events.Add("other");
 		host.Execute("drag Plakat Srubka");
-		Assert.Equal(new[] { "TouchDown", "BeginMove", "Moving", "EndMove", "TouchUp" }, events);
+		// The hand moves over a few frames, each a move.
+		Assert.Equal(new[] { "TouchDown", "BeginMove", "Moving", "EndMove", "TouchUp" }, events.Distinct());
 		Assert.Equal(to.collider.bounds.center.x, last.x, 2);
 		Assert.Equal(to.collider.bounds.center.y, last.y, 2);
 	}

@@ -96,10 +96,13 @@ public class MenuTests {
 	public void TheWebsaveLoginRefusesAnUnfilledNameWithoutAskingTheServer() {
 		GameHost host = HostRun.Start(GameConfig.MainMenuScene);
 		host.Execute("wait 1");
+		// The login popup is hidden until its button opens it.
+		Assert.Equal("no object btnOK\n", host.Execute("click btnOK"));
 		host.Execute("click MainWebsave");
 		host.Execute("wait 1");
+		Assert.DoesNotContain("LoginEditGUI", host.Execute("show"));
 		host.Execute("click WebsaveLogin");
-		Assert.Contains("SpriteText5 (0.0, 0.0, 0.0) \"...\"", host.Execute("show"));
+		Assert.Contains("LoginEditGUI (0.0, 0.0, 0.0) \"...\"", host.Execute("show"));
 		host.Execute("click btnOK");
 		Assert.Contains("InfoGUI (0.0, 0.0, 0.0) \"[message 87]\"", host.Execute("show"));
 		Assert.Null(AdventureManager.Instance.answerString);

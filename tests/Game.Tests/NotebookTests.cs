@@ -158,6 +158,21 @@ public class NotebookTests : System.IDisposable {
 	}
 
 	[Fact]
+	public void TheMenusLoadGameBoardLoadsTheSavedSlotInItsLocation() {
+		GameHost host = SavedWithTheBowl();
+		host.Start(GameConfig.MainMenuScene);
+		host.Execute("wait 1");
+		host.Execute("click MainLoadGame");
+		host.Execute("wait 1");
+		Assert.Equal("", host.Execute("click ContinueSave2"));
+		host.Execute("wait 3");
+		Wait(host);
+		Assert.Equal("PiwnicaKretesa2", Application.loadedLevelName);
+		Assert.Equal(ManagerState.Playing, M.CurrentState);
+		Assert.Equal(AdventureItemType.MiskaPiwnica2, Assert.Single(M.CarriedItems).Item);
+	}
+
+	[Fact]
 	public void EmptySlotOnTheLoadPageOffersNothingToLoad() {
 		GameHost host = Cellar();
 		Open(host);

@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 using static HostRun;
@@ -12,23 +11,19 @@ public class PiwnicaKretesa1Tests : IDisposable {
 
 	static AdventureManager M { get { return AdventureManager.Instance; } }
 
-	// The intro and the first walk (tutorial stage 1) through the host, then the notebook lesson:
-	// the host builds no notebook (its prefab is not here), so the scene's own handlers of the
-	// notebook's opening and closing are called as the notebook would call them.
+	// The intro and the first walk (tutorial stage 1), then the notebook lesson: the bar's notebook
+	// button opens the notebook, its close button closes it.
 	static GameHost Free() {
 		GameHost host = HostRun.Start("PiwnicaKretesa1");
 		host.Execute("wait 20");
 		host.Execute("click WalkSurface0");
 		host.Execute("wait 12");
-		Call("NotebookBtn_Tut2", null);
-		Call("GuiFinishedTut2", M.GameUI);
+		Assert.Equal("", host.Execute("click NotebookBtn"));
+		host.Execute("wait 5");
+		Assert.Equal("", host.Execute("click NotesExit"));
 		host.Execute("wait 8");
 		Assert.Equal(AdventureState.ItemSpawned, State(AdventureItemType.SerPiwnica1));
 		return host;
-	}
-
-	static void Call(string handler, object arg) {
-		typeof(PiwnicaKretesa1).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(M.CurrentScene, new[] { arg });
 	}
 
 	// Reksio pushes the washing machine under the hook (pralka_move).

@@ -106,17 +106,9 @@ public class RuchOporuTests : IDisposable {
 		Assert.Contains(M.GetAdventureItem(AdventureItemType.ROSoczewka), M.CarriedItems);
 	}
 
-	// Pulls a lever of the machine's panel all the way down with the pointer and lets it go.
-	static void Pull(GameHost host, MaszynaScript maszyna, MaszynaScript.Wajchy wajcha) {
-		Vector3 lever = maszyna.wajchy[(int)wajcha].collider.bounds.center;
-		Input.SetMousePosition(Camera.main.WorldToScreenPoint(lever));
-		host.Execute("wait 0.1");
-		Input.SetMouseButton(0, true, true);
-		host.Execute("wait 0.1");
-		Input.SetMousePosition(Camera.main.WorldToScreenPoint(lever - new Vector3(0f, 4f, 0f)));
-		host.Execute("wait 1");
-		Input.SetMouseButton(0, false, true);
-		host.Execute("wait 0.1");
+	// Pulls a lever of the machine's panel all the way down (to the floor under the panel) and lets it go.
+	static void Pull(GameHost host, MaszynaScript.Wajchy wajcha) {
+		Assert.Equal("", host.Execute("drag Wajcha" + wajcha + " WalkSurface0"));
 	}
 
 	[Fact]
@@ -136,7 +128,7 @@ public class RuchOporuTests : IDisposable {
 		Animation2D[] pictures = { maszyna.leweOko, maszyna.budyn, maszyna.praweOko };
 		foreach (Animation2D picture in pictures) Assert.NotEqual(0, picture.CurrentFrame);
 		int frame = maszyna.leweOko.CurrentFrame;
-		Pull(host, maszyna, MaszynaScript.Wajchy.Lewa);
+		Pull(host, MaszynaScript.Wajchy.Lewa);
 		Assert.Equal(frame == 5 ? 0 : frame + 1, maszyna.leweOko.CurrentFrame);
 		// Not set right yet (the pudding is not at 0): Kretes comments on the pull.
 		Assert.True(Playing(RuchOporuConsts.Cutscenes.epizod2_wajchyMaszyna4Pom_talk_1) || Playing(RuchOporuConsts.Cutscenes.epizod2_wajchyMaszyna4Pom_talk_2)
@@ -144,7 +136,7 @@ public class RuchOporuTests : IDisposable {
 		host.Execute("wait 8");
 		for (int i = 0; i < pictures.Length; i++)
 			while (pictures[i].CurrentFrame != 0) {
-				Pull(host, maszyna, (MaszynaScript.Wajchy)i);
+				Pull(host, (MaszynaScript.Wajchy)i);
 				host.Execute("wait 8");
 			}
 		Assert.Equal(AdventureState.TaskFinished, State(AdventureItemType.E3_OtworzycZsypTask));
