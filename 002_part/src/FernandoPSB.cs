@@ -121,7 +121,12 @@ public class FernandoPSB : FernandoBase
 	[Verb(AdventureVerb.EnterLocation, AdventureState.Any)]
 	public void EnterLocation(Location location)
 	{
-		if (location == ItemLocation && CurrentState != AdventureState.NPCFinished)
+		if (location != ItemLocation)
+			return;
+		// Gone with the camera in episode 3.
+		if (CurrentState == AdventureState.NPCFinished)
+			ManagerScript.CurrentScene.SceneObjects[PSBConsts.Objects.FernandoObject].SetActiveRecursively(false);
+		else
 			InitNPC(PSBConsts.Objects.FernandoObject, PSBConsts.Objects.fernandoStart, 0);
 	}
 

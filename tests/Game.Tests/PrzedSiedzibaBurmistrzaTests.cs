@@ -197,4 +197,133 @@ public class PrzedSiedzibaBurmistrzaTests : IDisposable {
 		Assert.Equal(AdventureState.TaskInProgress, State(AdventureItemType.E2_Okienko_3Task));
 		Assert.Equal(AdventureState.NPCTalk1Finished, State(AdventureItemType.LucindaPSB));
 	}
+
+	// What the screen shows until the playing cutscene is over.
+	static string Shown(GameHost host, string command) {
+		host.Execute(command);
+		string shown = "";
+		for (int i = 0; i < 60 && M.CutsceneScript.IsPlaying; i++) {
+			host.Execute("wait 1");
+			shown += host.Execute("show");
+		}
+		return shown;
+	}
+
+	// Fernando sends Kretes off until the guard has asked for a pass; then he tells of the market,
+	// which opens on the map, and the map takes Kretes there.
+	[Fact]
+	public void FernandoOpensTheMarketOnTheMapAfterTheGuardsTalk() {
+		GameConfig.ShowSubtitles = true;
+		GameHost host = Free();
+		host.Execute("click FernandoObject");
+		Assert.True(Playing(PSBConsts.Cutscenes.epizod2_fernando_talk_1));
+		Assert.Contains("[PSB.fe_ps029]", Shown(host, "wait 0"));
+		Assert.False(M.IsLocationAvailable(Location.Rynek));
+		Shown(host, "click StraznikObject");
+		host.Execute("click FernandoObject");
+		Assert.True(Playing(PSBConsts.Cutscenes.epizod2_fernando_talk_2));
+		Assert.Contains("[PSB.fe_ps032]", Shown(host, "wait 0"));
+		Assert.True(M.IsLocationAvailable(Location.Rynek));
+		Assert.Equal(AdventureState.NPCTalk1Finished, State(AdventureItemType.FernandoPSB));
+		PlayOut(host, "click FernandoObject", PSBConsts.Cutscenes.epizod2_fernando_talk_3);
+		host.Execute("click MapButton");
+		host.Execute("wait 3");
+		host.Execute("click btn_rynek");
+		for (int i = 0; i < 20 && Application.loadedLevelName != "Rynek"; i++) host.Execute("wait 1");
+		Assert.Equal("Rynek", Application.loadedLevelName);
+	}
+
+	// Given the screwdriver he answers a wrong item, and it stays with Kretes.
+	[Fact]
+	public void FernandoAnswersAWrongItem() {
+		GameConfig.ShowSubtitles = true;
+		GameHost host = Free();
+		TakeScrewdriver(host);
+		UseOn(host, "Srubokret", "FernandoObject");
+		Assert.True(Playing(PSBConsts.Cutscenes.epizod2_fernando_useItem_1));
+		Assert.Contains("[PSB.fe_ps064]", Shown(host, "wait 0"));
+		Assert.True(Carried(AdventureItemType.Srubokret));
+	}
+
+	// After the market: his long talk once the card task is on, the posters once Kretes must find
+	// money, a poster bought, and his last line once the money is found. The tasks start and end
+	// in other locations (the dump, the market), so their triggers are set here.
+	[Fact]
+	public void FernandosLaterTalksFollowTheTasksAndHeBuysThePoster() {
+		GameHost host = Free();
+		Shown(host, "click StraznikObject");
+		Shown(host, "click FernandoObject");
+		M.Trigger(AdventureTrigger.Verb_E2_LegitymacjaTask_Start);
+		PlayOut(host, "click FernandoObject", PSBConsts.Cutscenes.epizod2_fernando_talk_4);
+		PlayOut(host, "click FernandoObject", PSBConsts.Cutscenes.epizod2_fernando_talk_3);
+		M.Trigger(AdventureTrigger.Verb_E2_PieniadzeTask_Start);
+		PlayOut(host, "click FernandoObject", PSBConsts.Cutscenes.epizod2_fernando_talk_5);
+		Assert.Equal(AdventureState.TaskInProgress, State(AdventureItemType.E2_PlakatyTask));
+		// The poster comes from the prison wall.
+		M.AddItemUI(AdventureItemType.Plakat);
+		host.Execute("wait 1");
+		UseOn(host, "Plakat", "FernandoObject");
+		Assert.True(Playing(PSBConsts.Cutscenes.epizod2_fernando_usePlakat_1));
+		Done(host);
+		Assert.False(Carried(AdventureItemType.Plakat));
+		Assert.True(M.TriggerEnabled(AdventureTrigger.Verb_PlakatNaFernando));
+		M.Trigger(AdventureTrigger.Verb_E2_PieniadzeTask_Done);
+		PlayOut(host, "click FernandoObject", PSBConsts.Cutscenes.epizod2_fernando_talk_8);
+	}
+
+	// Going to the cross or to the sign on the machine brings the digger over to talk about it.
+	[Fact]
+	public void TheCrossAndTheSignGetTheDiggersTalk() {
+		GameHost host = Free();
+		PlayOut(host, "click ZnakDrogowy", PSBConsts.Cutscenes.epizod2_krzyz_talk_1);
+		PlayOut(host, "click ZnakMaszyny", PSBConsts.Cutscenes.epizod2_znak_talk_1);
+	}
+
+	// Episode 3, set as the scene's developer button does (the host starts the scene in episode 2):
+	// Fernando waits for the camera, takes it and walks off, and is not there on the next visit.
+	[Fact]
+	public void InEpisode3FernandoTakesTheCameraAndGoes() {
+		GameHost host = Free();
+		M.Trigger(AdventureTrigger.StartEpisode3);
+		M.CurrentEpisode = Episode.Episode3;
+		M.SetLocation(Location.PrzedSiedzibaBurmistrza);
+		host.Execute("wait 1");
+		Done(host);
+		PlayOut(host, "click ZnakDrogowy", PSBConsts.Cutscenes.epizod3_krzyz_talk_1);
+		PlayOut(host, "click FernandoObject", PSBConsts.Cutscenes.epizod3_fernando_talk_1);
+		// The camera with the mayor's photo comes from episode 2.
+		M.AddItemUI(AdventureItemType.AparatSiedziba);
+		host.Execute("wait 1");
+		UseOn(host, "AparatSiedziba", "FernandoObject");
+		Assert.True(Playing(PSBConsts.Cutscenes.epizod3_fernando_useAparat_1));
+		Done(host);
+		Assert.False(Carried(AdventureItemType.AparatSiedziba));
+		Assert.Equal(AdventureState.NPCFinished, State(AdventureItemType.FernandoPSB));
+		Assert.Equal(AdventureState.TaskInProgress, State(AdventureItemType.E3_SpotkacRuchuOporuTask));
+		M.SetLocation(Location.PrzedSiedzibaBurmistrza);
+		host.Execute("wait 1");
+		Assert.False(M.CurrentScene.SceneObjects[PSBConsts.Objects.FernandoObject].activeSelf);
+	}
+
+	// Episode 5, set as the scene's developer button does: Kretes speaks of the tunnel; the
+	// statue's lever moves it aside, and the passage under it takes him into the mayor's seat.
+	[Fact]
+	public void InEpisode5TheStatueOpensThePassageIntoTheMayorsSeat() {
+		GameHost host = Free();
+		M.Trigger(AdventureTrigger.StartEpisode5);
+		M.CurrentEpisode = Episode.Episode5;
+		M.SetLocation(Location.PrzedSiedzibaBurmistrza);
+		host.Execute("wait 1");
+		Done(host);
+		PlayOut(host, "click Tunel", PSBConsts.Cutscenes.epizod5_tunel_talk_1);
+		host.Execute("click PomnikPrzejscie");
+		Assert.True(Playing(GlobalCutscenes.KretesNoCanDo));
+		Done(host);
+		PlayOut(host, "click PomnikDzwgnia", PSBConsts.Cutscenes.epizod5_statula_talk_1);
+		Assert.True(M.TriggerEnabled(AdventureTrigger.Verb_PSB_Przejscie_Active));
+		host.Execute("click PomnikPrzejscie");
+		Assert.True(Playing(PSBConsts.Cutscenes.epizod5_SB_Exit));
+		for (int i = 0; i < 30 && Application.loadedLevelName == "PrzedSiedzibaBurmistrza"; i++) host.Execute("wait 1");
+		Assert.Equal("SiedzibaBurmistrza", Application.loadedLevelName);
+	}
 }
