@@ -279,8 +279,9 @@ public class PrzedSiedzibaBurmistrzaTests : IDisposable {
 		PlayOut(host, "click ZnakMaszyny", PSBConsts.Cutscenes.epizod2_znak_talk_1);
 	}
 
-	// Episode 3, set as the scene's developer button does (the host starts the scene in episode 2):
-	// Fernando waits for the camera, takes it and walks off, and is not there on the next visit.
+	// Episode 3 (set as the scene's developer button does: the scene starts a game in episode 2, and
+	// play within it does not reach the next episode): Fernando waits for the camera, takes it and
+	// walks off, and is not there on the next visit.
 	[Fact]
 	public void InEpisode3FernandoTakesTheCameraAndGoes() {
 		GameHost host = Free();
@@ -305,8 +306,9 @@ public class PrzedSiedzibaBurmistrzaTests : IDisposable {
 		Assert.False(M.CurrentScene.SceneObjects[PSBConsts.Objects.FernandoObject].activeSelf);
 	}
 
-	// Episode 5, set as the scene's developer button does: Kretes speaks of the tunnel; the
-	// statue's lever moves it aside, and the passage under it takes him into the mayor's seat.
+	// Episode 5 (set as the scene's developer button does, for the same reason): Kretes speaks of the
+	// tunnel; the statue's lever moves it aside, and the passage under it takes him into the mayor's
+	// seat.
 	[Fact]
 	public void InEpisode5TheStatueOpensThePassageIntoTheMayorsSeat() {
 		GameHost host = Free();
