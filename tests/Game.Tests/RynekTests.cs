@@ -4,7 +4,9 @@ using Xunit;
 using static HostRun;
 
 // The market (Rynek) through the host: the first visit's intro, the doors between its two paths,
-// the onion that lies there and goes to Bianca for a beet, the talks at Lucinda's window, saving.
+// the onion that lies there and goes to Bianca for a beet, the talks at Lucinda's window, saving;
+// the money, the screw, the posters, the well, the second window, Sergio's cheese and the stall
+// keepers' later talks, those of episodes 3 and 5.
 public class RynekTests : IDisposable {
 	readonly bool showSubtitles = GameConfig.ShowSubtitles;
 	public void Dispose() { GameConfig.ShowSubtitles = showSubtitles; }
@@ -26,6 +28,31 @@ public class RynekTests : IDisposable {
 		GameHost host = Free();
 		Play(host, "click drzwi1", RynekConsts.Cutscenes.drzwi_1, 15);
 		Play(host, "click cebula", RynekConsts.Cutscenes.cebula_take, 8);
+		return host;
+	}
+
+	static void UseOn(GameHost host, string item, string target, int cutscene) {
+		host.Execute("click pod_" + item);
+		PlayOut(host, "click " + target, cutscene);
+	}
+
+	// Carried from another location, set in code; the bar is opened to show it.
+	static void Bring(GameHost host, AdventureItemType item) {
+		M.AddItemUI(item);
+		host.Execute("click InventoryButton");
+		host.Execute("wait 2");
+	}
+
+	// Kretes is after the cheese and Sergio has named its price. Lucinda at the dump gives the
+	// cheese task (Verb_E2_ZdobycSerTask_Start), which is set in code.
+	static GameHost MoneyTask() {
+		GameHost host = Free();
+		PlayOut(host, "click pieniadze", RynekConsts.Cutscenes.rynek_piesos_take);
+		PlayOut(host, "click SergioObject", RynekConsts.Cutscenes.epizod2_sergio_talk_1);
+		PlayOut(host, "click SergioObject", RynekConsts.Cutscenes.epizod2_sergio_talk_2);
+		M.Trigger(AdventureTrigger.Verb_E2_ZdobycSerTask_Start);
+		PlayOut(host, "click SergioObject", RynekConsts.Cutscenes.epizod2_sergio_talk_3);
+		Assert.Equal(AdventureState.TaskInProgress, State(AdventureItemType.E2_PieniadzeTask));
 		return host;
 	}
 
@@ -156,5 +183,134 @@ public class RynekTests : IDisposable {
 		Assert.Equal("Wiezienie", Application.loadedLevelName);
 		Assert.Equal(Location.Rynek, M.PrevLocation);
 		Assert.True(Carried(AdventureItemType.Cebula));
+	}
+
+	[Fact]
+	public void TheMoneyOnTheGroundGoesToTheBar() {
+		GameHost host = Free();
+		PlayOut(host, "click pieniadze", RynekConsts.Cutscenes.rynek_piesos_take);
+		Assert.Equal(AdventureState.ItemFinished, State(AdventureItemType.RynekPiesos));
+		Assert.True(M.TriggerEnabled(AdventureTrigger.Verb_RynekPiesosTake));
+		Assert.False(Collider(RynekConsts.Colliders.pieniadze).gameObject.activeInHierarchy);
+		Assert.True(Carried(AdventureItemType.Piesos));
+	}
+
+	// By hand Kretes only looks at the screw; the screwdriver, which lies in front of the mayor's
+	// seat, gets it out.
+	[Fact]
+	public void TheScrewComesOutWithTheScrewdriverOnly() {
+		GameHost host = Free();
+		PlayOut(host, "click srubka", RynekConsts.Cutscenes.srubka_use);
+		Assert.Equal(AdventureState.ItemSpawned, State(AdventureItemType.RynekSrubki));
+		Bring(host, AdventureItemType.Srubokret);
+		UseOn(host, "Srubokret", "srubka", RynekConsts.Cutscenes.srubka_odkrecam);
+		Assert.Equal(AdventureState.ItemFinished, State(AdventureItemType.RynekSrubki));
+		Assert.True(M.TriggerEnabled(AdventureTrigger.Verb_RynekSrubkaTake));
+		Assert.False(Collider(RynekConsts.Colliders.srubka).gameObject.activeInHierarchy);
+		Assert.True(Carried(AdventureItemType.Srubki));
+	}
+
+	[Fact]
+	public void BothPostersGoToTheBar() {
+		GameHost host = Free();
+		PlayOut(host, "click plakat1", RynekConsts.Cutscenes.epizod2_Plakat_talk_1);
+		PlayOut(host, "click plakatSerowy", RynekConsts.Cutscenes.epizod2_ramon_plakat_serowy_take);
+		Assert.Equal(AdventureState.ItemTaken, State(AdventureItemType.PlakatRynek));
+		Assert.Equal(AdventureState.ItemTaken, State(AdventureItemType.PlakatSerowy));
+		Assert.False(Collider(RynekConsts.Colliders.plakatSerowy).gameObject.activeInHierarchy);
+		Assert.True(Carried(AdventureItemType.PlakatRynek) && Carried(AdventureItemType.PlakatSerowy));
+	}
+
+	// Kretes remarks on aidem and looks into the well; with the hook, which lies at the dump, he
+	// fishes the ID card out of it.
+	[Fact]
+	public void TheHookFishesTheIdCardOutOfTheWell() {
+		GameHost host = Free();
+		PlayOut(host, "click aidem", RynekConsts.Cutscenes.aidem);
+		PlayOut(host, "click studzienka", RynekConsts.Cutscenes.epizod2_studzienka_talk_1);
+		Bring(host, AdventureItemType.Haczyk);
+		UseOn(host, "Haczyk", "studzienka", RynekConsts.Cutscenes.epizod2_studzienka_useWedka_1);
+		Assert.True(M.TriggerEnabled(AdventureTrigger.Verb_RynekLowiLegiytmacje));
+		Assert.Equal(AdventureState.ItemTaken, State(AdventureItemType.Legitymacja));
+		Assert.True(Carried(AdventureItemType.Legitymacja));
+		Assert.False(Carried(AdventureItemType.Haczyk));
+		PlayOut(host, "click studzienka", RynekConsts.Cutscenes.epizod2_studzienka_talk_1);
+	}
+
+	// At the second window Kretes speaks alone while Lucinda's shutter is down; then she answers.
+	[Fact]
+	public void AtTheSecondWindowLucindaAnswersOnceHersIsOpen() {
+		GameHost host = Free();
+		Play(host, "click drzwi1", RynekConsts.Cutscenes.drzwi_1, 15);
+		PlayOut(host, "click okienko2", RynekConsts.Cutscenes.epizod2_okienko_talk_3);
+		PlayOut(host, "click LucindaObject", RynekConsts.Cutscenes.epizod2_okienko_talk_1);
+		PlayOut(host, "click okienko2", RynekConsts.Cutscenes.epizod2_okienko_talk_2);
+	}
+
+	// Too little money before the task is done; the rest of the 60 piesos (the sorting hall,
+	// Fernando's posters) is earned away from the market, so the task's end is set in code.
+	[Fact]
+	public void SergioSellsTheCheeseForEnoughMoney() {
+		GameHost host = MoneyTask();
+		UseOn(host, "Piesos", "SergioObject", RynekConsts.Cutscenes.epizod2_sergio_usePesos_1);
+		Assert.True(Carried(AdventureItemType.Piesos));
+		M.Trigger(AdventureTrigger.Verb_E2_PieniadzeTask_Done);
+		UseOn(host, "Piesos", "SergioObject", RynekConsts.Cutscenes.epizod2_sergio_usePesos_2);
+		Assert.True(Carried(AdventureItemType.Ser));
+		Assert.False(Carried(AdventureItemType.Piesos));
+		Assert.Equal(AdventureState.ItemTaken, State(AdventureItemType.Ser));
+		Assert.Contains("\nSer (", host.Execute("show"));
+	}
+
+	// The stall keepers' talks while Kretes earns the money and after the cheese; the sweet
+	// potatoes come from the farm.
+	[Fact]
+	public void TheStallKeepersLaterTalksFollowTheCheese() {
+		GameHost host = MoneyTask();
+		PlayOut(host, "click SergioObject", RynekConsts.Cutscenes.epizod2_sergio_talk_4);
+		PlayOut(host, "click BiancaObject", RynekConsts.Cutscenes.epizod2_bianca_talk_4);
+		PlayOut(host, "click RamonObject", RynekConsts.Cutscenes.epizod2_ramon_talk_3);
+		PlayOut(host, "click RamonObject", RynekConsts.Cutscenes.epizod2_ramon_talk_4);
+		Bring(host, AdventureItemType.Bataty);
+		UseOn(host, "Bataty", "RamonObject", RynekConsts.Cutscenes.epizod2_ramon_useBataty_1);
+		Assert.Equal(AdventureState.TaskFinished, State(AdventureItemType.E2_FarmaTask));
+		PlayOut(host, "click RamonObject", RynekConsts.Cutscenes.epizod2_ramon_talk_5);
+		M.Trigger(AdventureTrigger.Verb_E2_PieniadzeTask_Done);
+		UseOn(host, "Piesos", "SergioObject", RynekConsts.Cutscenes.epizod2_sergio_usePesos_2);
+		PlayOut(host, "click SergioObject", RynekConsts.Cutscenes.epizod2_sergio_talk_5);
+		PlayOut(host, "click BiancaObject", RynekConsts.Cutscenes.epizod2_bianca_talk_5);
+	}
+
+	// The host starts the market in episode 2, its first; the later episode's start is set in code.
+	static void Episode(AdventureTrigger start, Episode episode) {
+		M.CurrentEpisode = episode;
+		M.Trigger(start);
+	}
+
+	[Fact]
+	public void InEpisodeThreeBiancaTellsOfTheSignAndTheSpray() {
+		GameHost host = Free();
+		Episode(AdventureTrigger.StartEpisode3, global::Episode.Episode3);
+		PlayOut(host, "click szyld", RynekConsts.Cutscenes.epizod3_szyld_talk_1);
+		Assert.True(M.TriggerEnabled(AdventureTrigger.Verb_E3_BinacaMowiSzyld));
+		PlayOut(host, "click BiancaObject", RynekConsts.Cutscenes.epizod3_bianca_talk_6);
+		Assert.True(M.TriggerEnabled(AdventureTrigger.Verb_E3_BinacaMowiOSprayu));
+	}
+
+	// Xavier's photo (in the magnifier) and the vault's rope are found elsewhere: set in code.
+	[Fact]
+	public void InEpisodeFiveSergioTellsOfTheVaultThenAllThreeOfTheLakeBed() {
+		GameHost host = Free();
+		Episode(AdventureTrigger.StartEpisode5, global::Episode.Episode5);
+		PlayOut(host, "click SergioObject", RynekConsts.Cutscenes.epizod5_sergio_talk_6);
+		PlayOut(host, "click RamonObject", RynekConsts.Cutscenes.epizod5_ramon_talk_6);
+		PlayOut(host, "click BiancaObject", RynekConsts.Cutscenes.epizod5_bianca_talk_7);
+		M.Trigger(AdventureTrigger.Verb_E6_XavierTask_Start);
+		PlayOut(host, "click SergioObject", RynekConsts.Cutscenes.epizod5_sergio_talk_7);
+		Assert.True(M.IsLocationAvailable(Location.Sklepienie));
+		M.Trigger(AdventureTrigger.Verb_SklepienieLinaFirst);
+		PlayOut(host, "click BiancaObject", RynekConsts.Cutscenes.epizod5_kretes_talk_4);
+		Assert.True(M.IsLocationAvailable(Location.DnoJeziora));
+		PlayOut(host, "click SergioObject", RynekConsts.Cutscenes.epizod5_sergio_talk_6);
 	}
 }
