@@ -91,12 +91,14 @@ public class RynekConsts
 		public static readonly int drzwi2 = 13;
 		/// <summary>
 		/// The things that only their cutscenes show: what Kretes remarks on (aidem), the cheese
-		/// poster at Sergio's stall, the window beside Lucinda's and the sign at Bianca's stall.
+		/// poster at Sergio's stall, the window beside Lucinda's, the sign and the beets at
+		/// Bianca's stall.
 		/// </summary>
 		public static readonly int aidem = 14;
 		public static readonly int plakatSerowy = 15;
 		public static readonly int okienko2 = 16;
 		public static readonly int szyld = 17;
+		public static readonly int burak = 18;
 	}
 
 	public class Cutscenes

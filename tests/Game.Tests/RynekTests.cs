@@ -56,6 +56,16 @@ public class RynekTests : IDisposable {
 		return host;
 	}
 
+	// Bought with the market's money; the rest of the 60 piesos (the sorting hall, Fernando's
+	// posters) is earned away from the market, so the money task's end is set in code. The mayor's
+	// office's tests carry it in.
+	public static GameHost WithCheese() {
+		GameHost host = MoneyTask();
+		M.Trigger(AdventureTrigger.Verb_E2_PieniadzeTask_Done);
+		UseOn(host, "Piesos", "SergioObject", RynekConsts.Cutscenes.epizod2_sergio_usePesos_2);
+		return host;
+	}
+
 	[Fact]
 	public void TheFirstVisitPlaysTheIntroWithSubtitlesThenKretesWalksWhereThePlayerClicks() {
 		GameConfig.ShowSubtitles = true;
@@ -96,7 +106,7 @@ public class RynekTests : IDisposable {
 	}
 
 	[Fact]
-	public void TheOnionGoesToBiancaForABeetAndNotThroughADoor() {
+	public void AskedAboutHerBeetsBiancaGivesOneForTheOnionWhichGoesThroughNoDoor() {
 		GameHost host = WithOnion();
 		host.Execute("click pod_Cebula");
 		host.Execute("click drzwi2");
@@ -104,6 +114,7 @@ public class RynekTests : IDisposable {
 		host.Execute("wait 5");
 		Assert.True(OnPath(RynekConsts.Path.Sciezka2));
 		Play(host, "click drzwi2", RynekConsts.Cutscenes.drzwi_2, 15);
+		PlayOut(host, "click burak", RynekConsts.Cutscenes.epizod2_burak_talk_1);
 		host.Execute("click pod_Cebula");
 		Play(host, "click BiancaObject", RynekConsts.Cutscenes.epizod2_bianca_useCebula_1, 20);
 		Assert.Equal(AdventureState.ItemFinished, State(AdventureItemType.Cebula));
@@ -247,8 +258,7 @@ public class RynekTests : IDisposable {
 		PlayOut(host, "click okienko2", RynekConsts.Cutscenes.epizod2_okienko_talk_2);
 	}
 
-	// Too little money before the task is done; the rest of the 60 piesos (the sorting hall,
-	// Fernando's posters) is earned away from the market, so the task's end is set in code.
+	// Too little money before the money task is done.
 	[Fact]
 	public void SergioSellsTheCheeseForEnoughMoney() {
 		GameHost host = MoneyTask();

@@ -23,17 +23,18 @@ public class SiedzibaBurmistrzaTests : IDisposable {
 		return host;
 	}
 
-	// As he comes in in episode 2: the audience begun, the cheese from the market and the camera
-	// from Fernando on the bar, which is open.
+	// As he comes in in episode 2 with the cheese bought at the market, on the bar, which stays
+	// open. The audience begun in the prison, the camera from Fernando and the way in (the guard in
+	// front of the seat takes the pass) are other locations', set in code.
 	static GameHost Carrying() {
-		GameHost host = Free();
+		GameHost host = RynekTests.WithCheese();
 		M.Trigger(AdventureTrigger.Verb_E2_AudiencjaTask_Start);
-		M.Trigger(AdventureTrigger.Verb_E2_Dostalem_Ser);
-		M.AddItemUI(AdventureItemType.Ser);
 		M.Trigger(AdventureTrigger.Verb_E2_FotaBurmistrza_Start);
 		M.AddItemUI(AdventureItemType.AparatSiedziba);
-		host.Execute("click InventoryButton");
-		host.Execute("wait 2");
+		M.SetLocation(Location.SiedzibaBurmistrza);
+		for (int i = 0; i < 100 && Application.loadedLevelName != "SiedzibaBurmistrza"; i++) host.Execute("wait 0.1");
+		host.Execute("wait 9");
+		Assert.False(M.CutsceneScript.IsPlaying);
 		return host;
 	}
 
@@ -112,12 +113,14 @@ public class SiedzibaBurmistrzaTests : IDisposable {
 
 	[Fact]
 	public void TheDoorLetsKretesOutOnlyOnceTheMayorIsPhotographed() {
-		GameHost host = Free();
+		GameHost host = Carrying();
 		host.Execute("click wyjscie");
 		Assert.True(Playing(GlobalCutscenes.KretesNoCanDo));
 		Finish(host);
-		M.Trigger(AdventureTrigger.Verb_E2_FotaBurmistrza_Start);
-		M.Trigger(AdventureTrigger.Verb_E2_FotaBurmistrza_Done);
+		UseOn(host, "Ser", "BurmistrzObject");
+		Finish(host);
+		UseOn(host, "AparatSiedziba", "BurmistrzObject");
+		Finish(host);
 		host.Execute("click wyjscie");
 		Assert.True(Playing(SiedzibaConsts.Cutscenes.wyjscie_e2));
 		for (int i = 0; i < 60 && Application.loadedLevelName == "SiedzibaBurmistrza"; i++) host.Execute("wait 1");
