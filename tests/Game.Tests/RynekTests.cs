@@ -36,11 +36,10 @@ public class RynekTests : IDisposable {
 		PlayOut(host, "click " + target, cutscene);
 	}
 
-	// Carried from another location, set in code; the bar is opened to show it.
+	// Carried from another location, set in code.
 	static void Bring(GameHost host, AdventureItemType item) {
 		M.AddItemUI(item);
-		host.Execute("click InventoryButton");
-		host.Execute("wait 2");
+		host.Execute("wait 1");
 	}
 
 	// Kretes is after the cheese and Sergio has named its price. Lucinda at the dump gives the
