@@ -5,12 +5,14 @@
 public class ROWinda5Pom : WindaRuchOporu
 {
 	public ROWinda5Pom()
-		: base(AdventureItemType.ROWinda5Pom, RuchOporuConsts.Objects.Winda5PomLDrzwi, RuchOporuConsts.Objects.Winda5PomRDrzwi)
+		: base(AdventureItemType.ROWinda5Pom, RuchOporuConsts.Objects.Winda5PomLDrzwi, RuchOporuConsts.Objects.Winda5PomRDrzwi, RuchOporuConsts.Colliders.Winda5Pom,
+			RuchOporuConsts.Cutscenes.epizod2_winda5Pom_talk_1, RuchOporuConsts.Cutscenes.winda5Pom_use_1)
 	{
 	}
 
 	public ROWinda5Pom(GameBinaryReader reader)
-		: base(reader, RuchOporuConsts.Objects.Winda5PomLDrzwi, RuchOporuConsts.Objects.Winda5PomRDrzwi)
+		: base(reader, RuchOporuConsts.Objects.Winda5PomLDrzwi, RuchOporuConsts.Objects.Winda5PomRDrzwi, RuchOporuConsts.Colliders.Winda5Pom,
+			RuchOporuConsts.Cutscenes.epizod2_winda5Pom_talk_1, RuchOporuConsts.Cutscenes.winda5Pom_use_1)
 	{
 	}
 }

@@ -4,7 +4,8 @@ using UnityEngine;
 /// A lift of the resistance's hideout (ROWinda1Pom in room 1, ROWinda5Pom in room 5). The ride
 /// cutscenes open and close its doors by name (PlayWindaSeqKeyFrame): the two door leaves slide
 /// apart by their width and back. Closing the cabin the hero has just entered (ride) also swings the
-/// floor needle in room 5.
+/// floor needle in room 5. The lifts stand still from the start of episode 3 until Alfredo and
+/// Fernando set them going (epizod2_winda5Pom_talk_1, Verb_ROWinda_Active); then using one rides it.
 /// </summary>
 public abstract class WindaRuchOporu : AdventureItem
 {
@@ -30,19 +31,52 @@ public abstract class WindaRuchOporu : AdventureItem
 	/// </summary>
 	private readonly int leweDrzwi;
 	private readonly int praweDrzwi;
+	/// <summary>
+	/// Its collider (RuchOporuConsts.Colliders).
+	/// </summary>
+	private readonly int kolizja;
+	/// <summary>
+	/// Its cutscenes (RuchOporuConsts.Cutscenes): Kretes at the lift standing still, the ride.
+	/// </summary>
+	private readonly int stoi;
+	private readonly int jazda;
 
-	protected WindaRuchOporu(AdventureItemType item, int leweDrzwi, int praweDrzwi)
+	protected WindaRuchOporu(AdventureItemType item, int leweDrzwi, int praweDrzwi, int kolizja, int stoi, int jazda)
 		: base(Location.RuchOporu, item, ObjectType.Item, AdventureItemFlags.CanHighlight)
 	{
 		this.leweDrzwi = leweDrzwi;
 		this.praweDrzwi = praweDrzwi;
+		this.kolizja = kolizja;
+		this.stoi = stoi;
+		this.jazda = jazda;
 	}
 
-	protected WindaRuchOporu(GameBinaryReader reader, int leweDrzwi, int praweDrzwi)
+	protected WindaRuchOporu(GameBinaryReader reader, int leweDrzwi, int praweDrzwi, int kolizja, int stoi, int jazda)
 		: base(reader)
 	{
 		this.leweDrzwi = leweDrzwi;
 		this.praweDrzwi = praweDrzwi;
+		this.kolizja = kolizja;
+		this.stoi = stoi;
+		this.jazda = jazda;
+	}
+
+	[Trigger(AdventureState.ItemNotSpawnedYet, AdventureTrigger.StartEpisode3, AdventureState.ItemSpawned)]
+	[Trigger(AdventureState.ItemSpawned, AdventureTrigger.Verb_ROWinda_Active, AdventureState.RO_WindaActive)]
+	public void ItemAllowedTransitions(StateEventArgs args)
+	{
+	}
+
+	[Verb(AdventureVerb.Use, AdventureState.ItemSpawned)]
+	public void Stoi(VerbEventArgs args)
+	{
+		CutsceneScript.PlayCutsceneOnce(stoi);
+	}
+
+	[Verb(AdventureVerb.Use, AdventureState.RO_WindaActive)]
+	public void Jedz(VerbEventArgs args)
+	{
+		CutsceneScript.PlayCutsceneOnce(jazda);
 	}
 
 	public void PlayWindaSeqKeyFrame(WindaAction action, bool ride)
@@ -77,6 +111,8 @@ public abstract class WindaRuchOporu : AdventureItem
 		prawe = ManagerScript.CurrentScene.SceneObjects[praweDrzwi].transform;
 		leweX = lewe.localPosition.x;
 		praweX = prawe.localPosition.x;
+		AddGraphicsObjects(ManagerScript.CurrentScene.Colliders[kolizja]);
+		AttachObject();
 	}
 
 	[Verb(AdventureVerb.LeaveLocation, AdventureState.Any)]

@@ -199,4 +199,20 @@ public class RuchOporuTests : IDisposable {
 		Assert.Equal(AdventureState.ItemSpawned, State(AdventureItemType.ROMaszyna4Pom));
 		Assert.Equal(AdventureState.TaskInProgress, State(AdventureItemType.E3_OtworzycZsypTask));
 	}
+
+	// The lifts stand still until Alfredo and Fernando set them going at the lift of room 5; then
+	// the lift of room 1 rides Kretes down to room 5 and that of room 5 back up.
+	[Fact]
+	public void TheLiftsRideOnceAlfredoAndFernandoSetThemGoing() {
+		GameHost host = Free();
+		PlayOut(host, "click Winda1Pom", RuchOporuConsts.Cutscenes.epizod2_winda1Pom_talk_1);
+		Assert.Equal(AdventureState.ItemSpawned, State(AdventureItemType.ROWinda1Pom));
+		PlayOut(host, "click Winda5Pom", RuchOporuConsts.Cutscenes.epizod2_winda5Pom_talk_1);
+		Assert.Equal(AdventureState.RO_WindaActive, State(AdventureItemType.ROWinda1Pom));
+		Assert.Equal(AdventureState.RO_WindaActive, State(AdventureItemType.ROWinda5Pom));
+		PlayOut(host, "click Winda1Pom", RuchOporuConsts.Cutscenes.winda1Pom_use_1);
+		Assert.Equal(M.CurrentScene.Nodes[RuchOporuConsts.Nodes.winda5Pom_0].transform.position.x, Kretes().x, 1);
+		PlayOut(host, "click Winda5Pom", RuchOporuConsts.Cutscenes.winda5Pom_use_1);
+		Assert.Equal(M.CurrentScene.Nodes[RuchOporuConsts.Nodes.winda1Pom_0].transform.position.x, Kretes().x, 1);
+	}
 }
