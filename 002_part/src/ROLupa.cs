@@ -4,7 +4,8 @@ using UnityEngine;
 /// The magnifier of the hideout, lying broken (collider LupaZepsuta) from the start of episode 3.
 /// Kretes takes it (epizod2_lupa_take_1 fires Verb_ROLupaTake); with the lens put into it in the
 /// inventory (lupa_soczewka_mix, Verb_ROLupaSprawna) it works (ItemReady); anything else put with
-/// it Kretes cannot do.
+/// it Kretes cannot do. Working, he lays it on the desk of room 5 (ROBiurko5Pom, lupa_lezy,
+/// Verb_ROLupaLezy): it lies there (RO_LupaLezy, the scene's LupaSprawna).
 /// </summary>
 [AdventureItem(AdventureItemType.ROLupa)]
 public class ROLupa : AdventureItem
@@ -18,8 +19,16 @@ public class ROLupa : AdventureItem
 
 	[Trigger(AdventureState.ItemNotSpawnedYet, AdventureTrigger.StartEpisode3, AdventureState.ItemSpawned)]
 	[Trigger(AdventureState.ItemTaken, AdventureTrigger.Verb_ROLupaSprawna, AdventureState.ItemReady)]
+	[Trigger(AdventureState.ItemReady, AdventureTrigger.Verb_ROLupaLezy, AdventureState.RO_LupaLezy)]
 	public void ItemAllowedTransitions(StateEventArgs args)
 	{
+		if (ManagerScript.CurrentLocation == ItemLocation)
+			ShowLezy(args.Destination);
+	}
+
+	void ShowLezy(AdventureState state)
+	{
+		ManagerScript.CurrentScene.SceneObjects[RuchOporuConsts.Objects.LupaSprawna].SetActive(state == AdventureState.RO_LupaLezy);
 	}
 
 	[Trigger(AdventureState.ItemSpawned, AdventureTrigger.Verb_ROLupaTake, AdventureState.ItemTaken)]
@@ -49,6 +58,7 @@ public class ROLupa : AdventureItem
 	{
 		if (location != ItemLocation)
 			return;
+		ShowLezy(CurrentState);
 		ObserverCollider lupa = ManagerScript.CurrentScene.Colliders[RuchOporuConsts.Colliders.LupaZepsuta];
 		if (CurrentState != AdventureState.ItemNotSpawnedYet && CurrentState != AdventureState.ItemSpawned)
 		{

@@ -215,4 +215,34 @@ public class RuchOporuTests : IDisposable {
 		PlayOut(host, "click Winda5Pom", RuchOporuConsts.Cutscenes.winda5Pom_use_1);
 		Assert.Equal(M.CurrentScene.Nodes[RuchOporuConsts.Nodes.winda1Pom_0].transform.position.x, Kretes().x, 1);
 	}
+
+	// The bulb burns Kretes while room 3's light is on and is taken with it out; the desk says what
+	// it lacks until the mended magnifier lies on it and the bulb is in its lamp, then leads to the
+	// magnifier room.
+	[Fact]
+	public void TheDeskTakesTheMagnifierAndTheBulbThenLeadsToTheMagnifierRoom() {
+		GameHost host = Free();
+		Take(host, "Soczewka");
+		Take(host, "LupaZepsuta");
+		host.Execute("click pod_ROSoczewka");
+		host.Execute("click pod_ROLupa");
+		host.Execute("wait 10");
+		PlayOut(host, "click Zarowka3Pom", RuchOporuConsts.Cutscenes.zarowka_take_2);
+		host.Execute("click Wlacznik3Pom");
+		Assert.Equal(AdventureState.RO_Swiatlo3PomOff, State(AdventureItemType.ROWlacznik3Pom));
+		PlayOut(host, "click Zarowka3Pom", RuchOporuConsts.Cutscenes.zarowka_take);
+		Assert.Contains(M.GetAdventureItem(AdventureItemType.ROZarowka3Pom), M.CarriedItems);
+		PlayOut(host, "click Biurko", RuchOporuConsts.Cutscenes.modul_lupa_bez_lupa);
+		host.Execute("click pod_ROLupa");
+		PlayOut(host, "click Biurko", RuchOporuConsts.Cutscenes.lupa_lezy);
+		Assert.Equal(AdventureState.RO_LupaLezy, State(AdventureItemType.ROLupa));
+		PlayOut(host, "click Biurko", RuchOporuConsts.Cutscenes.modul_lupa_bez_zarowka);
+		host.Execute("click pod_ROZarowka3Pom");
+		PlayOut(host, "click Biurko", RuchOporuConsts.Cutscenes.zarowka_na_lampka);
+		Assert.DoesNotContain(M.GetAdventureItem(AdventureItemType.ROZarowka3Pom), M.CarriedItems);
+		host.Execute("click Biurko");
+		Assert.True(Playing(RuchOporuConsts.Cutscenes.kretes_enter_modullupa));
+		host.Execute("wait 15");
+		Assert.Equal("Lupa", Application.loadedLevelName);
+	}
 }
