@@ -76,7 +76,15 @@ public abstract class WindaRuchOporu : AdventureItem
 	[Verb(AdventureVerb.Use, AdventureState.RO_WindaActive)]
 	public void Jedz(VerbEventArgs args)
 	{
-		CutsceneScript.PlayCutsceneOnce(jazda);
+		CutsceneScript.PlayCutsceneOnce(Jazda(jazda));
+	}
+
+	/// <summary>
+	/// The ride this time.
+	/// </summary>
+	protected virtual int Jazda(int jazda)
+	{
+		return jazda;
 	}
 
 	public void PlayWindaSeqKeyFrame(WindaAction action, bool ride)

@@ -245,4 +245,23 @@ public class RuchOporuTests : IDisposable {
 		host.Execute("wait 15");
 		Assert.Equal("Lupa", Application.loadedLevelName);
 	}
+
+	// Kretes's first way down the stairs to room 5 meets Alfredo and Fernando, the second says his
+	// line there; then the lift of room 1 brings him for the third time with its own line.
+	[Fact]
+	public void TheStairsToRoom5MeetAlfredoAndFernandoThenTheLiftBringsKretesAgain() {
+		GameHost host = Free();
+		PlayOut(host, "click Door6", RuchOporuConsts.Cutscenes.epizod2_alfredofernando_talk_1);
+		Assert.Equal(AdventureState.RO_AlfredoFernandoTalk2, State(AdventureItemType.AlfredoRO));
+		Assert.Equal(AdventureState.RO5Pom_FirstEnterDone, State(AdventureItemType.ROEnter5Pom));
+		PlayOut(host, "click Door7", RuchOporuConsts.Cutscenes.door_7_6);
+		PlayOut(host, "click Door6", RuchOporuConsts.Cutscenes.schody5pom_enter_talk_1);
+		PlayOut(host, "click Winda5Pom", RuchOporuConsts.Cutscenes.epizod2_winda5Pom_talk_1);
+		PlayOut(host, "click Winda5Pom", RuchOporuConsts.Cutscenes.winda5Pom_use_1);
+		PlayOut(host, "click Winda1Pom", RuchOporuConsts.Cutscenes.winda5pom_enter_talk_2);
+		Assert.Equal(AdventureState.RO5Pom_ThirdEnterDone, State(AdventureItemType.ROEnter5Pom));
+		PlayOut(host, "click Door0", RuchOporuConsts.Cutscenes.pom2_enter_talk_1);
+		PlayOut(host, "click Door1", RuchOporuConsts.Cutscenes.door_1_0);
+		PlayOut(host, "click Door0", RuchOporuConsts.Cutscenes.door_0_1);
+	}
 }
