@@ -4,10 +4,11 @@ using UnityEngine;
 /// The doors of the rats' nest as the rat guard uses them. While the rat passes through a door
 /// pair (his door cutscene calls setDoor on both ends, clearDoor when he is out), Reksio's door
 /// cutscene for either end aborts (door_N, read by name), so the two never meet inside a passage.
-/// Not saved: the scene clears the flags when it rebuilds the patrol.
+/// Not saved: the scene clears the flags when it rebuilds the patrol. A click on a door walks Reksio
+/// through it (DrzwiLokacji).
 /// </summary>
 [AdventureItem(AdventureItemType.DrzwiGniazdo, AdventureState.ItemSpawned)]
-public class DrzwiGniazdo : AdventureItem
+public class DrzwiGniazdo : DrzwiLokacji
 {
 	/// <summary>
 	/// One flag per door of the nest's Doors (seven pairs).
@@ -15,7 +16,7 @@ public class DrzwiGniazdo : AdventureItem
 	public bool[] DoorStan = new bool[14];
 
 	public DrzwiGniazdo()
-		: base(Location.GniazdoSzczurow, AdventureItemType.DrzwiGniazdo, ObjectType.Item, AdventureItemFlags.Default, null)
+		: base(Location.GniazdoSzczurow, AdventureItemType.DrzwiGniazdo)
 	{
 	}
 
@@ -53,36 +54,4 @@ public class DrzwiGniazdo : AdventureItem
 	public bool door_11 { get { return DoorStan[11]; } }
 	public bool door_12 { get { return DoorStan[12]; } }
 	public bool door_13 { get { return DoorStan[13]; } }
-
-	/// <summary>
-	/// A click on a door walks Reksio through it: the scene's door cutscene of that door.
-	/// </summary>
-	[Verb(AdventureVerb.Use, AdventureState.Any)]
-	public void Przejdz(VerbEventArgs args)
-	{
-		int i = System.Array.IndexOf(GraphicsObjects, args.Source);
-		if (i >= 0)
-			CutsceneScript.PlayCutsceneOnce(ManagerScript.CurrentScene.Doors[i].CutsceneId);
-	}
-
-	/// <summary>
-	/// The doors' colliders follow each other from the scene's CollidersDoorStart, in Doors order.
-	/// </summary>
-	[Verb(AdventureVerb.EnterLocation, AdventureState.Any)]
-	public void EnterLocation(Location location)
-	{
-		if (location != ItemLocation)
-			return;
-		BaseAdventureScene scene = ManagerScript.CurrentScene;
-		for (int i = 0; i < scene.Doors.Length; i++)
-			AddGraphicsObjects(scene.Colliders[scene.CollidersDoorStart + i]);
-		AttachObject();
-	}
-
-	[Verb(AdventureVerb.LeaveLocation, AdventureState.Any)]
-	public void LeaveLocation(Location location)
-	{
-		DetachObject();
-		CleanObject();
-	}
 }
