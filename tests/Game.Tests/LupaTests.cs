@@ -34,7 +34,7 @@ public class LupaTests {
 	}
 
 	// The photo opened, the magnifier over its detail and the crosshair pressed.
-	static void Find(GameHost host, int photo, int detail) {
+	internal static void Find(GameHost host, int photo, int detail) {
 		host.Execute("click Photo" + photo);
 		host.Execute("wait 1");
 		MoveMagnifier(host, Detail(photo, detail).position);

@@ -119,6 +119,41 @@ public class RuchOporuTests : IDisposable {
 		host.Execute("wait 0.1");
 	}
 
+	// From the start: the lens into the magnifier, Alfredo and Fernando met down the stairs, the
+	// lifts, the bulb, the desk and the magnifier room, where photo 0's details are found; back in
+	// the hideout Alfredo and Fernando send Kretes to open the chute, and the machine's panel opens.
+	static MaszynaScript ThePanel(GameHost host) {
+		Take(host, "Soczewka");
+		Take(host, "LupaZepsuta");
+		host.Execute("click pod_ROSoczewka");
+		host.Execute("click pod_ROLupa");
+		host.Execute("wait 10");
+		foreach (string click in new[] { "Door6", "Alfredo", "Winda5Pom", "Winda5Pom", "Wlacznik3Pom", "Zarowka3Pom", "Winda1Pom" }) {
+			host.Execute("click " + click);
+			Done(host);
+		}
+		foreach (string item in new[] { "pod_ROLupa", "pod_ROZarowka3Pom", null }) {
+			if (item != null) host.Execute("click " + item);
+			host.Execute("click Biurko");
+			Done(host);
+		}
+		Assert.Equal("Lupa", Application.loadedLevelName);
+		host.Execute("wait 20");
+		for (int i = 0; i < PhotosScript.Instance.photoDetails.FindChild("0").childCount; i++) LupaTests.Find(host, 0, i);
+		Assert.Equal(AdventureState.RO_AlfredoFernandoTalk4, State(AdventureItemType.AlfredoRO));
+		host.Execute("wait 10");
+		host.Execute("click exitButton");
+		for (int i = 0; i < 100 && Application.loadedLevelName != "RuchOporu"; i++) host.Execute("wait 0.1");
+		Assert.True(Playing(RuchOporuConsts.Cutscenes.kretes_exit_1_modullupa));
+		Done(host);
+		Assert.Equal(AdventureState.TaskInProgress, State(AdventureItemType.E3_OtworzycZsypTask));
+		PlayOut(host, "click Maszyna4Pom", RuchOporuConsts.Cutscenes.epizod2_maszyna4Pom_use_1);
+		host.Execute("wait 2");
+		MaszynaScript maszyna = (MaszynaScript)UnityEngine.Object.FindObjectOfType(typeof(MaszynaScript));
+		Assert.Equal(1f, maszyna.transform.parent.localScale.x);
+		return maszyna;
+	}
+
 	[Fact]
 	public void TheLeversTurnTheMachinesPicturesAndSetRightOpenTheChute() {
 		GameConfig.ShowSubtitles = true;
@@ -126,13 +161,7 @@ public class RuchOporuTests : IDisposable {
 		host.Execute("click Maszyna4Pom");
 		Assert.True(Playing(RuchOporuConsts.Cutscenes.epizod2_maszyna4Pom_talk_1));
 		host.Execute("wait 10");
-		M.Trigger(AdventureTrigger.Verb_E3_OtworzycZsypTask_Start);
-		Assert.Equal(AdventureState.TaskInProgress, State(AdventureItemType.E3_OtworzycZsypTask));
-		host.Execute("click Maszyna4Pom");
-		Assert.True(Playing(RuchOporuConsts.Cutscenes.epizod2_maszyna4Pom_use_1));
-		host.Execute("wait 10");
-		MaszynaScript maszyna = (MaszynaScript)UnityEngine.Object.FindObjectOfType(typeof(MaszynaScript));
-		Assert.Equal(1f, maszyna.transform.parent.localScale.x);
+		MaszynaScript maszyna = ThePanel(host);
 		Animation2D[] pictures = { maszyna.leweOko, maszyna.budyn, maszyna.praweOko };
 		foreach (Animation2D picture in pictures) Assert.NotEqual(0, picture.CurrentFrame);
 		int frame = maszyna.leweOko.CurrentFrame;
@@ -188,11 +217,7 @@ public class RuchOporuTests : IDisposable {
 	[Fact]
 	public void TheSwitchClosesThePanelUnsolved() {
 		GameHost host = Free();
-		M.Trigger(AdventureTrigger.Verb_E3_OtworzycZsypTask_Start);
-		host.Execute("click Maszyna4Pom");
-		host.Execute("wait 10");
-		MaszynaScript maszyna = (MaszynaScript)UnityEngine.Object.FindObjectOfType(typeof(MaszynaScript));
-		Assert.Equal(1f, maszyna.transform.parent.localScale.x);
+		MaszynaScript maszyna = ThePanel(host);
 		host.Execute("click Przelacznik");
 		host.Execute("wait 1");
 		Assert.Equal(0f, maszyna.transform.parent.localScale.x);
