@@ -289,4 +289,16 @@ public class RuchOporuTests : IDisposable {
 		PlayOut(host, "click Door1", RuchOporuConsts.Cutscenes.door_1_0);
 		PlayOut(host, "click Door0", RuchOporuConsts.Cutscenes.door_0_1);
 	}
+
+	// The toilet shows its flush, the flush opens the secret passage, then Kretes only walks up to
+	// it; the flag of room 3 gets his line.
+	[Fact]
+	public void TheToiletsFlushOpensTheSecretPassageAndTheFlagGetsALine() {
+		GameHost host = Free();
+		PlayOut(host, "click ToaletaSedes", RuchOporuConsts.Cutscenes.epizod2_toaletaSedes_talk_1);
+		PlayOut(host, "click ToaletaSpluczka", RuchOporuConsts.Cutscenes.epizod2_toaletaSedes_talk_2);
+		Assert.Equal(AdventureState.RO_TajnePrzejscieActive, State(AdventureItemType.ROToaleta));
+		PlayOut(host, "click ToaletaSedes", RuchOporuConsts.Cutscenes.epizod2_toaletaSedes_walk_1);
+		PlayOut(host, "click Flaga3Pom", RuchOporuConsts.Cutscenes.flaga_talk_1);
+	}
 }
