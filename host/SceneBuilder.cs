@@ -90,6 +90,10 @@ public static partial class SceneBuilder {
 			new[] { 3, 7 }, new[] { 4, 6 }, new[] { 4, 10 }, new[] { 5, 11 }, new[] { 5, 8 }, new[] { 6, 9 }, new[] { 6, 6 } } },
 	};
 
+	// Walk points of a location's doors where its script reads more than two (the hideout's guard walks
+	// drop one end of a door's points and still walk two: RuchOporuScript.5.cs).
+	static readonly Dictionary<string, int> sceneDoorPoints = new Dictionary<string, int> { { "RuchOporu", 3 } };
+
 	// A script of a scene file on the object of its table that it stands for (scene, object, script):
 	// the snake's liver hole (WWConsts.Objects.LiverHole), whose script plays its talk when a body enters
 	// the hole's trigger (the scene file's trigger box is not here).
@@ -381,7 +385,8 @@ public static partial class SceneBuilder {
 	}
 
 	// The location's doors, named by its door cutscenes "door_A_B" (door A leads to door B): each a
-	// point after the scene's objects, on the first walk surface, with two walk points into it. Each
+	// point after the scene's objects, on the first walk surface, with two walk points into it (or as
+	// sceneDoorPoints says). Each
 	// is clicked as the scene's collider from CollidersDoorStart where its table names none there:
 	// the door itself, its box standing over its point on the floor (clear of the floor's own clicks).
 	static DoorDescription[] Doors(BaseAdventureScene location, Type consts) {
@@ -415,8 +420,10 @@ public static partial class SceneBuilder {
 				door.collider.center = new Vector3(0f, 3f, 0f);
 			}
 			if (doors[i] == null) doors[i] = new DoorDescription { DoorId = i, CutsceneId = -1 };
-			doors[i].WalkPoints = new Node[2];
-			for (int j = 0; j < 2; j++) {
+			int points;
+			if (!sceneDoorPoints.TryGetValue(location.name, out points)) points = 2;
+			doors[i].WalkPoints = new Node[points];
+			for (int j = 0; j < points; j++) {
 				doors[i].WalkPoints[j] = Make("Door" + i + "Point" + j, typeof(Node)).GetComponent<Node>();
 				doors[i].WalkPoints[j].transform.position = door.transform.position + new Vector3(0f, 0f, 1f + j);
 			}

@@ -301,4 +301,20 @@ public class RuchOporuTests : IDisposable {
 		PlayOut(host, "click ToaletaSedes", RuchOporuConsts.Cutscenes.epizod2_toaletaSedes_walk_1);
 		PlayOut(host, "click Flaga3Pom", RuchOporuConsts.Cutscenes.flaga_talk_1);
 	}
+
+	// In episode 5 the guard of room 2 sends Kretes back from both its doors. Episode 5 is started
+	// in code, out at the dump: it begins outside the hideout.
+	[Fact]
+	public void InEpisode5TheGuardOfRoom2SendsKretesBack() {
+		GameHost host = Free();
+		host.Execute("click EnterExit");
+		host.Execute("wait 40");
+		M.CurrentEpisode = Episode.Episode5;
+		M.Trigger(AdventureTrigger.StartEpisode5);
+		M.SetLocation(Location.RuchOporu);
+		host.Execute("wait 20");
+		PlayOut(host, "click Door0", RuchOporuConsts.Cutscenes.epizod5_door1PomStraznik_talk_1);
+		Assert.Equal(AdventureState.RO_StraznikNoticed, State(AdventureItemType.StraznikRO));
+		PlayOut(host, "click Door3", RuchOporuConsts.Cutscenes.epizod5_door3PomStraznik_talk_1);
+	}
 }
