@@ -161,8 +161,26 @@ public class WiezienieTests : IDisposable {
 		Assert.True(Playing(WiezienieConsts.Cutscenes.LucindaTalk1));
 	}
 
-	// Episode 3 (as the scene's own developer button starts it): the stone in the yard ends the
-	// visit, Kretes goes to the dump with it.
+	// Kretes looks down at the sleeping digger and up at the bat-mole, with a line of his for each.
+	[Fact]
+	public void KretesHasALineForTheSleepingDiggerAndTheBatMole() {
+		GameHost host = Prison();
+		Assert.True(M.GetAdventureNPC(AdventureItemType.WiezienieKopacz1).NPCAnimation.IsPlaying(KopaczPracujacyAnimations.Spi));
+		host.Execute("click Kopacz");
+		Assert.True(Playing(WiezienieConsts.Cutscenes.kopacz_talk1));
+		for (int i = 0; i < 30 && !SoundSystem.Instance.IsPlaying(SoundSystemEvents.WiezienieSpeech.Wiezienie.kr_dod37); i++) host.Execute("wait 0.5");
+		Assert.True(SoundSystem.Instance.IsPlaying(SoundSystemEvents.WiezienieSpeech.Wiezienie.kr_dod37));
+		Finish(host);
+		host.Execute("click batmole");
+		Assert.True(Playing(WiezienieConsts.Cutscenes.batmole_talk1));
+		for (int i = 0; i < 30 && !SoundSystem.Instance.IsPlaying(SoundSystemEvents.WiezienieSpeech.Wiezienie.kr_dod38); i++) host.Execute("wait 0.5");
+		Assert.True(SoundSystem.Instance.IsPlaying(SoundSystemEvents.WiezienieSpeech.Wiezienie.kr_dod38));
+		Finish(host);
+	}
+
+	// Episode 3, set in code as the scene's own developer button sets it: no other file moves a
+	// running game into episode 3 (the prison's scene holds episode 2; where episode 3 begins is not
+	// in the files). The stone in the yard ends the visit, Kretes goes to the dump with it.
 	static GameHost Episode3(GameHost host) {
 		M.Trigger(AdventureTrigger.StartEpisode3);
 		M.CurrentEpisode = Episode.Episode3;
@@ -206,7 +224,9 @@ public class WiezienieTests : IDisposable {
 	}
 
 	// Back in the prison with the stone (as from the dump), Kretes throws it at a window: only
-	// Reksio's (window 3) answers with Reksio, which takes the stone and opens the wall.
+	// Reksio's (window 3) answers with Reksio, which takes the stone and opens the wall. The stone
+	// is given in code: the dump's arrest, which brings him back with it, stops in the host (the
+	// dump's Alfredo has no CutsceneIdleBehaviour, a component of its scene file).
 	[Fact]
 	public void TheStoneThrownAtReksiosWindowFindsHimAndOpensTheWall() {
 		GameHost host = Episode3(Prison());
