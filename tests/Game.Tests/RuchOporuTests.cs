@@ -144,6 +144,7 @@ public class RuchOporuTests : IDisposable {
 		host.Execute("wait 10");
 		host.Execute("click exitButton");
 		for (int i = 0; i < 100 && Application.loadedLevelName != "RuchOporu"; i++) host.Execute("wait 0.1");
+		host.Execute("wait 0.5");
 		Assert.True(Playing(RuchOporuConsts.Cutscenes.kretes_exit_1_modullupa));
 		Done(host);
 		Assert.Equal(AdventureState.TaskInProgress, State(AdventureItemType.E3_OtworzycZsypTask));
@@ -243,7 +244,7 @@ public class RuchOporuTests : IDisposable {
 
 	// The bulb burns Kretes while room 3's light is on and is taken with it out; the desk says what
 	// it lacks until the mended magnifier lies on it and the bulb is in its lamp, then leads to the
-	// magnifier room.
+	// magnifier room, the first time without a word, later with Kretes's line.
 	[Fact]
 	public void TheDeskTakesTheMagnifierAndTheBulbThenLeadsToTheMagnifierRoom() {
 		GameHost host = Free();
@@ -269,6 +270,14 @@ public class RuchOporuTests : IDisposable {
 		Assert.True(Playing(RuchOporuConsts.Cutscenes.kretes_enter_modullupa));
 		host.Execute("wait 15");
 		Assert.Equal("Lupa", Application.loadedLevelName);
+		host.Execute("wait 20");
+		host.Execute("click exitButton");
+		for (int i = 0; i < 100 && Application.loadedLevelName != "RuchOporu"; i++) host.Execute("wait 0.1");
+		host.Execute("wait 0.5");
+		Assert.True(Playing(RuchOporuConsts.Cutscenes.kretes_exit_2_modullupa));
+		Done(host);
+		host.Execute("click Biurko");
+		Assert.True(Playing(RuchOporuConsts.Cutscenes.modul_lupa_enter_2));
 	}
 
 	// Kretes's first way down the stairs to room 5 meets Alfredo and Fernando, the second says his
