@@ -106,9 +106,12 @@ public class RuchOporuTests : IDisposable {
 		Assert.Contains(M.GetAdventureItem(AdventureItemType.ROSoczewka), M.CarriedItems);
 	}
 
-	// Pulls a lever of the machine's panel all the way down (to the floor under the panel) and lets it go.
+	// Pulls a lever of the machine's panel all the way down (to the floor under the panel: that of
+	// the room where Kretes is) and lets it go.
 	static void Pull(GameHost host, MaszynaScript.Wajchy wajcha) {
-		Assert.Equal("", host.Execute("drag Wajcha" + wajcha + " WalkSurface0"));
+		int floor = 0;
+		while (GameObject.Find("WalkSurface" + floor) == null) floor++;
+		Assert.Equal("", host.Execute("drag Wajcha" + wajcha + " WalkSurface" + floor));
 	}
 
 	// From the start: the lens into the magnifier, Alfredo and Fernando met down the stairs, the
