@@ -87,6 +87,13 @@ public static partial class SceneBuilder {
 			new[] { 3, 7 }, new[] { 4, 6 }, new[] { 4, 10 }, new[] { 5, 4 }, new[] { 5, 8 }, new[] { 6, 7 }, new[] { 6, 6 } } },
 	};
 
+	// Colliders that the scene file drew, hidden until a cutscene shows them (the scene, their names'
+	// start): the snake's movable tentacles, which their use cutscenes show open
+	// (EnableRendererCollidersId).
+	static readonly Dictionary<string, string> drawnColliders = new Dictionary<string, string> {
+		{ "WnetrzeWeza", "MackaRuchoma" },
+	};
+
 	// A script of a scene file on the object of its table that it stands for (scene, object, script):
 	// the snake's liver hole (WWConsts.Objects.LiverHole), whose script plays its talk when a body enters
 	// the hole's trigger (the scene file's trigger box is not here).
@@ -286,6 +293,10 @@ public static partial class SceneBuilder {
 		string[] bone;
 		if (modelBones.TryGetValue(scene, out bone)) Make(bone[1]).transform.parent = made.Find(m => m.name == bone[0]).transform.GetChild(0);
 		location.Colliders = Table<ObserverCollider>(consts, "Colliders", ref slot, go => Clickable(go));
+		string drawn;
+		if (drawnColliders.TryGetValue(scene, out drawn))
+			foreach (ObserverCollider c in location.Colliders)
+				if (c.name.StartsWith(drawn)) Get<MeshRenderer>(c.gameObject).enabled = false;
 		location.Animations = Table<Animation2D>(consts, "Animations", ref slot, go => Get<Animation2D>(go));
 		location.Nodes = Table<Node>(consts, "Nodes", ref slot, go => Get<Node>(go));
 		int paths = Math.Max(1, Names(consts, "Paths").Count + Names(consts, "Path").Count);

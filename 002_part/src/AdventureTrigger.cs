@@ -2,7 +2,8 @@
 /// The game's events: each one fired through AdventureManager.Trigger moves the state machines of the
 /// adventure objects that declare a transition for it ([Trigger] on their methods), and the manager
 /// keeps the ones fired so far (TriggerEnabled), which the saved game holds as ints. Append new
-/// triggers at the end so that saved values keep their meaning.
+/// triggers at the end so that saved values keep their meaning, except in a group that is reached
+/// by a computed id, which must stay in a row.
 /// </summary>
 public enum AdventureTrigger
 {
@@ -165,8 +166,23 @@ public enum AdventureTrigger
 	Verb_LiverGameFinished,
 	Verb_LucindaPukPuk,
 	Verb_LucindaUse,
+	// The snake's tentacle pieces are taken, and its movable tentacles opened, by computed ids
+	// (Verb_Macka1_Take + index, Verb_MackaOtwarta_1 + index): each group follows in a row.
 	Verb_Macka1_Take,
+	Verb_Macka2_Take,
+	Verb_Macka3_Take,
+	Verb_Macka4_Take,
+	Verb_Macka5_Take,
+	Verb_Macka6_Take,
+	Verb_Macka7_Take,
+	Verb_Macka8_Take,
+	Verb_Macka9_Take,
 	Verb_MackaOtwarta_1,
+	Verb_MackaOtwarta_2,
+	Verb_MackaOtwarta_3,
+	Verb_MackaOtwarta_4,
+	Verb_MackaOtwarta_5,
+	Verb_MackaOtwarta_6,
 	Verb_MackaSrodek_1_Use,
 	Verb_Macka_Ruchoma_1_Use,
 	Verb_Macka_Ruchoma_2_Use,

@@ -37,6 +37,16 @@ public abstract class WatrobaWyrostek : AdventureItem
 	[Trigger(AdventureState.ItemSpawned, AdventureTrigger.Verb_LiverGameFinished, AdventureState.ItemFinished)]
 	public void ItemAllowedTransitions(StateEventArgs args) {}
 
+	/// <summary>
+	/// The liver game is on from Reksio's coming into the acid chamber through the stomach's door
+	/// (its passage fires Verb_MackaSrodek_1_Use) until it is solved, on entry and after a load too.
+	/// </summary>
+	[Trigger(AdventureState.ItemSpawned, AdventureTrigger.Verb_MackaSrodek_1_Use, AdventureState.ItemSpawned)]
+	public void GraWatroby(StateEventArgs args)
+	{
+		liverScript.PlayLiverGame = true;
+	}
+
 	[Verb(AdventureVerb.Use, AdventureState.ItemSpawned)]
 	public void ItemSpawnedUse(VerbEventArgs args)
 	{
@@ -58,6 +68,8 @@ public abstract class WatrobaWyrostek : AdventureItem
 			return;
 		AddGraphicsObjects(ManagerScript.CurrentScene.Colliders[palpCollider]);
 		liverScript = ManagerScript.CurrentScene.SceneObjects[WWConsts.Objects.LiverScript].GetComponent(typeof(LiverScript)) as LiverScript;
+		if (CurrentState == AdventureState.ItemSpawned && ManagerScript.TriggerEnabled(AdventureTrigger.Verb_MackaSrodek_1_Use))
+			liverScript.PlayLiverGame = true;
 		AttachObject();
 	}
 

@@ -46,7 +46,8 @@ namespace UnityEngine {
 			foreach (Rigidbody gone in new List<Rigidbody>(touching.Keys)) if (gone.destroyed) touching.Remove(gone);
 			foreach (Object o in Object.FindObjectsOfType(typeof(Rigidbody))) {
 				Rigidbody body = (Rigidbody)o;
-				if (body.isKinematic) continue;
+				// A kinematic body is moved by scripts only: it keeps no speed of its own to fall with later.
+				if (body.isKinematic) { body.velocity = Vector3.zero; continue; }
 				body.velocity = body.velocity + ((body.mass > 0f ? body.force / body.mass : Vector3.zero) + (body.useGravity ? gravity : Vector3.zero)) * dt;
 				body.force = Vector3.zero;
 				Vector3 from = body.position;

@@ -3,14 +3,13 @@ using UnityEngine;
 using Xunit;
 using static HostRun;
 
-// Inside the snake (WnetrzeWeza) through the host, started by name in its episode, 4: the
-// opening, the throat's burps that push Reksio back, the feather taken and played on the
-// instruments, the box that ends the level, saving. The lower areas are reached by the game's own
-// developer keys (4: bottom-left, 5: bottom), as the puzzles before them would. Reksio has no one
-// to talk to here: no talk test.
-public class WnetrzeWezaTests : IDisposable {
-	public void Dispose() { AdventureManager.IsDeveloper = false; }
-
+// Inside the snake (WnetrzeWeza) through the host, started by name in its episode, 4, and played
+// down from the throat: the opening, the throat's burps that push Reksio back and its door, the
+// tentacle pieces taken and fitted to the movable tentacles, the stomach's door into the acid
+// chamber, the liver's game and the intestines' door, the feather played on the instruments, the
+// passage down and the box that ends the level, saving. Reksio has no one to talk to here: no talk
+// test.
+public class WnetrzeWezaTests {
 	static AdventureManager M { get { return AdventureManager.Instance; } }
 	static int Area() { return Array.IndexOf(M.CurrentScene.Walkers, M.CurrentWalker); }
 	static Instrumenty Instruments() { return (Instrumenty)M.GetAdventureItem(AdventureItemType.Instrumenty); }
@@ -21,14 +20,49 @@ public class WnetrzeWezaTests : IDisposable {
 		return host;
 	}
 
-	// Down to the bottom-left area (the developer key 4) and the feather taken there.
-	static GameHost Feather() {
+	// Through the throat's door: a burp that reaches Reksio on his way stops him and pushes him
+	// back, and he goes again.
+	static GameHost Throat() {
 		GameHost host = Enter();
 		Done(host);
-		AdventureManager.IsDeveloper = true;
-		host.Execute("key Alpha4");
-		host.Execute("wait 1");
+		for (int i = 0; i < 40 && State(AdventureItemType.WazDrzwiPrzelyk) != AdventureState.ItemFinished; i++) {
+			if (!M.CutsceneScript.IsPlaying) host.Execute("click WazDrzwiPrzelyk");
+			host.Execute("wait 1");
+		}
+		Done(host);
+		Assert.Equal(WWConsts.Paths.Sciezka_SrodekPrawo, Area());
+		return host;
+	}
+
+	// The pieces that fit the six movable tentacles, in an order in which the bar's buttons, as the
+	// host lays them, cover none still to take.
+	static readonly int[] pieces = { 5, 6, 1, 2, 3, 4 };
+
+	// Each piece taken, then fitted to its tentacle; then through the stomach's door.
+	static GameHost Chamber(GameHost host) {
+		foreach (int n in pieces)
+			if (State(AdventureItemType.Macka1 + n - 1) == AdventureState.ItemSpawned) PlayOut(host, "click Macka" + n, WWConsts.Cutscenes.Macka1_Take + n - 1);
+		foreach (int n in pieces) {
+			host.Execute("click pod_Macka" + n);
+			PlayOut(host, "click MackaRuchoma" + n, WWConsts.Cutscenes.Macka1_Use + n - 1);
+		}
+		PlayOut(host, "click WazDrzwiZoladek", WWConsts.Cutscenes.DrzwiZoladekPrzejdz);
+		Assert.Equal(WWConsts.Paths.Sciezka_SrodekLewo, Area());
+		return host;
+	}
+
+	// The liver's palps touched in the game's order, then through the intestines' door.
+	static GameHost DownLeft(GameHost host) {
+		foreach (int n in new[] { 4, 2, 3, 1 }) PlayOut(host, "click WatrobaMacka" + n, WWConsts.Cutscenes.WatrobaMacka1Touch + n - 1);
+		Done(host);
+		PlayOut(host, "click WazDrzwiJelita", WWConsts.Cutscenes.DrzwiJelitaPrzejdz);
 		Assert.Equal(WWConsts.Paths.Sciezka_DolLewo, Area());
+		return host;
+	}
+
+	// Down to the bottom-left area and the feather taken there.
+	static GameHost Feather() {
+		GameHost host = DownLeft(Chamber(Throat()));
 		host.Execute("click Piorko");
 		Assert.True(Playing(WWConsts.Cutscenes.PiorkoTake));
 		Done(host);
@@ -75,6 +109,48 @@ public class WnetrzeWezaTests : IDisposable {
 		Assert.True(Playing(WWConsts.Cutscenes.RexBurpLook));
 	}
 
+	// Through the throat's door the throat's game is over: the growths are done with and the burps
+	// stop.
+	[Fact]
+	public void ThroughTheThroatsDoorReksioComesToTheTentacles() {
+		GameHost host = Throat();
+		Assert.Equal(AdventureState.ItemFinished, State(AdventureItemType.WazDrzwiPrzelyk));
+		Assert.Equal(AdventureState.ItemFinished, State(AdventureItemType.Wyrostek_Dobry_1));
+		Assert.False(M.CurrentScene.SceneObjects[WWConsts.Objects.ThroatScript].GetComponent<ThroatScript>().PlayThroatGame);
+	}
+
+	// The stomach's door is shut until every movable tentacle has its piece; taken, a piece leaves
+	// the scene for the bar, and fitted it leaves the bar. Through the door the liver's game is on;
+	// the pieces that fit nothing stay where they are.
+	[Fact]
+	public void FittedTentaclePiecesOpenTheStomachsDoorToTheLiversGame() {
+		GameHost host = Throat();
+		PlayOut(host, "click WazDrzwiZoladek", GlobalCutscenes.ReksioNoCanDo);
+		PlayOut(host, "click Macka5", WWConsts.Cutscenes.Macka5_Take);
+		Assert.Equal(AdventureState.ItemTaken, State(AdventureItemType.Macka5));
+		Assert.False(Collider(WWConsts.Colliders.Macka5).gameObject.activeInHierarchy);
+		Assert.Contains("\npod_Macka5 (", host.Execute("show"));
+		Chamber(host);
+		Assert.Equal(AdventureState.ItemFinished, State(AdventureItemType.MackiRuchome));
+		Assert.True(Collider(WWConsts.Colliders.MackaRuchoma6).renderer.enabled);
+		Assert.Equal(AdventureState.ItemFinished, State(AdventureItemType.WazDrzwiZoladek));
+		Assert.Empty(M.CarriedItems);
+		Assert.Equal(AdventureState.ItemSpawned, State(AdventureItemType.Macka7));
+		Assert.True(M.CurrentScene.SceneObjects[WWConsts.Objects.LiverScript].GetComponent<LiverScript>().PlayLiverGame);
+	}
+
+	// The intestines' door is shut until the liver's palps are touched in the game's order (4, 2, 3,
+	// 1), which closes the liver's hole; through it Reksio comes to the bottom left.
+	[Fact]
+	public void TheLiversGameSolvedOpensTheIntestinesDoorDown() {
+		GameHost host = Chamber(Throat());
+		PlayOut(host, "click WazDrzwiJelita", GlobalCutscenes.ReksioNoCanDo);
+		DownLeft(host);
+		Assert.Equal(AdventureState.ItemFinished, State(AdventureItemType.WatrobaWyrostek1));
+		Assert.Equal(AdventureState.ItemFinished, State(AdventureItemType.WazDrzwiJelita));
+		Assert.False(M.CurrentScene.SceneObjects[WWConsts.Objects.LiverScript].GetComponent<LiverScript>().PlayLiverGame);
+	}
+
 	[Fact]
 	public void TheTakenFeatherLeavesTheSceneForTheBar() {
 		GameHost host = Feather();
@@ -103,9 +179,11 @@ public class WnetrzeWezaTests : IDisposable {
 		Assert.False(Instruments().Zaliczone);
 	}
 
-	// Tuned (tuba once, cymbals twice from 1 through 2 to 0) the instruments open the way down.
+	// Tuned (tuba once, cymbals twice from 1 through 2 to 0) the instruments open the way down
+	// (the contractions); at the bottom the box ends the level: Reksio takes it and comes out in the
+	// snake's cave.
 	[Fact]
-	public void TunedInstrumentsOpenTheWayDown() {
+	public void TunedInstrumentsOpenTheWayDownToTheBoxThatLeadsOutToTheCave() {
 		GameHost host = Feather();
 		foreach (string instrument in new[] { "Tuba", "Talerze", "Talerze" }) {
 			host.Execute("click pod_Piorko");
@@ -118,23 +196,9 @@ public class WnetrzeWezaTests : IDisposable {
 		Assert.True(Playing(WWConsts.Cutscenes.ZapadniaSukces));
 		Done(host);
 		Assert.Equal(AdventureState.ItemTaken, State(AdventureItemType.Instrumenty));
-	}
-
-	// The box at the bottom ends the level: Reksio takes it and comes out in the snake's cave.
-	[Fact]
-	public void TakingTheBoxAtTheBottomLeadsOutToTheCave() {
-		GameHost host = Enter();
-		Done(host);
-		AdventureManager.IsDeveloper = true;
-		// The key also toggles the developer's pause (the scene's base): pressed twice.
-		host.Execute("key Alpha5");
-		host.Execute("key Alpha5");
-		host.Execute("wait 1");
-		Assert.False(M.IsPaused);
+		PlayOut(host, "click Skurcze", WWConsts.Cutscenes.ZapadniaPrzejscie);
 		Assert.Equal(WWConsts.Paths.Sciezka_Dol, Area());
-		// The host lays the box out of the view from where the key puts Reksio: it is pressed as a
-		// click on it would be.
-		M.Use(M.FindItem(AdventureItemType.Pudelko), Collider(WWConsts.Colliders.Pudelko));
+		host.Execute("click Pudelko");
 		Assert.True(Playing(WWConsts.Cutscenes.PudelkoTake));
 		for (int i = 0; i < 60 && Application.loadedLevelName != "GrotaWeza"; i++) host.Execute("wait 1");
 		Assert.Equal("GrotaWeza", Application.loadedLevelName);
@@ -146,7 +210,6 @@ public class WnetrzeWezaTests : IDisposable {
 	[Fact]
 	public void LoadingTheSaveAfterTheFeatherGivesBackTheAreaAndTheFeather() {
 		GameHost host = Feather();
-		AdventureManager.IsDeveloper = false;
 		Assert.True(M.QuickLoad());
 		host.Execute("wait 2");
 		Assert.Equal("WnetrzeWeza", Application.loadedLevelName);
@@ -156,33 +219,23 @@ public class WnetrzeWezaTests : IDisposable {
 		Assert.Contains(M.GetAdventureItem(AdventureItemType.Piorko), M.CarriedItems);
 	}
 
-	// In the acid chamber (the developer key 3) by the liver's first palp.
-	static GameHost Chamber() {
-		GameHost host = Enter();
-		Done(host);
-		AdventureManager.IsDeveloper = true;
-		host.Execute("key Alpha3");
-		host.Execute("wait 1");
-		Assert.Equal(WWConsts.Paths.Sciezka_SrodekLewo, Area());
-		return host;
-	}
 	static AcidScript Acid() { return (AcidScript)UnityEngine.Object.FindObjectOfType(typeof(AcidScript)); }
 
 	// Touching a palp plays Reksio's touch and then the palp's own animation.
 	[Fact]
 	public void TouchingALiverPalpMakesThePalpMove() {
-		GameHost host = Chamber();
+		GameHost host = Chamber(Throat());
 		Animation2D palp = Collider(WWConsts.Colliders.WatrobaMacka1).GetComponent<Animation2D>();
 		host.Execute("click WatrobaMacka1");
 		Assert.True(Playing(WWConsts.Cutscenes.WatrobaMacka1Touch));
-		for (int i = 0; i < 80 && !palp.IsPlaying; i++) host.Execute("wait 0.1");
+		for (int i = 0; i < 200 && !palp.IsPlaying; i++) host.Execute("wait 0.1");
 		Assert.True(palp.IsPlaying);
 	}
 
 	// A drop that falls on Reksio plays one of his acid scenes.
 	[Fact]
 	public void AnAcidDropOnReksioPlaysHisAcidScene() {
-		GameHost host = Chamber();
+		GameHost host = Chamber(Throat());
 		Acid().acidSpots[0].position = Reksio() + new Vector3(0f, 3f, 0f);
 		for (int i = 0; i < 60 && !Playing(WWConsts.Cutscenes.AcidTouchedRex1) && !Playing(WWConsts.Cutscenes.AcidTouchedRex2); i++) host.Execute("wait 0.25");
 		Assert.True(Playing(WWConsts.Cutscenes.AcidTouchedRex1) || Playing(WWConsts.Cutscenes.AcidTouchedRex2));
@@ -191,7 +244,7 @@ public class WnetrzeWezaTests : IDisposable {
 	// A drop falls from its spot, splashes on the floor and goes out, to fall again.
 	[Fact]
 	public void AcidDropsFallAndSplashOnTheFloor() {
-		GameHost host = Chamber();
+		GameHost host = Chamber(Throat());
 		GameObject drop = Acid().acidDrop[0];
 		DropRainScript rain = Acid().acidDropScript[0];
 		for (int i = 0; i < 40 && !(drop.activeSelf && !rain.rainSplashParent.gameObject.activeSelf); i++) host.Execute("wait 0.1");
