@@ -7,7 +7,11 @@ using Xunit;
 // talk, the hole out, saving. The rat catches Reksio on his path, so the walks are timed to miss him.
 public class GniazdoSzczurowTests : IDisposable {
 	readonly bool showSubtitles = GameConfig.ShowSubtitles;
-	public void Dispose() { GameConfig.ShowSubtitles = showSubtitles; }
+	// The walks are timed at a walk, as a location started by name has them (only the menu reads the
+	// run option, GameConfig.ReadOptionValues), whatever a test before through the menu left set.
+	readonly bool alwaysRun = GameConfig.AlwaysRun;
+	public GniazdoSzczurowTests() { GameConfig.AlwaysRun = false; }
+	public void Dispose() { GameConfig.ShowSubtitles = showSubtitles; GameConfig.AlwaysRun = alwaysRun; }
 
 	static AdventureManager M { get { return AdventureManager.Instance; } }
 	static AdventureState State(AdventureItemType item) { return M.FindItem(item).CurrentState; }
