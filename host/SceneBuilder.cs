@@ -96,6 +96,13 @@ public static partial class SceneBuilder {
 	// drop one end of a door's points and still walk two: RuchOporuScript.5.cs).
 	static readonly Dictionary<string, int> sceneDoorPoints = new Dictionary<string, int> { { "RuchOporu", 3 } };
 
+	// Colliders that the scene file drew, hidden until a cutscene shows them (the scene, their names'
+	// start): the snake's movable tentacles, which their use cutscenes show open
+	// (EnableRendererCollidersId).
+	static readonly Dictionary<string, string> drawnColliders = new Dictionary<string, string> {
+		{ "WnetrzeWeza", "MackaRuchoma" },
+	};
+
 	// A script of a scene file on the object of its table that it stands for (scene, object, script):
 	// the snake's liver hole (WWConsts.Objects.LiverHole), whose script plays its talk when a body enters
 	// the hole's trigger box; the lake's statue (DnoJezioraConsts.Objects.PomnikScript).
@@ -105,6 +112,8 @@ public static partial class SceneBuilder {
 		// The acid that drips in the snake's acid chamber (path 1, where WnetrzeWezaScript starts it; it
 		// finds it by type, no table names it): an object of its own, the floor its drops fall on.
 		new[] { "WnetrzeWeza", "AcidScript", "AcidScript", "1" },
+		// The mole king idles by cutscenes (GniazdoSzczurow.odlaczenieKlatki switches them off).
+		new[] { "GniazdoSzczurow", "KrolObject", "CutsceneIdleBehaviour" },
 	};
 
 	public static void Build(string scene) {
@@ -154,6 +163,9 @@ public static partial class SceneBuilder {
 		if (snake != null) snake.emmiter.gameObject.AddComponent<ParticleScript>().particle = snake.emmiter.transform;
 		LiverHoleScript hole = Find<LiverHoleScript>();
 		if (hole != null) hole.gameObject.AddComponent<BoxCollider>().isTrigger = true;
+		// The duck that the king holds in the water, a picture hidden until he is given it.
+		GniazdoSzczurow nest = Find<GniazdoSzczurow>();
+		if (nest != null) nest.kaczkaKrol.AddComponent<MeshRenderer>().enabled = false;
 		// The game's UI hangs two levels under the UI's root, 100 units in front of the UI camera at
 		// the centre of its view (the map opens under that root: GameUI.CreateMapUI).
 		GameUI ui = Find<GameUI>();
@@ -322,6 +334,10 @@ public static partial class SceneBuilder {
 		string[] bone;
 		if (modelBones.TryGetValue(scene, out bone)) Make(bone[1]).transform.parent = made.Find(m => m.name == bone[0]).transform.GetChild(0);
 		location.Colliders = Table<ObserverCollider>(consts, "Colliders", ref slot, go => Clickable(go));
+		string drawn;
+		if (drawnColliders.TryGetValue(scene, out drawn))
+			foreach (ObserverCollider c in location.Colliders)
+				if (c.name.StartsWith(drawn)) Get<MeshRenderer>(c.gameObject).enabled = false;
 		location.Animations = Table<Animation2D>(consts, "Animations", ref slot, go => Get<Animation2D>(go));
 		location.Nodes = Table<Node>(consts, "Nodes", ref slot, go => Get<Node>(go));
 		int paths = Math.Max(1, Names(consts, "Paths").Count + Names(consts, "Path").Count);
