@@ -290,7 +290,8 @@ public class RynekTests : IDisposable {
 		PlayOut(host, "click BiancaObject", RynekConsts.Cutscenes.epizod2_bianca_talk_5);
 	}
 
-	// The host starts the market in episode 2, its first; the later episode's start is set in code.
+	// The later episode's start, set in code: the market's scene holds episode 2, and no file moves
+	// a running game on into episode 3 or 5 (a new game of theirs starts elsewhere).
 	static void Episode(AdventureTrigger start, Episode episode) {
 		M.CurrentEpisode = episode;
 		M.Trigger(start);
