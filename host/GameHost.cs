@@ -94,8 +94,10 @@ public class GameHost {
 		foreach (Camera c in UnityEngine.Object.FindObjectsOfType(typeof(Camera))) if (c.enabled) cameras.Add(c);
 		cameras.Sort((a, b) => b.depth.CompareTo(a.depth));
 		Camera2D scene = (Camera2D)UnityEngine.Object.FindObjectOfType(typeof(Camera2D));
-		foreach (GameObject go in Engine.SceneObjects) {
-			if (go.name != name || !go.activeInHierarchy) continue;
+		// Of several objects so named, those that `show` lists come first.
+		List<GameObject> named = new List<GameObject>(Engine.SceneObjects).FindAll(go => go.name == name && go.activeInHierarchy);
+		named.Sort((a, b) => Shown(b).CompareTo(Shown(a)));
+		foreach (GameObject go in named) {
 			why = "not on screen " + name + "\n";
 			if (go.transform.lossyScale.x == 0f || go.transform.lossyScale.y == 0f) continue;
 			foreach (Camera cam in cameras) {
@@ -126,9 +128,9 @@ public class GameHost {
 			if (!go.activeInHierarchy) continue;
 			// Scaled down to nothing, an object shows nothing.
 			if (go.transform.lossyScale.x == 0f || go.transform.lossyScale.y == 0f) continue;
+			if (!Shown(go)) continue;
 			Renderer r = go.renderer;
 			string text = VisibleText(go);
-			if ((r == null || !r.enabled) && text == null) continue;
 			sb.Append(go.name).Append(' ').Append(go.transform.position.ToString());
 			if (r != null && r.enabled && r.material.mainTexture != null) sb.Append(" texture ").Append(r.material.mainTexture.name);
 			if (text != null) sb.Append(" \"").Append(text.Replace("\n", "\\n")).Append('"');
@@ -136,6 +138,8 @@ public class GameHost {
 		}
 		return sb.ToString();
 	}
+
+	static bool Shown(GameObject go) { return go.renderer != null && go.renderer.enabled || VisibleText(go) != null; }
 
 	static string VisibleText(GameObject go) {
 		GUIText gt = go.guiText;

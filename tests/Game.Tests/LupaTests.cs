@@ -20,7 +20,7 @@ public class LupaTests {
 		return host;
 	}
 
-	// Holds the magnifier by its handle, moves it over the point, lets it go.
+	// Holds the magnifier by its handle, moves it over a point that no object marks, lets it go.
 	static void MoveMagnifier(GameHost host, Vector3 to) {
 		Camera ui = GameObject.Find("UICam").camera;
 		Input.SetMousePosition(ui.WorldToScreenPoint(MagnifierScript.Instance.hitch.transform.position));
@@ -33,12 +33,13 @@ public class LupaTests {
 		host.Execute("wait 0.1");
 	}
 
-	// The photo opened, the magnifier over its detail and the crosshair pressed.
+	// The photo opened, the magnifier dragged over its detail (the open photo's details are the ones
+	// so named that the screen shows) and the crosshair pressed.
 	internal static void Find(GameHost host, int photo, int detail) {
 		host.Execute("click Photo" + photo);
-		host.Execute("wait 1");
-		MoveMagnifier(host, Detail(photo, detail).position);
-		host.Execute("wait 10");
+		host.Execute("wait 3");
+		host.Execute("drag hitch " + detail);
+		host.Execute("wait 5");
 		host.Execute("click crosshair");
 		host.Execute("wait 10");
 	}
@@ -128,8 +129,8 @@ public class LupaTests {
 		Assert.Contains(new[] { L.kr_lp031, L.kr_lp033, L.fe_lp035 }, HostRun.Playing);
 		for (int j = 0; j < 6; j++) Assert.False(M.CheckLupaDetail(0, j));
 		host.Execute("wait 10");
-		MoveMagnifier(host, Detail(0, 0).position);
-		host.Execute("wait 10");
+		host.Execute("drag hitch 0");
+		host.Execute("wait 5");
 		host.Execute("click crosshair");
 		host.Execute("wait 0.5");
 		Assert.True(HostRun.Playing(L.kr_lp008));
