@@ -91,7 +91,8 @@ public class AdventureCoreTests {
 		host.Execute("wait 1");
 		DoorDescription door = Manager.CurrentScene.Doors[0];
 		Assert.Equal(19, door.DoorId);
-		Manager.CutsceneScript.PlayCutsceneOnce(door.CutsceneId);
+		host.Execute("click door_0");
+		Assert.Equal(door.CutsceneId, Playing());
 		host.Execute("wait 15");
 		Assert.Equal(-1, Playing());
 		Vector3 outside = Manager.CurrentScene.Doors[door.DoorId].WalkPoints[0].transform.position;
