@@ -1,26 +1,22 @@
-using UnityEngine;
-
 /// <summary>
 /// The magnetic hook lying at the dump (Wysypisko). Kretes picks it up (haczyk_take fires
 /// Verb_HaczykTake and finishes E2_HaczykTask): it leaves the scene for the inventory bar. At the
-/// market it goes onto the fishing rod (Verb_RynekWedkaHaczykMix).
+/// market it goes onto the fishing rod (Verb_RynekWedkaHaczykMix). See RzeczWysypisko.
 /// </summary>
 [AdventureItem(AdventureItemType.Haczyk)]
-public class Haczyk : AdventureItem
+public class Haczyk : RzeczWysypisko
 {
-	// The bar button's frame (the art's numbering is not here).
 	public Haczyk()
-		: base(Location.Wysypisko, AdventureItemType.Haczyk, ObjectType.Item, AdventureItemFlags.CanHighlight, new int[] { 0 })
+		: base(AdventureItemType.Haczyk, WysypiskoConsts.Colliders.haczyk)
 	{
 	}
 
-	public Haczyk(GameBinaryReader reader) : base(reader) { }
+	public Haczyk(GameBinaryReader reader) : base(reader, WysypiskoConsts.Colliders.haczyk) { }
 
 	[Trigger(AdventureState.ItemNotSpawnedYet, AdventureTrigger.Verb_HaczykTake, AdventureState.ItemTaken)]
 	public void Wziety(StateEventArgs args)
 	{
-		SetActive(false);
-		DetachObject();
+		TakeFromScene();
 	}
 
 	[Trigger(AdventureState.ItemTaken, AdventureTrigger.Verb_RynekWedkaHaczykMix, AdventureState.ItemUsed)]
@@ -32,30 +28,5 @@ public class Haczyk : AdventureItem
 	public void Wez(VerbEventArgs args)
 	{
 		CutsceneScript.PlayCutsceneOnce(WysypiskoConsts.Cutscenes.haczyk_take);
-	}
-
-	/// <summary>
-	/// Lying at the dump until taken; a taken hook is not there on entry or after a load.
-	/// </summary>
-	[Verb(AdventureVerb.EnterLocation, AdventureState.Any)]
-	public void EnterLocation(Location location)
-	{
-		if (location != ItemLocation)
-			return;
-		ObserverCollider haczyk = ManagerScript.CurrentScene.Colliders[WysypiskoConsts.Colliders.haczyk];
-		if (CurrentState != AdventureState.ItemNotSpawnedYet)
-		{
-			haczyk.gameObject.SetActiveRecursively(false);
-			return;
-		}
-		AddGraphicsObjects(haczyk);
-		AttachObject();
-	}
-
-	[Verb(AdventureVerb.LeaveLocation, AdventureState.Any)]
-	public void LeaveLocation(Location location)
-	{
-		DetachObject();
-		CleanObject();
 	}
 }

@@ -246,4 +246,69 @@ public class WysypiskoTests : IDisposable {
 		host.Execute("click sortowania");
 		Assert.True(Playing(WysypiskoConsts.Cutscenes.sortownia_enter));
 	}
+	// The poster and the spray are taken as they lie; the sign Kretes only looks at until he has
+	// seen the prison wall that he needs it for. Each taken thing leaves the dump for the bar.
+	[Fact]
+	public void ThePosterTheSprayAndTheSignLeaveTheDumpForTheBar() {
+		GameHost host = Free();
+		PlayOut(host, "click znak", WysypiskoConsts.Cutscenes.znak_use);
+		Assert.Equal(AdventureState.ItemNotSpawnedYet, State(AdventureItemType.ZnakWysypisko));
+		// The wall's first look is in the prison, in episode 3: set here.
+		M.Trigger(AdventureTrigger.Verb_ReksioWiezienieOdnaleziony);
+		M.Trigger(AdventureTrigger.Verb_ScianaWiezienieUse);
+		PlayOut(host, "click plakat", WysypiskoConsts.Cutscenes.plakat_take);
+		PlayOut(host, "click sprej", WysypiskoConsts.Cutscenes.sprej_take);
+		PlayOut(host, "click znak", WysypiskoConsts.Cutscenes.znak_take);
+		string screen = host.Execute("show");
+		foreach (AdventureItemType item in new[] { AdventureItemType.PlakatWysypisko, AdventureItemType.Sprej, AdventureItemType.ZnakWysypisko }) {
+			Assert.Equal(AdventureState.ItemTaken, State(item));
+			Assert.Contains(M.GetAdventureItem(item), M.CarriedItems);
+			Assert.Contains("\npod_" + item + " (", screen);
+		}
+		foreach (string thing in new[] { "plakat", "sprej", "znak" }) Assert.Equal("no object " + thing + "\n", host.Execute("click " + thing));
+	}
+
+	// After the pipes Alfredo has his talks in their order up to the sorting job; back from the
+	// hall he pays, then takes Kretes off the job; after it he has his last talk.
+	[Fact]
+	public void AfterThePipesAlfredosLaterTalksComeInTheirOrder() {
+		GameHost host = Free();
+		PlayOut(host, "click Alfredo", WysypiskoConsts.Cutscenes.alfredo_talk_0);
+		PlayOut(host, "click Alfredo", WysypiskoConsts.Cutscenes.alfredo_talk_1);
+		for (int i = 1; i <= 10; i++) {
+			host.Execute("click zawor_" + i);
+			Done(host);
+		}
+		Assert.Equal(AdventureState.NPCTalk2Finished, State(AdventureItemType.AlfredoWy));
+		for (int talk = 3; talk <= 7; talk++) PlayOut(host, "click Alfredo", WysypiskoConsts.Cutscenes.alfredo_talk_3 + talk - 3);
+		Assert.Equal(AdventureState.TaskInProgress, State(AdventureItemType.E2_SortowanieTask));
+		PlayOut(host, "click Alfredo", WysypiskoConsts.Cutscenes.alfredo_talk_9);
+		PlayOut(host, "click sortowania", WysypiskoConsts.Cutscenes.sortownia_enter_first_time);
+		Assert.Equal("Sortownia", Application.loadedLevelName);
+		host.Execute("wait 2");
+		host.Execute("click HelpAnn0");
+		host.Execute("wait 3");
+		host.Execute("click ButtonExit");
+		for (int i = 0; i < 30 && Application.loadedLevelName != "Wysypisko"; i++) host.Execute("wait 1");
+		Assert.True(Playing(WysypiskoConsts.Cutscenes.sortownia_exit));
+		Done(host);
+		PlayOut(host, "click Alfredo", WysypiskoConsts.Cutscenes.alfredo_talk_8);
+		PlayOut(host, "click Alfredo", WysypiskoConsts.Cutscenes.alfredo_talk_10);
+		Assert.Equal(AdventureState.TaskFinished, State(AdventureItemType.E2_SortowanieTask));
+		PlayOut(host, "click Alfredo", WysypiskoConsts.Cutscenes.alfredo_talk_11);
+		PlayOut(host, "click Alfredo", WysypiskoConsts.Cutscenes.alfredo_talk_11);
+	}
+
+	[Fact]
+	public void KretesOpensTheBackDoorThenGoesThroughItIntoTheResistancesHideout() {
+		GameHost host = Free();
+		PlayOut(host, "click drzwi_close", WysypiskoConsts.Cutscenes.drzwi_open);
+		Assert.Equal(AdventureState.DoorOpened, State(AdventureItemType.DrzwiWysypisko));
+		Assert.Equal("Wysypisko", Application.loadedLevelName);
+		host.Execute("click drzwi_close");
+		Assert.True(Playing(WysypiskoConsts.Cutscenes.enter_ruch_oporu));
+		host.Execute("wait 30");
+		Assert.Equal("RuchOporu", Application.loadedLevelName);
+		Assert.Equal(Location.RuchOporu, M.CurrentLocation);
+	}
 }
