@@ -4,10 +4,11 @@ using UnityEngine;
 /// The doors of the rats' nest as the rat guard uses them. While the rat passes through a door
 /// pair (his door cutscene calls setDoor on both ends, clearDoor when he is out), Reksio's door
 /// cutscene for either end aborts (door_N, read by name), so the two never meet inside a passage.
-/// Not saved: the scene clears the flags when it rebuilds the patrol.
+/// Not saved: the scene clears the flags when it rebuilds the patrol. A click on a door walks Reksio
+/// through it (DrzwiLokacji).
 /// </summary>
 [AdventureItem(AdventureItemType.DrzwiGniazdo, AdventureState.ItemSpawned)]
-public class DrzwiGniazdo : AdventureItem
+public class DrzwiGniazdo : DrzwiLokacji
 {
 	/// <summary>
 	/// One flag per door of the nest's Doors (seven pairs).
@@ -15,7 +16,7 @@ public class DrzwiGniazdo : AdventureItem
 	public bool[] DoorStan = new bool[14];
 
 	public DrzwiGniazdo()
-		: base(Location.GniazdoSzczurow, AdventureItemType.DrzwiGniazdo, ObjectType.Item, AdventureItemFlags.Default, null)
+		: base(Location.GniazdoSzczurow, AdventureItemType.DrzwiGniazdo)
 	{
 	}
 

@@ -1,5 +1,6 @@
 using UnityEngine;
 using Xunit;
+using L = SoundSystemEvents.LupaSpeech.Lupa;
 
 // The magnifier (Lupa), reached from the hideout, through the host: its opening with the help on
 // the photo board, the photos its episode and tasks open, the magnifier finding a photo's detail,
@@ -19,7 +20,7 @@ public class LupaTests {
 		return host;
 	}
 
-	// Holds the magnifier by its handle, moves it over the point, lets it go.
+	// Holds the magnifier by its handle, moves it over a point that no object marks, lets it go.
 	static void MoveMagnifier(GameHost host, Vector3 to) {
 		Camera ui = GameObject.Find("UICam").camera;
 		Input.SetMousePosition(ui.WorldToScreenPoint(MagnifierScript.Instance.hitch.transform.position));
@@ -32,12 +33,13 @@ public class LupaTests {
 		host.Execute("wait 0.1");
 	}
 
-	// The photo opened, the magnifier over its detail and the crosshair pressed.
-	static void Find(GameHost host, int photo, int detail) {
+	// The photo opened, the magnifier dragged over its detail (the open photo's details are the ones
+	// so named that the screen shows) and the crosshair pressed.
+	internal static void Find(GameHost host, int photo, int detail) {
 		host.Execute("click Photo" + photo);
-		host.Execute("wait 1");
-		MoveMagnifier(host, Detail(photo, detail).position);
-		host.Execute("wait 10");
+		host.Execute("wait 3");
+		host.Execute("drag hitch " + detail);
+		host.Execute("wait 5");
 		host.Execute("click crosshair");
 		host.Execute("wait 10");
 	}
@@ -113,8 +115,10 @@ public class LupaTests {
 		Assert.True(Tick(3, 1).gameObject.activeSelf);
 	}
 
+	// The crosshair over no detail finds nothing and says one of the no-detail lines; over a detail,
+	// that detail's own line.
 	[Fact]
-	public void TheCrosshairOverNoDetailFindsNothing() {
+	public void TheCrosshairSaysTheNoDetailLineOverNothingAndTheDetailsLineOverADetail() {
 		GameHost host = Free();
 		host.Execute("click Photo0");
 		host.Execute("wait 1");
@@ -122,7 +126,14 @@ public class LupaTests {
 		host.Execute("wait 10");
 		host.Execute("click crosshair");
 		host.Execute("wait 0.5");
+		Assert.Contains(new[] { L.kr_lp031, L.kr_lp033, L.fe_lp035 }, HostRun.Playing);
 		for (int j = 0; j < 6; j++) Assert.False(M.CheckLupaDetail(0, j));
+		host.Execute("wait 10");
+		host.Execute("drag hitch 0");
+		host.Execute("wait 5");
+		host.Execute("click crosshair");
+		host.Execute("wait 0.5");
+		Assert.True(HostRun.Playing(L.kr_lp008));
 	}
 
 	[Fact]
