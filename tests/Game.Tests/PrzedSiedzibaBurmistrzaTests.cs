@@ -233,16 +233,23 @@ public class PrzedSiedzibaBurmistrzaTests : IDisposable {
 		Assert.Equal("Rynek", Application.loadedLevelName);
 	}
 
-	// Given the screwdriver he answers a wrong item, and it stays with Kretes.
+	// Given the screwdriver he answers a wrong item, given the identity card his own answer; both
+	// stay with Kretes.
 	[Fact]
-	public void FernandoAnswersAWrongItem() {
+	public void FernandoAnswersTheItemsHeDoesNotTake() {
 		GameConfig.ShowSubtitles = true;
 		GameHost host = Free();
 		TakeScrewdriver(host);
 		UseOn(host, "Srubokret", "FernandoObject");
 		Assert.True(Playing(PSBConsts.Cutscenes.epizod2_fernando_useItem_1));
 		Assert.Contains("[PSB.fe_ps064]", Shown(host, "wait 0"));
-		Assert.True(Carried(AdventureItemType.Srubokret));
+		// The card is fished out at the market, not here.
+		M.AddItemUI(AdventureItemType.Legitymacja);
+		host.Execute("wait 1");
+		UseOn(host, "Legitymacja", "FernandoObject");
+		Assert.True(Playing(PSBConsts.Cutscenes.epizod2_fernando_useLegitymacja_1));
+		Assert.Contains("[PSB.fe_ps059]", Shown(host, "wait 0"));
+		Assert.True(Carried(AdventureItemType.Srubokret) && Carried(AdventureItemType.Legitymacja));
 	}
 
 	// After the market: his long talk once the card task is on, the posters once Kretes must find
