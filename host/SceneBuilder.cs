@@ -92,6 +92,17 @@ public static partial class SceneBuilder {
 			new[] { 3, 7 }, new[] { 4, 6 }, new[] { 4, 10 }, new[] { 5, 11 }, new[] { 5, 8 }, new[] { 6, 9 }, new[] { 6, 6 } } },
 	};
 
+	// Walk points of a location's doors where its script reads more than two (the hideout's guard walks
+	// drop one end of a door's points and still walk two: RuchOporuScript.5.cs).
+	static readonly Dictionary<string, int> sceneDoorPoints = new Dictionary<string, int> { { "RuchOporu", 3 } };
+
+	// Colliders that the scene file drew, hidden until a cutscene shows them (the scene, their names'
+	// start): the snake's movable tentacles, which their use cutscenes show open
+	// (EnableRendererCollidersId).
+	static readonly Dictionary<string, string> drawnColliders = new Dictionary<string, string> {
+		{ "WnetrzeWeza", "MackaRuchoma" },
+	};
+
 	// A script of a scene file on the object of its table that it stands for (scene, object, script):
 	// the snake's liver hole (WWConsts.Objects.LiverHole), whose script plays its talk when a body enters
 	// the hole's trigger box; the lake's statue (DnoJezioraConsts.Objects.PomnikScript).
@@ -323,6 +334,10 @@ public static partial class SceneBuilder {
 		string[] bone;
 		if (modelBones.TryGetValue(scene, out bone)) Make(bone[1]).transform.parent = made.Find(m => m.name == bone[0]).transform.GetChild(0);
 		location.Colliders = Table<ObserverCollider>(consts, "Colliders", ref slot, go => Clickable(go));
+		string drawn;
+		if (drawnColliders.TryGetValue(scene, out drawn))
+			foreach (ObserverCollider c in location.Colliders)
+				if (c.name.StartsWith(drawn)) Get<MeshRenderer>(c.gameObject).enabled = false;
 		location.Animations = Table<Animation2D>(consts, "Animations", ref slot, go => Get<Animation2D>(go));
 		location.Nodes = Table<Node>(consts, "Nodes", ref slot, go => Get<Node>(go));
 		int paths = Math.Max(1, Names(consts, "Paths").Count + Names(consts, "Path").Count);
@@ -415,7 +430,8 @@ public static partial class SceneBuilder {
 	}
 
 	// The location's doors, named by its door cutscenes "door_A_B" (door A leads to door B): each a
-	// point after the scene's objects, on the first walk surface, with two walk points into it. Each
+	// point after the scene's objects, on the first walk surface, with two walk points into it (or as
+	// sceneDoorPoints says). Each
 	// is clicked as the scene's collider from CollidersDoorStart where its table names none there:
 	// the door itself, its box standing over its point on the floor (clear of the floor's own clicks).
 	static DoorDescription[] Doors(BaseAdventureScene location, Type consts) {
@@ -449,8 +465,10 @@ public static partial class SceneBuilder {
 				door.collider.center = new Vector3(0f, 3f, 0f);
 			}
 			if (doors[i] == null) doors[i] = new DoorDescription { DoorId = i, CutsceneId = -1 };
-			doors[i].WalkPoints = new Node[2];
-			for (int j = 0; j < 2; j++) {
+			int points;
+			if (!sceneDoorPoints.TryGetValue(location.name, out points)) points = 2;
+			doors[i].WalkPoints = new Node[points];
+			for (int j = 0; j < points; j++) {
 				doors[i].WalkPoints[j] = Make("Door" + i + "Point" + j, typeof(Node)).GetComponent<Node>();
 				doors[i].WalkPoints[j].transform.position = door.transform.position + new Vector3(0f, 0f, 1f + j);
 			}
