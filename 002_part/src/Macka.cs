@@ -7,7 +7,7 @@ using UnityEngine;
 /// it on the bar: it leaves the scene). Carried, the movable tentacle it fits takes it
 /// (MackiRuchome); the box's take clears the three that fit none off the bar.
 /// </summary>
-public abstract class Macka : AdventureItem
+public abstract class Macka : PrzedmiotDoWzieciaBase
 {
 	/// <summary>
 	/// Its place among the pieces, from 0 (Macka1).
@@ -16,13 +16,13 @@ public abstract class Macka : AdventureItem
 
 	// The bar button's frame (the art's numbering is not here).
 	protected Macka(int index)
-		: base(Location.WnetrzeWeza, AdventureItemType.Macka1 + index, ObjectType.Item, AdventureItemFlags.CanHighlight, new int[] { 0 })
+		: base(Location.WnetrzeWeza, AdventureItemType.Macka1 + index, new int[] { 0 }, WWConsts.Colliders.Macka1 + index)
 	{
 		this.index = index;
 	}
 
 	protected Macka(GameBinaryReader reader, int index)
-		: base(reader)
+		: base(reader, WWConsts.Colliders.Macka1 + index)
 	{
 		this.index = index;
 	}
@@ -33,42 +33,16 @@ public abstract class Macka : AdventureItem
 	}
 
 	/// <summary>
-	/// Called by the class's Take transition.
+	/// There until taken, from the episode's start.
 	/// </summary>
-	protected void TakeFromScene()
+	protected override bool Lezy()
 	{
-		SetActive(false);
-		DetachObject();
+		return CurrentState == AdventureState.ItemNotSpawnedYet || CurrentState == AdventureState.ItemSpawned;
 	}
 
 	[Verb(AdventureVerb.Use, AdventureState.ItemSpawned)]
 	public void Wez(VerbEventArgs args)
 	{
 		CutsceneScript.PlayCutsceneOnce(WWConsts.Cutscenes.Macka1_Take + index);
-	}
-
-	/// <summary>
-	/// There until taken; a taken piece is not there on entry or after a load.
-	/// </summary>
-	[Verb(AdventureVerb.EnterLocation, AdventureState.Any)]
-	public void EnterLocation(Location location)
-	{
-		if (location != ItemLocation)
-			return;
-		ObserverCollider macka = ManagerScript.CurrentScene.Colliders[WWConsts.Colliders.Macka1 + index];
-		if (CurrentState != AdventureState.ItemNotSpawnedYet && CurrentState != AdventureState.ItemSpawned)
-		{
-			macka.gameObject.SetActiveRecursively(false);
-			return;
-		}
-		AddGraphicsObjects(macka);
-		AttachObject();
-	}
-
-	[Verb(AdventureVerb.LeaveLocation, AdventureState.Any)]
-	public void LeaveLocation(Location location)
-	{
-		DetachObject();
-		CleanObject();
 	}
 }

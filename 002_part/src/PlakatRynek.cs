@@ -2,10 +2,10 @@
 /// The poster on the market's wall (the item's own class is not here; written from the scene's
 /// cutscenes): Kretes takes it (epizod2_Plakat_talk_1 fires Verb_RynekPlakat3Take), and it leaves
 /// the wall for the inventory bar.
-/// See PrzedmiotDoWzieciaBase.
+/// See PrzedmiotOdEpizodu2.
 /// </summary>
 [AdventureItem(AdventureItemType.PlakatRynek)]
-public class PlakatRynek : PrzedmiotDoWzieciaBase
+public class PlakatRynek : PrzedmiotOdEpizodu2
 {
 	// The bar button's frame (the art's numbering is not here).
 	public PlakatRynek()

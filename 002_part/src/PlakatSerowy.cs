@@ -2,10 +2,10 @@
 /// The cheese poster at Sergio's stall (the item's own class is not here; written from the scene's
 /// cutscenes): Kretes asks Sergio for it and takes it (epizod2_ramon_plakat_serowy_take fires
 /// Verb_RynekPlakatSerowyTake), and it leaves the stall for the inventory bar.
-/// See PrzedmiotDoWzieciaBase.
+/// See PrzedmiotOdEpizodu2.
 /// </summary>
 [AdventureItem(AdventureItemType.PlakatSerowy)]
-public class PlakatSerowy : PrzedmiotDoWzieciaBase
+public class PlakatSerowy : PrzedmiotOdEpizodu2
 {
 	// The bar button's frame (the art's numbering is not here).
 	public PlakatSerowy()

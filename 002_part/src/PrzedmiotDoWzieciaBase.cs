@@ -1,34 +1,34 @@
 /// <summary>
-/// A thing lying in a location that Kretes takes (RynekPiesos, PlakatRynek, PlakatSerowy; the screws,
-/// SrubkaBase): it lies there from the start of episode 2; clicked, it plays its cutscene (for the
-/// screws only a look); the take cutscene fires the class's Take trigger, and it leaves the scene
-/// (for the inventory bar, where the class is carried itself).
+/// A thing lying in a location that the hero takes (the chute's junk, RupiecZsyp; the dump's
+/// things, RzeczWysypisko; the market's things and the screws, PrzedmiotOdEpizodu2; the snake's
+/// tentacle pieces, Macka): the take cutscene fires the class's Take trigger, and it leaves the
+/// scene (for the inventory bar, where the class is carried itself).
 /// </summary>
 public abstract class PrzedmiotDoWzieciaBase : AdventureItem
 {
 	/// <summary>
-	/// Its collider and the cutscene it plays when clicked (the location's *Consts).
+	/// Its collider (the location's *Consts).
 	/// </summary>
 	private readonly int przedmiotCollider;
-	private readonly int useCutscene;
 
-	protected PrzedmiotDoWzieciaBase(Location location, AdventureItemType item, int[] uiFrames, int przedmiotCollider, int useCutscene)
+	protected PrzedmiotDoWzieciaBase(Location location, AdventureItemType item, int[] uiFrames, int przedmiotCollider)
 		: base(location, item, ObjectType.Item, AdventureItemFlags.CanHighlight, uiFrames)
 	{
 		this.przedmiotCollider = przedmiotCollider;
-		this.useCutscene = useCutscene;
 	}
 
-	protected PrzedmiotDoWzieciaBase(GameBinaryReader reader, int przedmiotCollider, int useCutscene)
+	protected PrzedmiotDoWzieciaBase(GameBinaryReader reader, int przedmiotCollider)
 		: base(reader)
 	{
 		this.przedmiotCollider = przedmiotCollider;
-		this.useCutscene = useCutscene;
 	}
 
-	[Trigger(AdventureState.ItemNotSpawnedYet, AdventureTrigger.StartEpisode2, AdventureState.ItemSpawned)]
-	public void ItemAllowedTransitions(StateEventArgs args)
+	/// <summary>
+	/// Whether it lies in the scene in its current state (untaken: ItemNotSpawnedYet here).
+	/// </summary>
+	protected virtual bool Lezy()
 	{
+		return CurrentState == AdventureState.ItemNotSpawnedYet;
 	}
 
 	/// <summary>
@@ -40,12 +40,6 @@ public abstract class PrzedmiotDoWzieciaBase : AdventureItem
 		DetachObject();
 	}
 
-	[Verb(AdventureVerb.Use, AdventureState.ItemSpawned)]
-	public void Wez(VerbEventArgs args)
-	{
-		CutsceneScript.PlayCutsceneOnce(useCutscene);
-	}
-
 	/// <summary>
 	/// Lying in the scene until taken; a taken one is not there on entry or after a load.
 	/// </summary>
@@ -55,7 +49,7 @@ public abstract class PrzedmiotDoWzieciaBase : AdventureItem
 		if (location != ItemLocation)
 			return;
 		ObserverCollider przedmiot = ManagerScript.CurrentScene.Colliders[przedmiotCollider];
-		if (CurrentState != AdventureState.ItemSpawned)
+		if (!Lezy())
 		{
 			przedmiot.gameObject.SetActiveRecursively(false);
 			return;

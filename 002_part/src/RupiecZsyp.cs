@@ -4,36 +4,24 @@
 /// cutscenes): Reksio takes it (its take cutscene fires the class's Take trigger and puts it on the
 /// bar). Nothing can be used with it while it lies there.
 /// </summary>
-public abstract class RupiecZsyp : AdventureItem
+public abstract class RupiecZsyp : PrzedmiotDoWzieciaBase
 {
 	/// <summary>
-	/// Its collider (ZsypConsts.Colliders) and take cutscene (ZsypConsts.Cutscenes).
+	/// Its take cutscene (ZsypConsts.Cutscenes).
 	/// </summary>
-	private readonly int itemCollider;
 	private readonly int takeCutscene;
 
 	// The bar button's frame (the art's numbering is not here).
 	protected RupiecZsyp(AdventureItemType item, int itemCollider, int takeCutscene)
-		: base(Location.Zsyp, item, ObjectType.Item, AdventureItemFlags.CanHighlight, new int[] { 0 })
+		: base(Location.Zsyp, item, new int[] { 0 }, itemCollider)
 	{
-		this.itemCollider = itemCollider;
 		this.takeCutscene = takeCutscene;
 	}
 
 	protected RupiecZsyp(GameBinaryReader reader, int itemCollider, int takeCutscene)
-		: base(reader)
+		: base(reader, itemCollider)
 	{
-		this.itemCollider = itemCollider;
 		this.takeCutscene = takeCutscene;
-	}
-
-	/// <summary>
-	/// Called by the class's Take transition.
-	/// </summary>
-	protected void TakeFromScene()
-	{
-		SetActive(false);
-		DetachObject();
 	}
 
 	[Verb(AdventureVerb.Use, AdventureState.ItemNotSpawnedYet)]
@@ -46,30 +34,5 @@ public abstract class RupiecZsyp : AdventureItem
 	public void DontUseWith(VerbEventArgs args)
 	{
 		CutsceneScript.PlayCutsceneOnce(GlobalCutscenes.ReksioNoCanDo);
-	}
-
-	/// <summary>
-	/// Lying in the chute until taken; a taken one is not there on entry or after a load.
-	/// </summary>
-	[Verb(AdventureVerb.EnterLocation, AdventureState.Any)]
-	public void EnterLocation(Location location)
-	{
-		if (location != ItemLocation)
-			return;
-		ObserverCollider collider = ManagerScript.CurrentScene.Colliders[itemCollider];
-		if (CurrentState != AdventureState.ItemNotSpawnedYet)
-		{
-			collider.gameObject.SetActiveRecursively(false);
-			return;
-		}
-		AddGraphicsObjects(collider);
-		AttachObject();
-	}
-
-	[Verb(AdventureVerb.LeaveLocation, AdventureState.Any)]
-	public void LeaveLocation(Location location)
-	{
-		DetachObject();
-		CleanObject();
 	}
 }

@@ -3,9 +3,9 @@
 /// WiezienieSrubki in the prison wall, RynekSrubki at the market): by hand he only gets its look
 /// cutscene; with the screwdriver its take cutscene gives the screws (Srubki) and fires the
 /// class's Take trigger, and it leaves the scene. It spawns with episode 2.
-/// See PrzedmiotDoWzieciaBase.
+/// See PrzedmiotOdEpizodu2.
 /// </summary>
-public abstract class SrubkaBase : PrzedmiotDoWzieciaBase
+public abstract class SrubkaBase : PrzedmiotOdEpizodu2
 {
 	/// <summary>
 	/// Its cutscene with the screwdriver (the location's *Consts).
