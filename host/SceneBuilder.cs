@@ -114,6 +114,10 @@ public static partial class SceneBuilder {
 		new[] { "WnetrzeWeza", "AcidScript", "AcidScript", "1" },
 		// The mole king idles by cutscenes (GniazdoSzczurow.odlaczenieKlatki switches them off).
 		new[] { "GniazdoSzczurow", "KrolObject", "CutsceneIdleBehaviour" },
+		// So do Alfredo at the dump and Fernando's prefab (no scene: Prefab() reads it), whose idles the
+		// arrest of the resistance switches off (WysypiskoScript.2.cs).
+		new[] { "Wysypisko", "AlfredoObject", "CutsceneIdleBehaviour" },
+		new[] { "", "fernandoPC", "CutsceneIdleBehaviour" },
 	};
 
 	public static void Build(string scene) {
@@ -604,6 +608,7 @@ public static partial class SceneBuilder {
 			model.AddComponent<Animation>();
 			model.AddComponent<SkinnedMeshRenderer>();
 			model.transform.parent = go.transform;
+			foreach (string[] part in sceneParts) if (part[1] == name) go.AddComponent(game.GetType(part[2]));
 		} else if (path.StartsWith("Prefabs/Hint")) {
 			go.AddComponent<MeshRenderer>();
 			go.AddComponent<Animation2D>();

@@ -311,4 +311,19 @@ public class WysypiskoTests : IDisposable {
 		Assert.Equal("RuchOporu", Application.loadedLevelName);
 		Assert.Equal(Location.RuchOporu, M.CurrentLocation);
 	}
+
+	// In episode 3, after the stone was used at the prison, the guards arrest Fernando and Alfredo
+	// at the dump and take them to the prison. Episode 3 and the stone are the prison's, set here.
+	[Fact]
+	public void AfterTheStoneAtThePrisonTheGuardsArrestTheResistanceAtTheDump() {
+		GameHost host = Free();
+		M.CurrentEpisode = Episode.Episode3;
+		M.Trigger(AdventureTrigger.Verb_KamienUse);
+		M.SetLocation(Location.Wysypisko);
+		host.Execute("wait 1");
+		Assert.True(Playing(WiezienieConsts.Cutscenes.aresztowanie));
+		for (int i = 0; i < 90 && Application.loadedLevelName == "Wysypisko"; i++) host.Execute("wait 1");
+		Assert.True(M.TriggerEnabled(AdventureTrigger.Verb_E3_RuchOporuPojmany));
+		Assert.Equal("Wiezienie", Application.loadedLevelName);
+	}
 }
