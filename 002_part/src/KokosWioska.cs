@@ -7,40 +7,27 @@ using UnityEngine;
 /// PurchawaWioska picks its use cutscene, which fires the class's Use trigger and takes it off the
 /// bar, and from then on it shows there (its puffball object). Anything else Reksio cannot do with it.
 /// </summary>
-public abstract class KokosWioska : AdventureItem
+public abstract class KokosWioska : PrzedmiotDoWzieciaBase
 {
 	/// <summary>
-	/// Its take cutscene (WioskaConsts.Cutscenes), its object on the puffball (WioskaConsts.Objects)
-	/// and its collider (WioskaConsts.Colliders).
+	/// Its take cutscene (WioskaConsts.Cutscenes) and its object on the puffball (WioskaConsts.Objects).
 	/// </summary>
 	private readonly int takeCutscene;
 	private readonly int onPuffball;
-	private readonly int itemCollider;
 
-	// The bar button's frame (the art's numbering is not here).
+	// The bar button's frame (the art's numbering is not here); its collider (WioskaConsts.Colliders).
 	protected KokosWioska(AdventureItemType item, int takeCutscene, int onPuffball, int itemCollider)
-		: base(Location.Wioska, item, ObjectType.Item, AdventureItemFlags.CanHighlight, new int[] { 0 })
+		: base(Location.Wioska, item, new int[] { 0 }, itemCollider)
 	{
 		this.takeCutscene = takeCutscene;
 		this.onPuffball = onPuffball;
-		this.itemCollider = itemCollider;
 	}
 
 	protected KokosWioska(GameBinaryReader reader, int takeCutscene, int onPuffball, int itemCollider)
-		: base(reader)
+		: base(reader, itemCollider)
 	{
 		this.takeCutscene = takeCutscene;
 		this.onPuffball = onPuffball;
-		this.itemCollider = itemCollider;
-	}
-
-	/// <summary>
-	/// Called by the class's Take transition.
-	/// </summary>
-	protected void TakeFromScene()
-	{
-		SetActive(false);
-		DetachObject();
 	}
 
 	[Verb(AdventureVerb.Use, AdventureState.ItemSpawned)]
@@ -56,30 +43,18 @@ public abstract class KokosWioska : AdventureItem
 	}
 
 	/// <summary>
-	/// Lying in the village until taken; once put against the puffball it shows there, on entry and
-	/// after a load.
+	/// Lying in the village until taken.
 	/// </summary>
-	[Verb(AdventureVerb.EnterLocation, AdventureState.Any)]
-	public void EnterLocation(Location location)
+	protected override bool Lezy()
 	{
-		if (location != ItemLocation)
-			return;
-		BaseAdventureScene scene = ManagerScript.CurrentScene;
-		scene.SceneObjects[onPuffball].SetActiveRecursively(CurrentState == AdventureState.ItemFinished);
-		ObserverCollider kokos = scene.Colliders[itemCollider];
-		if (CurrentState != AdventureState.ItemSpawned)
-		{
-			kokos.gameObject.SetActiveRecursively(false);
-			return;
-		}
-		AddGraphicsObjects(kokos);
-		AttachObject();
+		return CurrentState == AdventureState.ItemSpawned;
 	}
 
-	[Verb(AdventureVerb.LeaveLocation, AdventureState.Any)]
-	public void LeaveLocation(Location location)
+	/// <summary>
+	/// Once put against the puffball it shows there, on entry and after a load.
+	/// </summary>
+	protected override void PokazUzyty()
 	{
-		DetachObject();
-		CleanObject();
+		ManagerScript.CurrentScene.SceneObjects[onPuffball].SetActiveRecursively(CurrentState == AdventureState.ItemFinished);
 	}
 }

@@ -8,40 +8,28 @@ using UnityEngine;
 /// loaded onto it (the elephant picks the cutscene, which fires the class's Use trigger). Anything
 /// else Reksio cannot do with it.
 /// </summary>
-public abstract class LadunekSloniaGrota : AdventureItem
+public abstract class LadunekSloniaGrota : PrzedmiotDoWzieciaBase
 {
 	/// <summary>
-	/// Its collider and take cutscene (GrotaWezaConsts), and the scene objects that show it loaded:
-	/// its part on the elephant and, for some, its blocker.
+	/// Its take cutscene (GrotaWezaConsts), and the scene objects that show it loaded: its part on
+	/// the elephant and, for some, its blocker.
 	/// </summary>
-	private readonly int itemCollider;
 	private readonly int takeCutscene;
 	private readonly int[] loadedObjects;
 
-	// The bar button's frame (the art's numbering is not here).
+	// The bar button's frame (the art's numbering is not here); its collider (GrotaWezaConsts).
 	protected LadunekSloniaGrota(AdventureItemType item, int itemCollider, int takeCutscene, params int[] loadedObjects)
-		: base(Location.GrotaWeza, item, ObjectType.Item, AdventureItemFlags.CanHighlight, new int[] { 0 })
+		: base(Location.GrotaWeza, item, new int[] { 0 }, itemCollider)
 	{
-		this.itemCollider = itemCollider;
 		this.takeCutscene = takeCutscene;
 		this.loadedObjects = loadedObjects;
 	}
 
 	protected LadunekSloniaGrota(GameBinaryReader reader, int itemCollider, int takeCutscene, params int[] loadedObjects)
-		: base(reader)
+		: base(reader, itemCollider)
 	{
-		this.itemCollider = itemCollider;
 		this.takeCutscene = takeCutscene;
 		this.loadedObjects = loadedObjects;
-	}
-
-	/// <summary>
-	/// Called by the class's Take transition.
-	/// </summary>
-	protected void TakeFromScene()
-	{
-		SetActive(false);
-		DetachObject();
 	}
 
 	[Verb(AdventureVerb.Use, AdventureState.ItemSpawned)]
@@ -57,33 +45,22 @@ public abstract class LadunekSloniaGrota : AdventureItem
 	}
 
 	/// <summary>
-	/// Lying in the scene until taken; once loaded, its objects on the elephant show again on entry
-	/// and after a load.
+	/// Lying in the scene until taken.
 	/// </summary>
-	[Verb(AdventureVerb.EnterLocation, AdventureState.Any)]
-	public void EnterLocation(Location location)
+	protected override bool Lezy()
 	{
-		if (location != ItemLocation)
-			return;
-		ObserverCollider item = ManagerScript.CurrentScene.Colliders[itemCollider];
+		return CurrentState == AdventureState.ItemSpawned;
+	}
+
+	/// <summary>
+	/// Once loaded, its objects on the elephant show again on entry and after a load.
+	/// </summary>
+	protected override void PokazUzyty()
+	{
 		if (CurrentState == AdventureState.ItemFinished)
 		{
 			foreach (int loaded in loadedObjects)
 				ManagerScript.CurrentScene.SceneObjects[loaded].SetActiveRecursively(true);
 		}
-		if (CurrentState != AdventureState.ItemSpawned)
-		{
-			item.gameObject.SetActiveRecursively(false);
-			return;
-		}
-		AddGraphicsObjects(item);
-		AttachObject();
-	}
-
-	[Verb(AdventureVerb.LeaveLocation, AdventureState.Any)]
-	public void LeaveLocation(Location location)
-	{
-		DetachObject();
-		CleanObject();
 	}
 }

@@ -1,7 +1,8 @@
 /// <summary>
 /// A thing lying in a location that the hero takes (the chute's junk, RupiecZsyp; the dump's
 /// things, RzeczWysypisko; the market's things and the screws, PrzedmiotOdEpizodu2; the snake's
-/// tentacle pieces, Macka): the take cutscene fires the class's Take trigger, and it leaves the
+/// tentacle pieces, Macka; the village's coconuts, KokosWioska; the cave's load for the elephant,
+/// LadunekSloniaGrota): the take cutscene fires the class's Take trigger, and it leaves the
 /// scene (for the inventory bar, where the class is carried itself).
 /// </summary>
 public abstract class PrzedmiotDoWzieciaBase : AdventureItem
@@ -32,6 +33,13 @@ public abstract class PrzedmiotDoWzieciaBase : AdventureItem
 	}
 
 	/// <summary>
+	/// On entering its location, before it is laid in the scene or hidden: what shows it used.
+	/// </summary>
+	protected virtual void PokazUzyty()
+	{
+	}
+
+	/// <summary>
 	/// Called by the class's Take transition.
 	/// </summary>
 	protected void TakeFromScene()
@@ -48,6 +56,7 @@ public abstract class PrzedmiotDoWzieciaBase : AdventureItem
 	{
 		if (location != ItemLocation)
 			return;
+		PokazUzyty();
 		ObserverCollider przedmiot = ManagerScript.CurrentScene.Colliders[przedmiotCollider];
 		if (!Lezy())
 		{
