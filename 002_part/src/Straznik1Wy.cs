@@ -1,40 +1,16 @@
-using UnityEngine;
-
 /// <summary>
-/// The first guard of the arrest at the dump (he catches Fernando) in episode 3, once the stone was
-/// used at the prison (WysypiskoScript.AresztowanieRuchuOporu; its Initialize makes the object). The
-/// item's own class is not here; written from the arrest cutscene (WysypiskoScript.3.cs), which
-/// only walks and animates him.
+/// The first guard of the arrest at the dump (he catches Fernando); see StraznikWyBase.
 /// </summary>
 [AdventureItem(AdventureItemType.Straznik1Wy)]
-public class Straznik1Wy : StraznikBase
+public class Straznik1Wy : StraznikWyBase
 {
 	public Straznik1Wy()
-		: base(Location.Wysypisko, AdventureItemType.Straznik1Wy)
+		: base(AdventureItemType.Straznik1Wy, WysypiskoConsts.Objects.straznik1Wy, WysypiskoConsts.Objects.straznik1Start)
 	{
 	}
 
 	public Straznik1Wy(GameBinaryReader reader)
-		: base(reader)
+		: base(reader, WysypiskoConsts.Objects.straznik1Wy, WysypiskoConsts.Objects.straznik1Start)
 	{
-	}
-
-	public override void Write(GameBinaryWriter writer)
-	{
-		base.Write(writer);
-	}
-
-	[Verb(AdventureVerb.EnterLocation, AdventureState.Any)]
-	public void EnterLocation(Location location)
-	{
-		if (location == ItemLocation && ((WysypiskoScript)ManagerScript.CurrentScene).AresztowanieRuchuOporu)
-			InitNPC(WysypiskoConsts.Objects.straznik1Wy, WysypiskoConsts.Objects.straznik1Start, 0);
-	}
-
-	[Verb(AdventureVerb.LeaveLocation, AdventureState.Any)]
-	public void LeaveLocation(Location location)
-	{
-		DetachObject();
-		CleanObject();
 	}
 }
