@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Reflection;
 using System.Text;
 using UnityEngine;
@@ -94,9 +95,8 @@ public class GameHost {
 		foreach (Camera c in UnityEngine.Object.FindObjectsOfType(typeof(Camera))) if (c.enabled) cameras.Add(c);
 		cameras.Sort((a, b) => b.depth.CompareTo(a.depth));
 		Camera2D scene = (Camera2D)UnityEngine.Object.FindObjectOfType(typeof(Camera2D));
-		// Of several objects so named, those that `show` lists come first.
-		List<GameObject> named = new List<GameObject>(Engine.SceneObjects).FindAll(go => go.name == name && go.activeInHierarchy);
-		named.Sort((a, b) => Shown(b).CompareTo(Shown(a)));
+		// Of several objects so named, those that `show` lists come first, each in the scene's order.
+		IEnumerable<GameObject> named = Engine.SceneObjects.Where(go => go.name == name && go.activeInHierarchy).OrderByDescending(Shown);
 		foreach (GameObject go in named) {
 			why = "not on screen " + name + "\n";
 			if (go.transform.lossyScale.x == 0f || go.transform.lossyScale.y == 0f) continue;
