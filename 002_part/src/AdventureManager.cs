@@ -522,7 +522,7 @@ public class AdventureManager : MonoBehaviour {
 	/// <summary>
 	/// The episode's start trigger.
 	/// </summary>
-	private void StartEpisode(Episode episode) {
+	public void StartEpisode(Episode episode) {
 		switch (episode) {
 			case Episode.Episode1: Trigger(AdventureTrigger.StartEpisode1); break;
 			case Episode.Episode2: Trigger(AdventureTrigger.StartEpisode2); break;

@@ -196,9 +196,9 @@ public class GniazdoSzczurowTests : IDisposable {
 	// hole on L2_L, which is no way out before; there the caged king is only tried until the scissors
 	// cut him free into the water; he turns down the flat duck, and Reksio will not fill the shaft
 	// while he has none; pumped up, he takes it, the shaft filled floats him up, and Reksio follows
-	// him through the hole to Epizod. The rat catches Reksio on his way as he patrols.
+	// him through the hole; the episode scene goes on to the Outro. The rat catches Reksio on his way as he patrols.
 	[Fact]
-	public void TheKingLoweredFreedAndFloatedUpWithTheDuckLeavesThroughTheHoleToEpizod() {
+	public void TheKingLoweredFreedAndFloatedUpWithTheDuckLeavesThroughTheHoleToTheOutro() {
 		GameHost host = Entered();
 		Sees(host, L2_L, "click otwor", GlobalCutscenes.ReksioNoCanDo);
 		Take(host, L3, "kaczka", AdventureItemType.Kaczka);
@@ -224,7 +224,7 @@ public class GniazdoSzczurowTests : IDisposable {
 		Visit(host, L2_P, "click motylek2", () => State(AdventureItemType.KrolKretow) == AdventureState.KrolPlywa);
 		Sees(host, L2_L, "click otwor", GniazdoSzczurowConsts.Cutscenes.krol_na_wolnosci);
 		host.Execute("wait 40");
-		Assert.Equal("Epizod", Application.loadedLevelName);
+		Assert.Equal("Outro_EN", Application.loadedLevelName);
 	}
 
 	// A door clicked leads to the paired door's floor; once the rat goes into the passage of doors 4

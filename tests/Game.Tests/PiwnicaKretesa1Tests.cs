@@ -104,7 +104,7 @@ public class PiwnicaKretesa1Tests : IDisposable {
 	}
 
 	[Fact]
-	public void WithTheTowerBuiltTheHookLeadsOutAndTheSaveIsInTheNextLocation() {
+	public void WithTheTowerBuiltTheHookLeadsThroughTheEpisodeSceneToTheSecondCellarAndSoDoesItsSave() {
 		GameHost host = Free();
 		Push(host);
 		host.Execute("click Obraz");
@@ -122,12 +122,16 @@ public class PiwnicaKretesa1Tests : IDisposable {
 		host.Execute("click Haczyk");
 		Assert.True(Playing(Piwnica1Consts.Cutscenes.haczyk_exit));
 		host.Execute("wait 25");
-		Assert.Equal("Epizod", Application.loadedLevelName);
+		Assert.Equal("PiwnicaKretesa2", Application.loadedLevelName);
+		Assert.Equal(Episode.Episode2, M.CurrentEpisode);
+		Assert.True(Playing(Piwnica2Consts.Cutscenes.wstep));
 		Assert.Equal(AdventureState.ItemFinished, State(AdventureItemType.HaczykPiwnica1));
+		// The save was made in the episode scene: loaded, it goes on to the second cellar again.
 		Assert.True(M.QuickLoad());
 		host.Execute("wait 2");
-		Assert.Equal("Epizod", Application.loadedLevelName);
-		Assert.Equal(AdventureState.ItemFinished, State(AdventureItemType.HaczykPiwnica1));
+		Assert.Equal("PiwnicaKretesa2", Application.loadedLevelName);
+		Assert.Equal(Episode.Episode2, M.CurrentEpisode);
+		Assert.True(Playing(Piwnica2Consts.Cutscenes.wstep));
 	}
 
 	[Fact]

@@ -123,8 +123,10 @@ public class SiedzibaBurmistrzaTests : IDisposable {
 		Finish(host);
 		host.Execute("click wyjscie");
 		Assert.True(Playing(SiedzibaConsts.Cutscenes.wyjscie_e2));
-		for (int i = 0; i < 60 && Application.loadedLevelName == "SiedzibaBurmistrza"; i++) host.Execute("wait 1");
-		Assert.Equal("Epizod", Application.loadedLevelName);
+		for (int i = 0; i < 60 && Application.loadedLevelName != "PrzedSiedzibaBurmistrza"; i++) host.Execute("wait 1");
+		Assert.Equal("PrzedSiedzibaBurmistrza", Application.loadedLevelName);
+		Assert.Equal(Episode.Episode3, M.CurrentEpisode);
+		Assert.True(Playing(PSBConsts.Cutscenes.epizod3_kretes_talk_1));
 	}
 
 	[Fact]

@@ -125,7 +125,9 @@ public class SklepienieTests : IDisposable {
 		host.Execute("click lina");
 		Assert.True(Playing(SklepienieConsts.Cutscenes.Kretes_Lina_talk_3));
 		for (int i = 0; i < 60 && Application.loadedLevelName == "Sklepienie"; i++) host.Execute("wait 1");
-		Assert.Equal("Epizod", Application.loadedLevelName);
+		Assert.Equal("GniazdoSzczurow", Application.loadedLevelName);
+		Assert.Equal(Episode.Episode6, M.CurrentEpisode);
+		Assert.True(Playing(GniazdoSzczurowConsts.Cutscenes.reksio_enter));
 		Assert.Equal(AdventureState.TaskFinished, State(AdventureItemType.E6_ZdemaskowacBurmistrzaTask));
 	}
 

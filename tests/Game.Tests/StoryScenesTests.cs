@@ -50,10 +50,11 @@ public class StoryScenesTests : IDisposable {
 	}
 
 	[Fact]
-	public void FreeingReksioPlaysTheEscapeWithItsLinesThenGoesToTheEpisodeScene() {
+	public void FreeingReksioPlaysTheEscapeWithItsLinesThenTheFourthEpisodeBegins() {
 		GameHost host = HostRun.Start("Wiezienie");
 		host.Execute("wait 1");
 		E3_UwolnicReksiaTask task = (E3_UwolnicReksiaTask)AdventureManager.Instance.AdventureObjects[(int)AdventureItemType.E3_UwolnicReksiaTask];
+		AdventureManager.Instance.CurrentEpisode = Episode.Episode3; // the escape ends episode 3
 		task.CurrentState = AdventureState.TaskFinished;
 		task.CheckPlayMovie();
 		host.Execute("wait 3.5");
@@ -62,8 +63,8 @@ public class StoryScenesTests : IDisposable {
 		Assert.Equal(new[] { "na_wi117", "na_wi118", "al_wi119", "fe_wi120", "s1_wi121", "s2_wi122", "na_wi123", "na_ws179", "s1_ws180",
 			"s2_ws181", "na_ws182", "s1_ws193", "s1_ws194", "s1_ws195", "na_ws196", "s1_ws197", "s2_ws198" }, lines);
 		host.Execute(Wait(SceneBuilder.MovieLength - 100f));
-		Assert.StartsWith("scene Epizod", host.Execute("show"));
-		Assert.Equal(Location.Epizod, AdventureManager.Instance.CurrentLocation);
+		Assert.StartsWith("scene Zsyp", host.Execute("show"));
+		Assert.Equal(Episode.Episode4, AdventureManager.Instance.CurrentEpisode);
 	}
 
 	[Fact]

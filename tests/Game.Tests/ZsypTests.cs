@@ -63,7 +63,9 @@ public class ZsypTests : IDisposable {
 		host.Execute("click balon");
 		Assert.True(Playing(ZsypConsts.Cutscenes.balon_use_with));
 		host.Execute("wait 30");
-		Assert.Equal("Epizod", Application.loadedLevelName);
+		Assert.Equal("Wysypisko", Application.loadedLevelName);
+		Assert.Equal(Episode.Episode5, M.CurrentEpisode);
+		Assert.True(Playing(WysypiskoConsts.Cutscenes.episode5enter));
 		Assert.False(M.ContainsItemUI(AdventureItemType.PastoralWioska));
 	}
 
