@@ -299,9 +299,18 @@ public class WysypiskoTests : IDisposable {
 		PlayOut(host, "click Alfredo", WysypiskoConsts.Cutscenes.alfredo_talk_11);
 	}
 
+	// Before episode 3 (the hideout's first) the back door can't be used; from it on, Kretes back at
+	// the dump from the hideout opens it and goes through.
 	[Fact]
-	public void KretesOpensTheBackDoorThenGoesThroughItIntoTheResistancesHideout() {
+	public void KretesOpensTheBackDoorFromEpisodeThreeThenGoesThroughItIntoTheResistancesHideout() {
 		GameHost host = Free();
+		PlayOut(host, "click drzwi_close", GlobalCutscenes.KretesNoCanDo);
+		Assert.Equal(AdventureState.ItemNotSpawnedYet, State(AdventureItemType.DrzwiWysypisko));
+		host = HostRun.Start("RuchOporu");
+		host.Execute("wait 25");
+		host.Execute("click EnterExit");
+		host.Execute("wait 25");
+		Done(host);
 		PlayOut(host, "click drzwi_close", WysypiskoConsts.Cutscenes.drzwi_open);
 		Assert.Equal(AdventureState.DoorOpened, State(AdventureItemType.DrzwiWysypisko));
 		Assert.Equal("Wysypisko", Application.loadedLevelName);
