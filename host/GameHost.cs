@@ -86,8 +86,8 @@ public class GameHost {
 
 	// The screen point of the object NAME: the centre of the part of its collider (else its place) that
 	// a camera showing its layer shows, the top camera first; of several objects so named, the one
-	// that the screen shows. Returns null, or why there is none: no such object, or it is not on
-	// screen (outside the cameras' views, or scaled down to nothing).
+	// that the screen shows ("NAME#K": the K-th of them). Returns null, or why there is none: no such
+	// object, or it is not on screen (outside the cameras' views, or scaled down to nothing).
 	static string ScreenPoint(string name, out Vector3 point) {
 		point = Vector3.zero;
 		string why = "no object " + name + "\n";
@@ -96,7 +96,9 @@ public class GameHost {
 		cameras.Sort((a, b) => b.depth.CompareTo(a.depth));
 		Camera2D scene = (Camera2D)UnityEngine.Object.FindObjectOfType(typeof(Camera2D));
 		// Of several objects so named, those that `show` lists come first, each in the scene's order.
-		IEnumerable<GameObject> named = Engine.SceneObjects.Where(go => go.name == name && go.activeInHierarchy).OrderByDescending(Shown);
+		string[] part = name.Split('#');
+		int nth = part.Length > 1 ? int.Parse(part[1]) : 1;
+		IEnumerable<GameObject> named = Engine.SceneObjects.Where(go => go.name == part[0] && go.activeInHierarchy).OrderByDescending(Shown).Skip(nth - 1);
 		foreach (GameObject go in named) {
 			why = "not on screen " + name + "\n";
 			if (go.transform.lossyScale.x == 0f || go.transform.lossyScale.y == 0f) continue;

@@ -182,6 +182,18 @@ public static partial class SceneBuilder {
 			// Where its bar shows (GameUI's show sequences), at the UI's depth (as the map: CreateMapUI).
 			ui.transform.localPosition = new Vector3(0f, -17.133f, -90f);
 		}
+		// The hints' look-around (HintUI) reads the cursor's point in CameraPlane's space as the place
+		// of the camera: the plane maps the UI camera's view onto the scene's picture, which the camera
+		// moves over, at the camera's depth (the cursor lies at depth 0).
+		HintUI hints = Find<HintUI>();
+		if (hints != null) {
+			Camera view = UICamera();
+			BoxCollider picture = (BoxCollider)made.Find(m => m.name == "ScenePlane").collider;
+			Vector3 scale = new Vector3(2f * view.orthographicSize * view.aspect / picture.size.x, 2f * view.orthographicSize / picture.size.y, 1f);
+			Vector3 from = view.transform.position, to = picture.transform.position;
+			hints.CameraPlane.localScale = scale;
+			hints.CameraPlane.position = new Vector3(from.x, from.y, 0f) - Vector3.Scale(scale, new Vector3(to.x, to.y, cam.transform.position.z));
+		}
 		SoundData.Attach(Find<SoundSystem>(), Find<SubtitlesManager>());
 		foreach (GameObject go in made.ToArray()) if (!hidden.Contains(go)) go.SetActive(true);
 	}
@@ -210,8 +222,8 @@ public static partial class SceneBuilder {
 
 	// The main menu: its boards (the camera moves between their backgrounds), each board's buttons
 	// numbered and named by the script's enums (each with a highlight as child 0, a volume slider's
-	// pointer), the six save slots, the popups (hidden until opened), the texts it sets (up to 7),
-	// the load effect's material, and the cursor, touch and sound objects.
+	// pointer), the six save slots, the popups and their blocker (hidden until opened), the texts it
+	// sets (up to 7), the load effect's material, and the cursor, touch and sound objects.
 	static void BuildMenu(string scene, GameObject cam) {
 		Make("CursorUI", typeof(CursorUI));
 		Make("DragObserver", typeof(DragObserver));
@@ -244,6 +256,13 @@ public static partial class SceneBuilder {
 		menu.passwordPopup = Popup(new PasswordPopup());
 		menu.forgotPopup = Popup(new ForgotPopup());
 		menu.infoPopup = Popup(new InfoPopup());
+		// The blocker that the menu shows with its popups: a box over its camera's view, in front of the
+		// boards, that takes their presses.
+		menu.facebookCollider = Make("facebookCollider", typeof(BoxCollider), typeof(ObserverCollider));
+		menu.facebookCollider.transform.parent = cam.transform;
+		menu.facebookCollider.transform.localPosition = new Vector3(0f, 0f, 9f);
+		menu.facebookCollider.collider.size = new Vector3(2f * cam.camera.orthographicSize * cam.camera.aspect, 2f * cam.camera.orthographicSize, 0f);
+		hidden.Add(menu.facebookCollider);
 		menu.SpriteTextElements = new SpriteText[8];
 		for (int i = 0; i < menu.SpriteTextElements.Length; i++) menu.SpriteTextElements[i] = Make("SpriteText" + i, typeof(SpriteText)).GetComponent<SpriteText>();
 	}
@@ -743,6 +762,10 @@ public static partial class SceneBuilder {
 		return go;
 	}
 
+	// The buttons that the hints leave pressable (HintUI narrows touches to the HintGUI layer): the
+	// hint button and the hints' toggle, which GameUI keeps on screen then, and the hint machine's.
+	static readonly string[] hintButtons = { "GameUI.TaskButton", "GameUI.HintOnBtn", "HintUI.next", "HintUI.prev", "HintUI.zoom" };
+
 	// A public field that the scene would have set: an empty array (a list of materials holds one
 	// blank material), a new [Serializable] object, the scene's one instance of one of the game's
 	// component types, one camera for the UI, a blank prefab, or a blank object named after the field.
@@ -764,6 +787,7 @@ public static partial class SceneBuilder {
 			else if (t == typeof(Camera)) f.SetValue(target, UICamera());
 			else if (typeof(Component).IsAssignableFrom(t) && !t.IsAbstract) f.SetValue(target, Instance(t, f.Name));
 			else if (t.IsClass && t.IsSerializable && t.GetConstructor(Type.EmptyTypes) != null && !typeof(UnityEngine.Object).IsAssignableFrom(t)) f.SetValue(target, Activator.CreateInstance(t));
+			if (Array.IndexOf(hintButtons, target.GetType().Name + "." + f.Name) >= 0) ((Component)f.GetValue(target)).gameObject.layer = (int)Layers.HintGUI;
 			if (target is GameUI && t != typeof(Camera) || target is CursorUI && t == typeof(Animation2D))
 				for (int i = before; i < made.Count; i++) {
 					made[i].transform.parent = ((Component)target).transform;
@@ -826,7 +850,7 @@ public static partial class SceneBuilder {
 	static Camera UICamera() {
 		foreach (GameObject go in made) if (go.name == "UICam") return go.camera;
 		Camera cam = Make("UICam", typeof(Camera)).camera;
-		cam.cullingMask = 1 << (int)Layers.GUI;
+		cam.cullingMask = 1 << (int)Layers.GUI | 1 << (int)Layers.HintGUI;
 		// The game lays its UI out for a view 32 units tall (GameUI); the buttons then stay off the floor.
 		cam.orthographicSize = 16f;
 		cam.depth = 1f;

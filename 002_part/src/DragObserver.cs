@@ -33,7 +33,7 @@ public class DragObserver : MonoBehaviour
 	/// </summary>
 	public static event ObserverColliderTouchEventHandler PathTouched;
 
-	public LayerMask GUILayer = 1 << (int)Layers.GUI;
+	public LayerMask GUILayer = 1 << (int)Layers.GUI | 1 << (int)Layers.HintGUI;
 	public LayerMask LayerMask = ~(1 << (int)Layers.IgnoreRaycast | 1 << (int)Layers.DontIgnoreInputRaycast | 1 << (int)Layers.GUI
 		| 1 << (int)Layers.HintGUI | 1 << (int)Layers.WalkSurface | 1 << (int)Layers.HiddenGUI);
 	public LayerMask PathMask = 1 << (int)Layers.WalkSurface;

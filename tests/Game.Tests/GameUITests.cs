@@ -121,15 +121,24 @@ public class GameUITests {
 		Assert.True(Manager.CurrentScene.HintUIScript.InHighlight);
 		Assert.Equal(before + 1, Shown(host, "nora"));
 		Assert.Equal(before + 1, Shown(host, "miska"));
-		// A tap on a highlighted object ends the highlight and uses the object (the view follows the
-		// pointer while it is out of the view's middle: the player aims again where it stops).
-		host.Execute("click nora");
-		host.Execute("wait 2");
+		// The first tap on a highlighted object ends the highlight and uses the object.
 		host.Execute("click nora");
 		host.Execute("wait 1");
 		Assert.False(Manager.CurrentScene.HintUIScript.InHighlight);
 		Assert.Equal(before, Shown(host, "nora"));
 		Assert.Equal(Piwnica2Consts.Cutscenes.nora_przed_chomikiem_use, CutsceneManager.Instance.PlayingCutscene.CutsceneId);
+	}
+
+	[Fact]
+	public void HintButtonPressedAgainEndsTheHighlight() {
+		GameHost host = Cellar();
+		host.Execute("click TaskButton");
+		host.Execute("wait 1.5");
+		Assert.True(Manager.CurrentScene.HintUIScript.InHighlight);
+		host.Execute("click TaskButton");
+		host.Execute("wait 2");
+		Assert.False(Manager.CurrentScene.HintUIScript.InHighlight);
+		Assert.DoesNotContain("hintCollider", host.Execute("show"));
 	}
 
 	[Fact]

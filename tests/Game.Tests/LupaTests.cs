@@ -136,6 +136,16 @@ public class LupaTests {
 		Assert.True(HostRun.Playing(L.kr_lp008));
 	}
 
+	// The open photo's check box 2, listed after its detail 2, plays the hint for the detail.
+	[Fact]
+	public void TheCheckBoxOfADetailNotYetFoundPlaysItsHint() {
+		GameHost host = Free();
+		host.Execute("click Photo0");
+		host.Execute("wait 3");
+		host.Execute("click 2#2");
+		Assert.True(HostRun.Playing(LupaConsts.Cutscenes.checkBox1 + 2));
+	}
+
 	[Fact]
 	public void TheExitLeadsBackToTheHideout() {
 		GameHost host = Free();

@@ -110,6 +110,24 @@ public class MenuTests {
 	}
 
 	[Fact]
+	public void TheLoginPopupBlocksTheBoardUnderItUntilCancelled() {
+		GameHost host = HostRun.Start(GameConfig.MainMenuScene);
+		host.Execute("wait 1");
+		host.Execute("click MainWebsave");
+		host.Execute("wait 1");
+		Vector3 websave = Camera.main.transform.position;
+		host.Execute("click WebsaveLogin");
+		host.Execute("click WebsaveBack");
+		host.Execute("wait 1");
+		Assert.Equal(websave, Camera.main.transform.position);
+		Assert.Contains("LoginEditGUI", host.Execute("show"));
+		host.Execute("click btnCancel");
+		host.Execute("click WebsaveBack");
+		host.Execute("wait 1");
+		Assert.NotEqual(websave, Camera.main.transform.position);
+	}
+
+	[Fact]
 	public void ContinueDoesNothingWithoutAQuickSave() {
 		GameHost host = HostRun.Start(GameConfig.MainMenuScene);
 		host.Execute("wait 1");
