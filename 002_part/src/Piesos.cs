@@ -1,8 +1,10 @@
 using UnityEngine;
 
 /// <summary>
-/// Kretes's money (piesos). It is earned in steps of 5 (the sorting-hall pay comes through
-/// DodajPiesos); the inventory button shows the sum with the gameui.piesos event, one frame per 5.
+/// Kretes's money (piesos). The sorting-hall pay comes through DodajPiesos; the coins at the market
+/// (Verb_RynekPiesosTake), each poster Fernando buys (Verb_PlakatNaFernando) and Ramon's pay for the
+/// sweet potatoes (Verb_E2_FarmaTask_Done) add 10 each, the hall's unit, as no file gives those
+/// amounts. The inventory button shows the sum with the gameui.piesos event, one frame per 5.
 /// Reaching Cel (60) plays Kretes's "I have 60" scene, which finishes the money task.
 /// </summary>
 [AdventureItem(AdventureItemType.Piesos)]
@@ -28,6 +30,14 @@ public class Piesos : AdventureItem
 	{
 		base.Write(writer);
 		writer.Write(IlePiesos);
+	}
+
+	[Trigger(AdventureState.ItemNotSpawnedYet, AdventureTrigger.Verb_RynekPiesosTake, AdventureState.ItemNotSpawnedYet)]
+	[Trigger(AdventureState.ItemNotSpawnedYet, AdventureTrigger.Verb_PlakatNaFernando, AdventureState.ItemNotSpawnedYet)]
+	[Trigger(AdventureState.ItemNotSpawnedYet, AdventureTrigger.Verb_E2_FarmaTask_Done, AdventureState.ItemNotSpawnedYet)]
+	public void Zaplata(StateEventArgs args)
+	{
+		DodajPiesos(10);
 	}
 
 	/// <summary>

@@ -257,6 +257,35 @@ public class RynekTests : IDisposable {
 		PlayOut(host, "click okienko2", RynekConsts.Cutscenes.epizod2_okienko_talk_2);
 	}
 
+	// The coins, Ramon's pay for the sweet potatoes and each poster that Fernando buys in front of
+	// the mayor's seat add 10 each: with the four posters Kretes has 60, which ends the money task.
+	// The sweet potatoes and the posters come from other locations, as does the card task that
+	// opens Fernando's talks: set in code.
+	[Fact]
+	public void TheCoinsRamonsPayAndFernandosPostersBringTheMoneyToSixtyWhichEndsTheMoneyTask() {
+		GameHost host = MoneyTask();
+		Piesos piesos = (Piesos)M.FindItem(AdventureItemType.Piesos);
+		Assert.Equal(10, piesos.IlePiesos);
+		PlayOut(host, "click RamonObject", RynekConsts.Cutscenes.epizod2_ramon_talk_3);
+		PlayOut(host, "click RamonObject", RynekConsts.Cutscenes.epizod2_ramon_talk_4);
+		Bring(host, AdventureItemType.Bataty);
+		UseOn(host, "Bataty", "RamonObject", RynekConsts.Cutscenes.epizod2_ramon_useBataty_1);
+		Assert.Equal(20, piesos.IlePiesos);
+		M.Trigger(AdventureTrigger.Verb_E2_LegitymacjaTask_Start);
+		M.SetLocation(Location.PrzedSiedzibaBurmistrza);
+		PlayOut(host, "wait 1", PSBConsts.Cutscenes.epizod2_kretes_talk_1);
+		PlayOut(host, "click StraznikObject", PSBConsts.Cutscenes.epizod2_straznik1_talk_1);
+		PlayOut(host, "click FernandoObject", PSBConsts.Cutscenes.epizod2_fernando_talk_2);
+		PlayOut(host, "click FernandoObject", PSBConsts.Cutscenes.epizod2_fernando_talk_4);
+		PlayOut(host, "click FernandoObject", PSBConsts.Cutscenes.epizod2_fernando_talk_5);
+		foreach (AdventureItemType plakat in new[] { AdventureItemType.Plakat, AdventureItemType.PlakatWysypisko, AdventureItemType.PlakatRynek, AdventureItemType.PlakatSerowy }) {
+			Bring(host, plakat);
+			UseOn(host, plakat.ToString(), "FernandoObject", PSBConsts.Cutscenes.epizod2_fernando_usePlakat_1);
+		}
+		Assert.Equal(60, piesos.IlePiesos);
+		Assert.Equal(AdventureState.TaskFinished, State(AdventureItemType.E2_PieniadzeTask));
+	}
+
 	// Too little money before the money task is done.
 	[Fact]
 	public void SergioSellsTheCheeseForEnoughMoney() {
