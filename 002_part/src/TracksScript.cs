@@ -275,7 +275,9 @@ public class TracksScript : MonoBehaviour {
 		}
 		
 		// When quitting, the wait for the result cutscenes and the return to the main menu are
-		// skipped.
+		// skipped. A frame passes first, so that the Cheat button's quit, set just after the cheat
+		// started this with nothing left to dissipate, is seen.
+		yield return 0;
 		if(SortowniaScript.Instance.GetGameState !=	SortowniaScript.State.Quit){
 			do{
 				yield return 0;

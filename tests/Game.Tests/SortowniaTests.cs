@@ -131,6 +131,9 @@ public class SortowniaTests {
 		host.Execute("wait 2");
 		Assert.Equal(2, AdventureManager.Instance.SortowniaLevel);
 		Assert.False(Hall.mainMenuButtons[1].gameObject.activeSelf);
+		// It also leaves the hall, as Exit does.
+		host.Execute("wait 10");
+		Assert.Equal("Wysypisko", Application.loadedLevelName);
 	}
 
 	[Fact]
