@@ -27,7 +27,7 @@ public class BiancaRynek : StojacyNPCBase
 	[Trigger(AdventureState.Rynek_BiancaAfterTalk0, AdventureTrigger.Verb_E2_PieniadzeTask_Start, AdventureState.Rynek_BiancaZadanieSer)]
 	[Trigger(AdventureState.Rynek_BiancaAfterCebula, AdventureTrigger.Verb_E2_PieniadzeTask_Start, AdventureState.Rynek_BiancaZadanieSer)]
 	[Trigger(AdventureState.Rynek_BiancaZadanieSer, AdventureTrigger.Verb_E2_Dostalem_Ser, AdventureState.Rynek_BiancaZadaniePoSerze)]
-	[Trigger(AdventureState.ItemNotSpawnedYet, AdventureTrigger.StartEpisode5, AdventureState.Rynek_BiancaRamonPrzedXavier)]
+	[Trigger(AdventureState.Any, AdventureTrigger.StartEpisode5, AdventureState.Rynek_BiancaRamonPrzedXavier)]
 	[Trigger(AdventureState.Rynek_BiancaRamonPrzedXavier, AdventureTrigger.Verb_SklepienieLinaFirst, AdventureState.Rynek_SergioBiancaRamonPrzedDnoJeziora)]
 	[Trigger(AdventureState.Rynek_SergioBiancaRamonPrzedDnoJeziora, AdventureTrigger.Verb_E5_OdkrycieDnaJeziora, AdventureState.Rynek_SergioBiancaRamonPoDnoJeziora)]
 	public void ItemAllowedTransitions(StateEventArgs args)

@@ -25,7 +25,7 @@ public class RamonRynek : StojacyNPCBase
 	[Trigger(AdventureState.Rynek_RamonAfterTalk1, AdventureTrigger.Verb_E2_PieniadzeTask_Start, AdventureState.Rynek_RamonZadanieSer)]
 	[Trigger(AdventureState.Rynek_RamonZadanieSer, AdventureTrigger.Verb_E2_FarmaTask_Start, AdventureState.Rynek_RamonZadanieBataty)]
 	[Trigger(AdventureState.Rynek_RamonZadanieBataty, AdventureTrigger.Verb_E2_FarmaTask_Done, AdventureState.Rynek_RamonZadanieBatatyDone)]
-	[Trigger(AdventureState.ItemNotSpawnedYet, AdventureTrigger.StartEpisode5, AdventureState.Rynek_BiancaRamonPrzedXavier)]
+	[Trigger(AdventureState.Any, AdventureTrigger.StartEpisode5, AdventureState.Rynek_BiancaRamonPrzedXavier)]
 	[Trigger(AdventureState.Rynek_BiancaRamonPrzedXavier, AdventureTrigger.Verb_SklepienieLinaFirst, AdventureState.Rynek_SergioBiancaRamonPrzedDnoJeziora)]
 	[Trigger(AdventureState.Rynek_SergioBiancaRamonPrzedDnoJeziora, AdventureTrigger.Verb_E5_OdkrycieDnaJeziora, AdventureState.Rynek_SergioBiancaRamonPoDnoJeziora)]
 	public void ItemAllowedTransitions(StateEventArgs args)

@@ -26,7 +26,7 @@ public class SergioRynek : StojacyNPCBase
 	[Trigger(AdventureState.Rynek_SergioAfterTalk1, AdventureTrigger.Verb_RynekSergioAfterTalk3, AdventureState.Rynek_SergioZadanieSer0)]
 	[Trigger(AdventureState.Rynek_SergioZadanieSer0, AdventureTrigger.Verb_E2_PieniadzeTask_Done, AdventureState.Rynek_SergioZadanieSer1)]
 	[Trigger(AdventureState.Rynek_SergioZadanieSer1, AdventureTrigger.Verb_E2_Dostalem_Ser, AdventureState.Rynek_SergioZadaniePoSerze)]
-	[Trigger(AdventureState.ItemNotSpawnedYet, AdventureTrigger.StartEpisode5, AdventureState.Rynek_SergioPrzedXavier)]
+	[Trigger(AdventureState.Any, AdventureTrigger.StartEpisode5, AdventureState.Rynek_SergioPrzedXavier)]
 	[Trigger(AdventureState.Rynek_SergioPrzedXavier, AdventureTrigger.Verb_E6_XavierTask_Start, AdventureState.Rynek_SergioXavier)]
 	[Trigger(AdventureState.Rynek_SergioXavier, AdventureTrigger.Verb_E5_OdkrycieSklepienia, AdventureState.Rynek_SergioPoXavier)]
 	[Trigger(AdventureState.Rynek_SergioPoXavier, AdventureTrigger.Verb_SklepienieLinaFirst, AdventureState.Rynek_SergioBiancaRamonPrzedDnoJeziora)]

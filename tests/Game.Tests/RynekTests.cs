@@ -336,6 +336,19 @@ public class RynekTests : IDisposable {
 		Assert.True(M.TriggerEnabled(AdventureTrigger.Verb_E3_BinacaMowiOSprayu));
 	}
 
+	// Episode 2 has moved the three on (Sergio and Bianca after the cheese, Ramon with the money
+	// task); episode 5's start still reaches them, and Sergio tells of the vault.
+	[Fact]
+	public void AfterTheCheeseEpisodeFiveStillBringsSergiosTalkOfTheVault() {
+		GameHost host = WithCheese();
+		Episode(AdventureTrigger.StartEpisode5, global::Episode.Episode5);
+		PlayOut(host, "click RamonObject", RynekConsts.Cutscenes.epizod5_ramon_talk_6);
+		PlayOut(host, "click BiancaObject", RynekConsts.Cutscenes.epizod5_bianca_talk_7);
+		M.Trigger(AdventureTrigger.Verb_E6_XavierTask_Start);
+		PlayOut(host, "click SergioObject", RynekConsts.Cutscenes.epizod5_sergio_talk_7);
+		Assert.True(M.IsLocationAvailable(Location.Sklepienie));
+	}
+
 	// Xavier's photo (in the magnifier) and the vault's rope are found elsewhere: set in code.
 	[Fact]
 	public void InEpisodeFiveSergioTellsOfTheVaultThenAllThreeOfTheLakeBed() {
