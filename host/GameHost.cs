@@ -109,7 +109,7 @@ public class GameHost {
 				// A location's own objects lie in a row wider than its scrolling camera reaches (the scene
 				// file's layout is not here), and the notebook opens before that camera, laid out for the
 				// UI camera's view, which the host keeps apart: both are pointed at where they are.
-				if (scene != null && (go.layer != (int)Layers.GUI || go.transform.IsChildOf(scene.transform))) {
+				if (scene != null && (go.layer != (int)Layers.GUI && go.layer != (int)Layers.HintGUI || go.transform.IsChildOf(scene.transform))) {
 					point = new Vector3((a.x + b.x) / 2f, (a.y + b.y) / 2f, 0f);
 					return null;
 				}

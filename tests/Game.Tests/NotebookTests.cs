@@ -48,6 +48,8 @@ public class NotebookTests : System.IDisposable {
 		Assert.Equal(NotesState.Opened, Notes.State);
 		Assert.Equal(NotesPage.Tasks, Notes.Page);
 		Assert.False(M.CurrentScene.Cam2D.enabled);
+		// The bar's buttons are below the view, the hint button (on the hints' layer) with them.
+		Assert.Equal("not on screen TaskButton\n", host.Execute("click TaskButton"));
 		host.Execute("click NotesExit");
 		host.Execute("wait 3");
 		Assert.Null(Notes);
