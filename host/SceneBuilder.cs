@@ -363,6 +363,8 @@ public static partial class SceneBuilder {
 				if (c.name.StartsWith(drawn)) Get<MeshRenderer>(c.gameObject).enabled = false;
 		location.Animations = Table<Animation2D>(consts, "Animations", ref slot, go => Get<Animation2D>(go));
 		location.Nodes = Table<Node>(consts, "Nodes", ref slot, go => Get<Node>(go));
+		Runs(consts, "Objects", location.SceneObjects, ref slot, go => go);
+		Runs(consts, "Colliders", location.Colliders, ref slot, go => Clickable(go));
 		int paths = Math.Max(1, Names(consts, "Paths").Count + Names(consts, "Path").Count);
 		location.Walkers = new NodeWalker[paths];
 		for (int i = 0; i < paths; i++) {
@@ -533,6 +535,22 @@ public static partial class SceneBuilder {
 			result[kv.Key] = part(go);
 		}
 		return result;
+	}
+
+	// Ids that the scene file filled past an entry up to the next named one, which the scripts read as
+	// that entry + k - 1 (the notice boards' walk and look points, and their colliders where only the
+	// first and the last are named): blank objects named "entry+k", after the tables' own.
+	static readonly string[] runs = { "obwieszsczenia_talk", "obwieszsczenia_look", "ObwieszczenieTalk", "ObwieszczenieLook", "ObwStart",
+		"obwieszczenie_talk_1", "obwieszczenie_look_1", "obwieszczenie_talk", "obwieszczenie_look", "obwieszczenie_start" };
+	static void Runs<T>(Type consts, string table, T[] parts, ref int slot, Func<GameObject, T> part) where T : class {
+		foreach (KeyValuePair<int, string> kv in Names(consts, table))
+			if (Array.IndexOf(runs, kv.Value) >= 0)
+				for (int k = 1; kv.Key + k < parts.Length && parts[kv.Key + k] == null; k++) {
+					GameObject go = Make(kv.Value + "+" + k);
+					go.transform.position = new Vector3(-30f + (slot % 30) * 2f, (slot / 30) * 2f, 0f);
+					slot++;
+					parts[kv.Key + k] = part(go);
+				}
 	}
 
 	static Dictionary<int, string> Names(Type consts, string table) {

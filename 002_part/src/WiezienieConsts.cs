@@ -87,6 +87,11 @@ public class WiezienieConsts
 		/// The bat-mole, the same object as Objects.batmole that its look faces.
 		/// </summary>
 		public static readonly int batmole = 17;
+		/// <summary>
+		/// The thirteen notices (episode 5), notice k at obwieszczenie_start + k - 1 (18 to 30).
+		/// </summary>
+		public static readonly int obwieszczenie_start = 18;
+		public static readonly int obwieszczenie_end = 30;
 	}
 
 	public class Cutscenes

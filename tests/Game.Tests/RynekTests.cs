@@ -336,6 +336,26 @@ public class RynekTests : IDisposable {
 		Assert.True(M.TriggerEnabled(AdventureTrigger.Verb_E3_BinacaMowiOSprayu));
 	}
 
+	// Entered in episode 5 (started in code, as above): board 3's first reading counts one towards the
+	// magnet task; read again it plays its later reading, which counts nothing. A first reading that
+	// makes the sixth count (the others, found elsewhere, set in code) starts the magnet task.
+	[Fact]
+	public void InEpisodeFiveANoticeBoardsFirstReadingCountsOnceAndTheSixthStartsTheMagnetTask() {
+		GameHost host = Free();
+		Episode(AdventureTrigger.StartEpisode5, global::Episode.Episode5);
+		M.SetLocation(Location.Rynek);
+		host.Execute("wait 1");
+		Done(host);
+		E6_ZdemaskowacBurmistrzaTask task = (E6_ZdemaskowacBurmistrzaTask)M.FindItem(AdventureItemType.E6_ZdemaskowacBurmistrzaTask);
+		PlayOut(host, "click obwieszczenie3", RynekConsts.Cutscenes.epizod5_obwieszczenieRynek_talk_1 + 2);
+		Assert.Equal(1, task.TriggerKostium);
+		PlayOut(host, "click obwieszczenie3", RynekConsts.Cutscenes.epizod5_obwieszczenieRynek_talk_2 + 2);
+		Assert.Equal(1, task.TriggerKostium);
+		task.TriggerKostium = E6_ZdemaskowacBurmistrzaTask.KostiumLimit - 1;
+		PlayOut(host, "click obwieszczenie7", RynekConsts.Cutscenes.epizod5_obwieszczenieRynek_talk_1 + 6);
+		Assert.Equal(AdventureState.TaskInProgress, State(AdventureItemType.E5_MagnesTask));
+	}
+
 	// Episode 2 has moved the three on (Sergio and Bianca after the cheese, Ramon with the money
 	// task); episode 5's start still reaches them, and Sergio tells of the vault.
 	[Fact]
