@@ -48,6 +48,8 @@ public abstract class WiezienieStraznikBase : StraznikBase
 	[Trigger(AdventureState.NPCStraznicyZadanieSczepienie2, AdventureTrigger.Verb_Parawan_Szczepienie, AdventureState.NPCStraznicyZadanieSczepienie3)]
 	public void ItemAllowedTransitions(StateEventArgs args)
 	{
+		if (CurrentState == AdventureState.NPCStraznicyTalk1Finished && ManagerScript.TriggerEnabled(AdventureTrigger.Verb_E2_SzczepienieTask_Start))
+			Trigger(AdventureTrigger.Verb_E2_SzczepienieTask_Start);
 	}
 
 	[Verb(AdventureVerb.Use, AdventureState.Any)]

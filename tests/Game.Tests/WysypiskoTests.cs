@@ -160,6 +160,22 @@ public class WysypiskoTests : IDisposable {
 		Assert.Equal(AdventureState.TaskInProgress, State(AdventureItemType.E2_ZalacznikTask));
 	}
 
+	// Lucinda's list (the vaccination task) before the guards' first talk: after that talk their
+	// next one still sends Kretes behind the screen.
+	[Fact]
+	public void WithLucindasListFirstTheGuardsFirstTalkLeadsOnToTheScreen() {
+		GameHost host = Free();
+		PlayOut(host, "click Lucinda", WysypiskoConsts.Cutscenes.lucinda_okienko);
+		PlayOut(host, "click Lucinda", WysypiskoConsts.Cutscenes.lucinda_talk_0);
+		Assert.Equal(AdventureState.TaskInProgress, State(AdventureItemType.E2_SzczepienieTask));
+		M.SetLocation(Location.Wiezienie);
+		host.Execute("wait 1");
+		Done(host);
+		PlayOut(host, "click Straznik1", WiezienieConsts.Cutscenes.StraznicyTalk1);
+		PlayOut(host, "click Straznik2", WiezienieConsts.Cutscenes.StraznicyTalk2);
+		Assert.Equal(AdventureState.ItemReady, State(AdventureItemType.ParawanWiezienie));
+	}
+
 	// The screws are taken only when all three were gathered (before the mayor's seat, on the
 	// market, in the prison); the hook is nonsense to her.
 	[Fact]
