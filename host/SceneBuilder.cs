@@ -529,8 +529,7 @@ public static partial class SceneBuilder {
 				// An entry named after one of the scene's own scripts ("ThroatScript") holds that script.
 				Type own = game.GetType(kv.Value);
 				if (own != null && typeof(MonoBehaviour).IsAssignableFrom(own) && !own.IsAbstract) go.AddComponent(own);
-				go.transform.position = new Vector3(-30f + (slot % 30) * 2f, (slot / 30) * 2f, 0f);
-				slot++;
+				Lay(go, ref slot);
 			}
 			result[kv.Key] = part(go);
 		}
@@ -538,8 +537,9 @@ public static partial class SceneBuilder {
 	}
 
 	// Ids that the scene file filled past an entry up to the next named one, which the scripts read as
-	// that entry + k - 1 (the notice boards' walk and look points, and their colliders where only the
-	// first and the last are named): blank objects named "entry+k", after the tables' own.
+	// that entry plus the board's number less one (the notice boards' walk and look points, and their
+	// colliders where only the first and the last are named): for id entry + k a blank object named
+	// "entry+k", after the tables' own.
 	static readonly string[] runs = { "obwieszsczenia_talk", "obwieszsczenia_look", "ObwieszczenieTalk", "ObwieszczenieLook", "ObwStart",
 		"obwieszczenie_talk_1", "obwieszczenie_look_1", "obwieszczenie_talk", "obwieszczenie_look", "obwieszczenie_start" };
 	static void Runs<T>(Type consts, string table, T[] parts, ref int slot, Func<GameObject, T> part) where T : class {
@@ -547,10 +547,15 @@ public static partial class SceneBuilder {
 			if (Array.IndexOf(runs, kv.Value) >= 0)
 				for (int k = 1; kv.Key + k < parts.Length && parts[kv.Key + k] == null; k++) {
 					GameObject go = Make(kv.Value + "+" + k);
-					go.transform.position = new Vector3(-30f + (slot % 30) * 2f, (slot / 30) * 2f, 0f);
-					slot++;
+					Lay(go, ref slot);
 					parts[kv.Key + k] = part(go);
 				}
+	}
+
+	// A table's object in the next place of the row, 30 places a row.
+	static void Lay(GameObject go, ref int slot) {
+		go.transform.position = new Vector3(-30f + (slot % 30) * 2f, (slot / 30) * 2f, 0f);
+		slot++;
 	}
 
 	static Dictionary<int, string> Names(Type consts, string table) {
