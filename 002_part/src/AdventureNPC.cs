@@ -429,7 +429,7 @@ public class AdventureNPC : BaseAdventureItem
     public void CleanObject()
     {
         // Stops animation before the references below are cleared.
-        if (AnimationObject != null)
+        if (AnimationObject != null && AnimationObject.animation != null)
         {
             AnimationObject.animation.Stop();
         }
@@ -580,7 +580,7 @@ public class AdventureNPC : BaseAdventureItem
 
 
         // Set lookat.
-        if (!lookAt.Equals(Vector3.zero))
+        if (!lookAt.Equals(Vector3.zero) && Searcher != null)
         {
             Searcher.SetRotateNow(lookAt);
         }
@@ -848,8 +848,9 @@ public class AdventureNPC : BaseAdventureItem
 
     protected void EnableRenderer(Transform tr, bool enable)
     {
-        // Assumes every object in the hierarchy has a renderer; one without throws.
-        tr.gameObject.renderer.enabled = enable;
+        // Objects in the hierarchy without a renderer are skipped.
+        if (tr.gameObject.renderer != null)
+            tr.gameObject.renderer.enabled = enable;
 
         if (tr.GetChildCount() > 0)
         {
