@@ -40,8 +40,9 @@ public class Animation2DGlobal
 
 	public void MakeSureDirectoriesExist()
 	{
-		if (!Directory.Exists(GeneratedAssetPath))
-			Directory.CreateDirectory(GeneratedAssetPath);
+		string directory = Path.GetDirectoryName(GeneratedAssetPath);
+		if (!Directory.Exists(directory))
+			Directory.CreateDirectory(directory);
 	}
 
 	/// <summary>
