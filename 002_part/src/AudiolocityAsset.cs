@@ -448,8 +448,8 @@ public class SoundEventPlayer : MonoBehaviour
         if (CurrentEvent != null) 
         {
             // Keeps the playback time so OnResume continues from the same point.
-            saveTime = audio.time; 
-            audio.Stop();
+            saveTime = Source.time; 
+            Source.Stop();
         }
     }
 
