@@ -246,6 +246,7 @@ public class CursorUI : MonoBehaviour
 			pos.z -= 0.5f;
 		}
 
+		Cursor = cursor;
 		needScale = true;
 		elapsed = 0.0f;
 
@@ -319,6 +320,8 @@ public class CursorUI : MonoBehaviour
 				CursorManager.SetCurrentCursor( (CursorType)mainCursror );
 				Glowny.SetFrame( mainCursror );
 			}
+			if ( Wskaznik.CurrentFrame != subCursor )
+				Wskaznik.SetFrame( subCursor );
 		}
 		else if ( Updated )
 		{
@@ -409,9 +412,11 @@ public class CursorUI : MonoBehaviour
 
 		if ( isVisible )
 		{
-			// Only the carried items are re-enabled here; the three pointer renderers turned off
-			// below are not.
-			CursorManager.SetCurrentCursor( CursorType.Normal );
+			// The three pointer renderers and the carried items are re-enabled here.
+			CursorManager.SetCurrentCursor( (CursorType)mainCursror );
+			Glowny.renderer.enabled = true;
+			Wskaznik.renderer.enabled = true;
+			Ramka.renderer.enabled = true;
 			if ( AttachedItems != null )
 			{
 				for ( int i = 0; i < AttachedItems.Length; ++i)
