@@ -68,6 +68,8 @@ public class E2_ZalacznikTask : AdventureTask
 	[State(AdventureState.TaskInProgress, StateMode.Enter)]
 	public void TaskInProgrss(StateEventArgs args)
 	{
+		ZalacznikiFlags poprzednieFlagi = zalacznikiFlags;
+
 		if(args.Trigger.Equals(AdventureTrigger.Verb_E2_ZdobycSerTask_Done))
 		{
 			zalacznikiFlags |= ZalacznikiFlags.Ser;
@@ -88,9 +90,8 @@ public class E2_ZalacznikTask : AdventureTask
 			zalacznikiFlags |= ZalacznikiFlags.Srubki;
 		}
 
-		// Once all four are set, every later entry here queues the cutscene again, not just the
-		// first.
-		if((zalacznikiFlags & zalacznikiGotowe) == zalacznikiGotowe)
+		// The cutscene is queued only on the entry that sets the last of the four.
+		if((zalacznikiFlags & zalacznikiGotowe) == zalacznikiGotowe && (poprzednieFlagi & zalacznikiGotowe) != zalacznikiGotowe)
 		{
 			CutsceneManager.Instance.GlobalBreakLock = true;
 			CutsceneManager.Instance.QueueCutscene(GlobalCutscenes.LucindaAuto);
