@@ -260,12 +260,21 @@ public class GameConfig : MonoBehaviour
 	public static bool SoundOn {
 		// The 0.01 threshold treats a near-zero slider as off.
 		get { return (SpeechVolume) > 0.01f; }
-		set { SpeechVolume = 0.0f; MusicVolume = 0.0f; }
+		set {
+			if (value) { SpeechVolume = LastSoundVolume; MusicVolume = LastMusicVolume; return; }
+			if (SoundOn) LastSoundVolume = SpeechVolume;
+			if (MusicOn) LastMusicVolume = MusicVolume;
+			SpeechVolume = 0.0f; MusicVolume = 0.0f;
+		}
 	}
 	
 	public static bool MusicOn {
 		get { return MusicVolume > 0.01f; }
-		set { SpeechVolume = 0.0f; MusicVolume = 0.0f; }
+		set {
+			if (value) { MusicVolume = LastMusicVolume; return; }
+			if (MusicOn) LastMusicVolume = MusicVolume;
+			MusicVolume = 0.0f;
+		}
 	}
 	
 	public static bool SfxOn {
