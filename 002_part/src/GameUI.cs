@@ -2027,7 +2027,7 @@ public class GameUI : MonoBehaviour
 		for(int i=0;i<operations.Length;i++){
 			if(queOperations.Count==0){
 				queOperations.Enqueue(new UIOpenOperation());
-                currentOperation = null;
+                if (!runningQueue) currentOperation = null;
 				runningQueue=true;
 			}
 			queOperations.Enqueue(operations[i]);
