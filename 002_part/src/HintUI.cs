@@ -242,10 +242,7 @@ public class HintUI : MonoBehaviour
             next.renderer.enabled = false;
         if (idex > 0)
             prev.renderer.enabled = true;
-        if (idex == message.Entities.Length - 1 && message.Entities[idex].CutsceneId != -666)
-        {
-            zoom.renderer.enabled = true;
-        }
+        zoom.renderer.enabled = message.Entities[idex].CutsceneId != -666;
     }
 
     private void prev_TouchDown(ObserverTouch touch)
@@ -262,10 +259,7 @@ public class HintUI : MonoBehaviour
             prev.renderer.enabled = false;
         if (idex < message.Entities.Length - 1)
             next.renderer.enabled = true;
-        if (message.Entities[idex].CutsceneId == -666)
-        {
-            zoom.renderer.enabled = false;
-        }
+        zoom.renderer.enabled = message.Entities[idex].CutsceneId != -666;
     }
 
     private void zoom_TouchDown(ObserverTouch touch)
