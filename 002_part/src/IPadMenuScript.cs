@@ -455,9 +455,10 @@ public class IPadMenuScript : MonoBehaviour
         // The version is read only to advance the stream. The fields must be read in this order:
         // int32 version, int32 location, int32 episode, int64 date.
         int version = reader.ReadInt32();
-        // Continue is enabled by any save whose file could be opened. An empty quick-save slot
-        // disables it again only when slot 0 is updated.
-        continueNormal.enabled = true;
+        // Continue is enabled only by a quick save whose file could be opened. An empty quick-save
+        // slot disables it when slot 0 is updated.
+        if (idx == 0)
+            continueNormal.enabled = true;
         // Wczytaj dane
         slot.location = (Location) reader.ReadInt32();
         slot.episode = (Episode) reader.ReadInt32();
@@ -520,7 +521,6 @@ public class IPadMenuScript : MonoBehaviour
         }
 
         int version = reader.ReadInt32();
-        continueNormal.enabled = true;
         // Wczytaj dane
         slot.location = (Location) reader.ReadInt32();
         slot.episode = (Episode) reader.ReadInt32();
