@@ -75,6 +75,8 @@ public class AnimationIdleBehaviour : BaseIdleBehaviour
             }
 
             // If no entry was picked, currentAnimationName is still null here.
+            if (currentAnimationName == null)
+                continue;
             AnimationObj.Blend(currentAnimationName, 1, 0.3f);
 
             yield return new WaitForSeconds(AnimationObj[currentAnimationName].clip.length);
