@@ -81,10 +81,10 @@ public class Instrumenty : AdventureItem
     {
         get
         {
-            // True when any one instrument matches, not all of them.
-            return Instrument[0].Stan == ustawienie[0] ||
-                   Instrument[1].Stan == ustawienie[1] ||
-                   Instrument[2].Stan == ustawienie[2] ||
+            // True only when every instrument matches.
+            return Instrument[0].Stan == ustawienie[0] &&
+                   Instrument[1].Stan == ustawienie[1] &&
+                   Instrument[2].Stan == ustawienie[2] &&
                    Instrument[3].Stan == ustawienie[3];
         }
     }
