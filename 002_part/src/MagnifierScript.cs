@@ -249,7 +249,7 @@ public class MagnifierScript : BaseAdventureScene
 		this.fade.Play("FadeIn");	
 		// Scaled by timeScale so HideFade fires when the clip ends, even when the game is slowed
 		// or sped up.
-		this.Invoke("HideFade", this.fade["FadeIn"].time * Time.timeScale);
+		this.Invoke("HideFade", this.fade["FadeIn"].length * Time.timeScale);
 	}
 	
 	private void HideFade()
@@ -620,12 +620,20 @@ public class MagnifierScript : BaseAdventureScene
 
 		if(this.focusRaycastHit.Length >0)
 		{
+			if(this.lastDetail ==this.focusRaycastHit[0].collider.gameObject)
+				return;
+			
+			this.CancelInvoke("GetFocusInputFinished");
+			
 			// The detail stays remembered until the ray finds nothing, then the crosshair is reset
 			// to white.
 			this.lastDetail = this.focusRaycastHit[0].collider.gameObject;
 			
 			// The returned duration is stored for the focus timer.
 			this.crosshairDuration = PhotosScript.Instance.CheckFocusDetail(this.focusRaycastHit[0].collider.gameObject);
+			// A negative value is one of CheckFocusDetail's codes, not a length, and starts no timer.
+			if(this.crosshairDuration >0)
+				this.Invoke("GetFocusInputFinished", this.crosshairDuration);
 
 			this.crosshairRenderer.material.color = Color.red;
 		}

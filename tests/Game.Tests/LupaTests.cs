@@ -130,10 +130,24 @@ public class LupaTests {
 		for (int j = 0; j < 6; j++) Assert.False(M.CheckLupaDetail(0, j));
 		host.Execute("wait 10");
 		host.Execute("drag hitch 0");
-		host.Execute("wait 5");
 		host.Execute("click crosshair");
 		host.Execute("wait 0.5");
 		Assert.True(HostRun.Playing(L.kr_lp008));
+	}
+
+	// The glass held over a detail says the detail's hint, and when the hint ends with the glass
+	// still there the detail is found, with no press of the crosshair.
+	[Fact]
+	public void TheGlassHeldOverADetailFindsItWhenItsHintEnds() {
+		GameHost host = Free();
+		host.Execute("click Photo0");
+		host.Execute("wait 1");
+		host.Execute("drag hitch 0");
+		host.Execute("wait 0.5");
+		Assert.True(HostRun.Playing(L.kr_lp014));
+		Assert.False(M.CheckLupaDetail(0, 0));
+		host.Execute("wait 10");
+		Assert.True(M.CheckLupaDetail(0, 0));
 	}
 
 	// The open photo's check box 2, listed after its detail 2, plays the hint for the detail.
