@@ -108,10 +108,10 @@ public class MoveToCutScene : Cutscene
         }
 		if (this.DestTr != null)
 		{
-			this.Destination = DestTr.position;
+			this.Destination = this.Source.parent != null ? this.Source.parent.InverseTransformPoint(DestTr.position) : DestTr.position;
 		}
-		// Local position is used for both start and destination, though a Transform destination is
-		// read as world position.
+		// Local position is used for both start and destination; a Transform destination is
+		// converted from world position into the parent's space.
 		this.StartPos = this.Source.localPosition;
         if (this.IsFastForward)
         {
