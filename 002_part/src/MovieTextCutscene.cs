@@ -175,7 +175,7 @@ public class MovieTextCutscene : Cutscene
 			{
 				// Elapsed is reset so the subtitle wait is measured from the end of the sound.
 				this.Elapsed = 0.0f;
-				Stop();
+				this.IsPlaying = false;
 			}
 		}
 		return true;
