@@ -188,6 +188,10 @@ public class NPCMoveCutscene : Cutscene
 	/// </summary>
 	public override bool Update()
 	{
+		if (this.NPCScript == null)
+		{
+			return this.IsPlaying;
+		}
 		// Fast forward skips only the current leg; the next one starts when its destination event
 		// fires.
 		if (this.IsFastForward && this.index < this.WalkInfo.Length)
