@@ -306,7 +306,7 @@ public class NodeWalker : MonoBehaviour
     {
         // Nodes missing from the array are appended first, so every linked node is listed. Both
         // sides get an edge of the same length.
-        if (Array.IndexOf(Nodes, src) < 0)
+        if (Nodes == null || Array.IndexOf(Nodes, src) < 0)
         {
             AddNode(src);
         }
