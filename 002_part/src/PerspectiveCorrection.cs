@@ -60,7 +60,9 @@ public class PerspectiveCorrection : MonoBehaviour
         // PerspectiveSize.x to ScalingTargetSize.y / ScalingTargetSize.x at far depth
         // PerspectiveSize.y. Example: sizes (2, 1) and depths (10, 20) give (2-1)/(2*10) = 0.05,
         // so z = 20 yields scale 0.5.
-        scaleMultiplayer = (Perspective.ScalingTargetSize.x - Perspective.ScalingTargetSize.y)
+        // Equal near and far depths give no depth range, so no shrinking is applied then.
+        scaleMultiplayer = Perspective.PerspectiveSize.y == Perspective.PerspectiveSize.x ? 0f
+            : (Perspective.ScalingTargetSize.x - Perspective.ScalingTargetSize.y)
             / (Perspective.ScalingTargetSize.x * (Perspective.PerspectiveSize.y - Perspective.PerspectiveSize.x));
 
         if (!enabled)
