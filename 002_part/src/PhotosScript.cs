@@ -71,7 +71,6 @@ public class PhotosScript : MonoBehaviour
     bool   changingPhoto;
 
     int sndCutscene = 0;
-    private List<int> sndCutscenesList = null;
 
     // Sounds
     public AudioSource oneShotAudioSource;
@@ -1742,10 +1741,8 @@ public class PhotosScript : MonoBehaviour
     {
         yield return new WaitForSeconds(waitTime + 0.5f);
         
-        if( sndCutscenesList == null )
-            sndCutscenesList = new List<int>();
-
-        sndCutscenesList.Clear();
+        // Each run keeps its own queue, so a later run cannot empty the lines of one still playing.
+        List<int> sndCutscenesList = new List<int>();
         // Cleared first, so a check that queues nothing leaves other speech unblocked.
         playLupaTriggerSpeech = false;
         switch (currentPhotoNumber)
