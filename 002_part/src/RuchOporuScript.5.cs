@@ -367,7 +367,7 @@ public partial class RuchOporuScript : BaseAdventureScene
                 new AnimationClipInfo(AdventureItemType.AlfredoRO, AlfredoAnimations.drapie)),
             CutsceneHelpers.FernandoROSpeechCutscene(SoundSystemEvents.RuchOporuSpeech.RuchOporu.fe_ro010),
             new CutsceneCommandGroup(CutsceneFlags.FastForwardMarker,
-                new CutsceneCommand(CutsceneCommandType.EnableFastForward, true)),
+                new CutsceneCommand(CutsceneCommandType.EnableFastForward, false)),
             new CutsceneCommandGroup(
                 new CutsceneCommand(CutsceneCommandType.TriggerEvent, AdventureTrigger.Verb_RO5Pom_FirstEnterDone),
                 new CutsceneCommand(CutsceneCommandType.TriggerEvent, AdventureTrigger.Verb_ROAlfredoFernandoTalk2)),
