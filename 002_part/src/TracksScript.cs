@@ -191,6 +191,9 @@ public class TracksScript : MonoBehaviour {
 		
 		
 		Physics.IgnoreLayerCollision(17,17);
+		if(randomTracksList!=null){
+			randomTracksList.Clear();
+		}
 		InstantiateTrash();
 	}
 	
