@@ -149,7 +149,8 @@ public class UIMakeSureIsVisibleOperation : IUIBaseOperation
     {
         gameUI = AdventureManager.Instance.GameUI;
         int position = reader.ReadInt32();
-        uiItem = AdventureManager.Instance.GameUI.ItemButtons[position];
+        if (position >= 0)
+            uiItem = AdventureManager.Instance.GameUI.ItemButtons[position];
     }
 
     #region IUIBaseOperation Members
@@ -198,8 +199,8 @@ public class UIMakeSureIsVisibleOperation : IUIBaseOperation
     public void Write(GameBinaryWriter writer)
     {
         writer.Write(3);
-        // An item no longer in ItemButtons is written as -1, which the reader constructor would
-        // use as an index.
+        // An item no longer in ItemButtons is written as -1, which the reader constructor reads
+        // back as no item.
         writer.Write(Array.IndexOf(gameUI.ItemButtons, uiItem));
     }
 
