@@ -30,7 +30,7 @@ public partial class WysypiskoScript : BaseAdventureScene
                                                         WysypiskoConsts.Objects.enter1,
                                                         WysypiskoConsts.Objects.ReksioObject)),
                                 new CutsceneCommandGroup(
-                                    new CutsceneCommand(CutsceneCommandType.SetBreak, true),
+                                    new CutsceneCommand(CutsceneCommandType.SetBreak, false),
                                     new CutsceneCommand(CutsceneCommandType.EnableFastForward, true)),
                                 new ActorAnimation(SoundSystemEvents.WysypiskoSpeech.Wysypisko.kr_ws220,
                                                    new AnimationClipInfo(
@@ -215,10 +215,10 @@ public partial class WysypiskoScript : BaseAdventureScene
                                        new CutsceneCommand(CutsceneCommandType.EnableFastForward, false),
                                        new CutsceneCommand(CutsceneCommandType.IgnoreWalkSurfaceCollision,
                                                            AdventureItemType.AlfredoWy,
-                                                           WiezienieConsts.Paths.Sciezka, true),
+                                                           WysypiskoConsts.Path.Sciezka, true),
                                        new CutsceneCommand(CutsceneCommandType.IgnoreWalkSurfaceCollision,
                                                            AdventureItemType.FernandoWy,
-                                                           WiezienieConsts.Paths.Sciezka, true),
+                                                           WysypiskoConsts.Path.Sciezka, true),
                                        new CutsceneCommand(CutsceneCommandType.TeleportNPC, AdventureItemType.AlfredoWy,
                                                            WysypiskoConsts.Path.Sciezka,
                                                            WysypiskoConsts.Objects.alfredoStart,
