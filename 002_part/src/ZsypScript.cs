@@ -718,8 +718,8 @@ public class ZsypScript : BaseAdventureScene
 
     private RootCutscene CreateNarta2TakeCutscene(int id)
     {
-        // Built with CutsceneFlags.Default rather than Blocker, unlike the other take cutscenes.
-        return new RootCutscene(id, CutsceneFlags.Default,
+        // Built with CutsceneFlags.Blocker, like the other take cutscenes.
+        return new RootCutscene(id, CutsceneFlags.Blocker,
            new CutsceneCommandGroup(
               new CutsceneCommand(CutsceneCommandType.SetBreak, true)
            ),
