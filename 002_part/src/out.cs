@@ -455,9 +455,12 @@ public class TutorialView : UnityEngine.MonoBehaviour {
         StartCoroutine("HideSubtitleNow", waitTime);
     }
     private System.Collections.IEnumerator HideSubtitleNow(float waitTime) {
-        // WaitForSeconds runs on scaled time. Dividing by timeScale keeps the wait in real
-        // seconds: 2 seconds at timeScale 0.5 waits 4 scaled seconds.
-        yield return new UnityEngine.WaitForSeconds(waitTime / UnityEngine.Time.timeScale);
+        // WaitForSeconds runs on scaled time. Polling realtimeSinceStartup keeps the wait in real
+        // seconds, whatever the timeScale is.
+        float endTime = UnityEngine.Time.realtimeSinceStartup + waitTime;
+        while (UnityEngine.Time.realtimeSinceStartup < endTime) {
+            yield return null;
+        }
         HideSubtitle(true);
     }
     public void HideSubtitle(Subtitle sub) {
