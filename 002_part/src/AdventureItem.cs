@@ -437,8 +437,9 @@ public class AdventureItem : BaseAdventureItem
 
     protected void EnableRenderer(Transform tr, bool enable)
     {
-        // Each object down the hierarchy must have a renderer, or this throws.
-        tr.gameObject.renderer.enabled = enable;
+        // Objects in the hierarchy without a renderer are skipped.
+        if (tr.gameObject.renderer != null)
+            tr.gameObject.renderer.enabled = enable;
 
         if (tr.GetChildCount() > 0)
         {
