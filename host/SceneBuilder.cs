@@ -93,7 +93,7 @@ public static partial class SceneBuilder {
 	};
 
 	// Walk points of a location's doors where its script reads more than two (the hideout's guard walks
-	// drop one end of a door's points and still walk two: RuchOporuScript.5.cs).
+	// drop one end of a door's points and still walk two: RuchOporuScript.DoorTalks.cs).
 	static readonly Dictionary<string, int> sceneDoorPoints = new Dictionary<string, int> { { "RuchOporu", 3 } };
 
 	// Colliders that the scene file drew, hidden until a cutscene shows them (the scene, their names'
@@ -115,7 +115,7 @@ public static partial class SceneBuilder {
 		// The mole king idles by cutscenes (GniazdoSzczurow.odlaczenieKlatki switches them off).
 		new[] { "GniazdoSzczurow", "KrolObject", "CutsceneIdleBehaviour" },
 		// So do Alfredo at the dump and Fernando's prefab (no scene: Prefab() reads it), whose idles the
-		// arrest of the resistance switches off (WysypiskoScript.2.cs).
+		// arrest of the resistance switches off (WysypiskoScript.IntroAndReksioTalks.cs).
 		new[] { "Wysypisko", "AlfredoObject", "CutsceneIdleBehaviour" },
 		new[] { "", "fernandoPC", "CutsceneIdleBehaviour" },
 	};

@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// Fernando at the dump, arrested there with Alfredo in episode 3, once the stone was
 /// used at the prison (WysypiskoScript.AresztowanieRuchuOporu; its Initialize makes the object). The
-/// item's own class is not here; written from the arrest cutscene (WysypiskoScript.3.cs), which
+/// item's own class is not here; written from the arrest cutscene (WysypiskoScript.ArrestAndNotices.cs), which
 /// only walks and animates him.
 /// </summary>
 [AdventureItem(AdventureItemType.FernandoWy)]

@@ -1,7 +1,7 @@
 /// <summary>
 /// A guard of the arrest at the dump in episode 3 (Straznik1Wy, Straznik2Wy), once the stone was
 /// used at the prison (WysypiskoScript.AresztowanieRuchuOporu; its Initialize makes the object). The
-/// items' own classes are not here; written from the arrest cutscene (WysypiskoScript.3.cs), which
+/// items' own classes are not here; written from the arrest cutscene (WysypiskoScript.ArrestAndNotices.cs), which
 /// only walks and animates them.
 /// </summary>
 public abstract class StraznikWyBase : StraznikBase
