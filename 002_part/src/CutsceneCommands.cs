@@ -196,25 +196,25 @@ public class CutsceneCommand
 
 			case CutsceneCommandType.SetPosition:
 				GameObject pos0 = CutsceneHelpers.FindGameObject(Parameters[0]);
-				Vector3 position = (Vector3)CutsceneHelpers.FindPosition(Parameters[1]);
+				Vector3 position = CutsceneHelpers.FindPosition(Parameters[1]);
 				pos0.transform.position = position;
 				break;
 			
 			case CutsceneCommandType.SetLocalPosition:
 				GameObject posLocal0 = CutsceneHelpers.FindGameObject(Parameters[0]);
-				Vector3 localPosition = (Vector3)CutsceneHelpers.FindLocalPosition(Parameters[1]);
+				Vector3 localPosition = CutsceneHelpers.FindLocalPosition(Parameters[1]);
 				posLocal0.transform.localPosition = localPosition;
 				break;
 			
 			case CutsceneCommandType.SetRotation:
 				GameObject rot0 = CutsceneHelpers.FindGameObject(Parameters[0]);
-				Quaternion rotation = (Quaternion)CutsceneHelpers.FindRotation(Parameters[1]);
+				Quaternion rotation = CutsceneHelpers.FindRotation(Parameters[1]);
 				rot0.transform.rotation = rotation;
 				break;
 			
 			case CutsceneCommandType.SetLocalRotation:
 				GameObject rotLocal0 = CutsceneHelpers.FindGameObject(Parameters[0]);
-				Quaternion localRotation = (Quaternion)CutsceneHelpers.FindLocalRotation(Parameters[1]);
+				Quaternion localRotation = CutsceneHelpers.FindLocalRotation(Parameters[1]);
 				rotLocal0.transform.localRotation = localRotation;
 				break;
 
@@ -587,16 +587,16 @@ public class CutsceneCommand
 				{
 					if (Parameters.Length > 3)
 					{
-						Vector3 pos1	= (Vector3)CutsceneHelpers.FindPosition(Parameters[2]);
+						Vector3 pos1	= CutsceneHelpers.FindPosition(Parameters[2]);
 						// The rotation argument is resolved with FindPosition and passed on as a
 						// Vector3.
-						Vector3 rot		= (Vector3)CutsceneHelpers.FindPosition(Parameters[3]);
+						Vector3 rot		= CutsceneHelpers.FindPosition(Parameters[3]);
 					
 						npc.Teleport((int)Parameters[1], pos1, rot);
 					}
 					else if (Parameters.Length > 2)
 					{
-						Vector3 pos2	= (Vector3)CutsceneHelpers.FindPosition(Parameters[2]);
+						Vector3 pos2	= CutsceneHelpers.FindPosition(Parameters[2]);
 						
 						npc.Teleport((int)Parameters[1], pos2);
 					}
