@@ -50,8 +50,7 @@ public class Animation2DGlobal
 	/// </summary>
 	public string GetAtlasPath(string atlasFileName)
 	{
-		string path = Path.Combine(ScenePath, atlasFileName).Replace("\\", "/");
-		return path;
+		return Path.Combine(ScenePath, atlasFileName).Replace("\\", "/");
 	}
 }
 
