@@ -1011,7 +1011,7 @@ public class AdventureManager : MonoBehaviour {
 		if (CurrentScene != null) {
 			CurrentScene.Write(sceneWriter);
 		} else {
-			sceneWriter.Write(-2);
+			sceneWriter.Write((int)AdventureItemType.None);
 		}
 		sceneWriter.Flush();
 		writer.Write((int)sceneStream.Length);

@@ -735,7 +735,7 @@ public class AdventureNPC : BaseAdventureItem
     public override bool IsHintObjectVisible(GameObject gameobject)
     {
         // Layer 12 objects count as hidden for hints, as do inactive ones.
-        return gameobject.active && gameobject.layer != 12;
+        return gameobject.active && gameobject.layer != GameConfig.i3DNPCInvisibleLayer;
     }
     #endregion
     #region Fast Forwarding

@@ -134,7 +134,7 @@ public class BaseAdventureScene : MonoBehaviour {
                 if (light.type != LightType.Directional) {
                     // Every light that is not directional is limited to layer 11 only. Directional
                     // lights keep their mask.
-                    light.cullingMask = (1 << 11);
+                    light.cullingMask = GameConfig.k3DNPCIgnoreLayer;
                 }
             }
         }
@@ -289,7 +289,7 @@ public class BaseAdventureScene : MonoBehaviour {
         if (ManagerScript.CurrentHero == null) {
             // -2 is written when there is no current hero. On load, it is read back as an
             // AdventureItemType value.
-            writer.Write(-2);
+            writer.Write((int)AdventureItemType.None);
         } else {
             writer.Write((int)ManagerScript.CurrentHero.Item);
         }
@@ -865,7 +865,7 @@ public class BaseAdventureScene : MonoBehaviour {
             return;
         }
         GameObject cutsceneGUI = new GameObject("cutsceneGUI");
-        cutsceneGUI.layer = 13;
+        cutsceneGUI.layer = GameConfig.iGUILayer;
         cutsceneText = cutsceneGUI.AddComponent<GUIText>();
         cutsceneGUI.transform.position = new Vector3(0.5f, 0.985f, 0f);
         cutsceneList = GetCutsceneIdList(type, forbidden);

@@ -723,7 +723,7 @@ public class CutsceneCommand
 				{
 					// -2 in place of a target id switches the head controller off. Any other value
 					// is looked up as an NPC to face, and nothing happens if none is found.
-					if ((int)Parameters[1] == -2)
+					if ((int)Parameters[1] == (int)AdventureItemType.None)
 					{
 						headController.DisableHeadController();
 					}

@@ -58,7 +58,7 @@ public class DropRainScript : MonoBehaviour
 
         }
 
-        Physics.IgnoreLayerCollision(9, 21,true);
+        Physics.IgnoreLayerCollision(GameConfig.iWallLayer, GameConfig.iAcidDrop,true);
 
         // Squashed copy of the launch scale used on landing; at scale 1 the drop becomes (1, 0.25,
         // 1).
