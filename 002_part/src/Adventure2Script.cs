@@ -20,14 +20,14 @@ public class EscapeScript : BaseAdventureScene
         SubtitlesManager.Instance.LoadSubtitlesFromSound(null);
         // The cutscene has to be registered before PlayCutsceneOnce can find it by id.
         CutsceneScript.AddCutscenes(new RootCutscene[]{
-            CreateOutroCutscene(EscapeScriptConsts.Cutscenes.escape),
+            CreateEscapeCutscene(EscapeScriptConsts.Cutscenes.escape),
                 });
 
         // Plays the cutscene under the same id that was registered above.
         CutsceneScript.PlayCutsceneOnce(EscapeScriptConsts.Cutscenes.escape);
     }
 
-    private RootCutscene CreateOutroCutscene(int id)
+    private RootCutscene CreateEscapeCutscene(int id)
     {
         // The whole sequence ignores the cursor lock and disables quick save. Every line is a
         // Blocker, so the entries run strictly in list order. The opening lines take 5+3+2+2+3+2 =

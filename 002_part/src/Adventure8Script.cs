@@ -20,13 +20,13 @@ public class OutroScript : BaseAdventureScene
         SubtitlesManager.Instance.LoadSubtitlesFromSound(null);
         // The cutscene is registered under OutroScriptConsts.Cutscenes.outro, whose value is 0.
         CutsceneScript.AddCutscenes(new RootCutscene[]{
-            CreateHakCutscene(OutroScriptConsts.Cutscenes.outro),
+            CreateOutroCutscene(OutroScriptConsts.Cutscenes.outro),
                 });
 
         CutsceneScript.PlayCutsceneOnce(IntroScriptConsts.Cutscenes.haczyk);
     }
 
-    private RootCutscene CreateHakCutscene(int id)
+    private RootCutscene CreateOutroCutscene(int id)
     {
         // Quick save is disabled and the cursor lock is ignored for the whole outro. A 16.2 s
         // TimeBlocker runs before the first line, so nothing is spoken for that long. Playback
