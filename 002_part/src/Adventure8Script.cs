@@ -23,7 +23,7 @@ public class OutroScript : BaseAdventureScene
             CreateOutroCutscene(OutroScriptConsts.Cutscenes.outro),
                 });
 
-        CutsceneScript.PlayCutsceneOnce(IntroScriptConsts.Cutscenes.haczyk);
+        CutsceneScript.PlayCutsceneOnce(OutroScriptConsts.Cutscenes.outro);
     }
 
     private RootCutscene CreateOutroCutscene(int id)
