@@ -91,8 +91,8 @@ public class MaszynaScript : MonoBehaviour
 		Animate.Instance.StartKeyFrame(pulpitSeq);
 		// The current drag masks are saved here and written back in Hide, so Show and Hide are
 		// expected to come in pairs.
-		saveLayerMask = (int) DragObserver.Instance.LayerMask.value;
-		savePathMask = (int) DragObserver.Instance.PathMask.value;
+		saveLayerMask = DragObserver.Instance.LayerMask.value;
+		savePathMask = DragObserver.Instance.PathMask.value;
 		saveGUIMask = (int) DragObserver.Instance.GUILayer;
 		//	this layer dont have any other colliders, so use this to disable UseTrigger
 		DragObserver.Instance.LayerMask.value = 262144; //PersonLayer
