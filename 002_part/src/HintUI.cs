@@ -355,8 +355,8 @@ public class HintUI : MonoBehaviour
         saveGUILayerMask = DragObserver.Instance.GUILayer.value;
 
         DragObserver.Instance.PathMask.value = 0;
-        // Only layer 14 stays touchable as GUI while hints are shown.
-        DragObserver.Instance.GUILayer = (1 << 14);
+        // Only the HintGUI layer (14) stays touchable as GUI while hints are shown.
+        DragObserver.Instance.GUILayer = (1 << (int)Layers.HintGUI);
 
         message = ManagerScript.GetHintMessage();
 
@@ -379,7 +379,7 @@ public class HintUI : MonoBehaviour
         Vector3 scale = Vector3.zero;
         scale.z = 1;
         Vector3 vOne = Vector3.one;
-        EaseFloat easeFunc = Animate.FloatDelegates[38];
+        EaseFloat easeFunc = Animate.FloatDelegates[(int)Ease.EaseOutBounce];
         float step = 0.025f;
         float duration = 0.75f;
 
@@ -437,7 +437,7 @@ public class HintUI : MonoBehaviour
         ManagerScript.CurrentScene.idleHero = IdleHero;
         float startTime = Time.realtimeSinceStartup;
         Vector3 scale = Vector3.one;
-        EaseFloat easeFunc = Animate.FloatDelegates[0];
+        EaseFloat easeFunc = Animate.FloatDelegates[(int)Ease.Linear];
         float elapsed = 0.0f;
         SubtitlesManager.HideHintSubtitle();
         while (elapsed < 0.35f)
