@@ -347,9 +347,9 @@ public class MagnifierScript : BaseAdventureScene
 			return;
 		
 		this.ray = new Ray(this.glass.transform.position, Vector3.forward);
-		// 65536 is the bit mask for layer 16 only, so only colliders on that layer count as photo
+		// kPhotoDetailLayer masks layer 16 only, so only colliders on that layer count as photo
 		// details.
-		this.raycastHit = Physics.RaycastAll(this.ray, 100, 65536);
+		this.raycastHit = Physics.RaycastAll(this.ray, 100, GameConfig.kPhotoDetailLayer);
 		if(this.raycastHit.Length >0)
 		{
 			this.CancelInvoke("GetFocusInputFinished");
@@ -616,7 +616,7 @@ public class MagnifierScript : BaseAdventureScene
 			return;
 
 		this.focusRay = new Ray(this.glass.transform.position, Vector3.forward);
-		this.focusRaycastHit = Physics.RaycastAll(this.focusRay, 100, 65536);
+		this.focusRaycastHit = Physics.RaycastAll(this.focusRay, 100, GameConfig.kPhotoDetailLayer);
 
 		if(this.focusRaycastHit.Length >0)
 		{
