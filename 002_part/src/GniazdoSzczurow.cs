@@ -972,8 +972,8 @@ public class GniazdoSzczurow : BaseAdventureScene
             ),
             new BaseGroupCutscene(CutsceneFlags.Blocker,
                 new BaseGroupCutscene(CutsceneFlags.Default,
-                    new PlayAnimation2DCutScene(0, CutsceneFlags.Default, Animation2DPlayMode.Forward),
-                    new PlayAnimation2DCutScene(1, CutsceneFlags.Default, Animation2DPlayMode.Forward),
+                    new PlayAnimation2DCutScene(GniazdoSzczurowConsts.Animations.zamkniecie11, CutsceneFlags.Default, Animation2DPlayMode.Forward),
+                    new PlayAnimation2DCutScene(GniazdoSzczurowConsts.Animations.zamkniecie12, CutsceneFlags.Default, Animation2DPlayMode.Forward),
                     new SoundEventCutscene(
                         SoundSystemEvents.GniazdoSzczurowSpeech.GniazdoSzczurow.snd_gszcz_klapa,
                         CutsceneFlags.Default
@@ -992,16 +992,16 @@ public class GniazdoSzczurow : BaseAdventureScene
                     )
                 ),
                 new ConditionalGroupCutscene(1, CutsceneFlags.Default, AdventureItemType.Wajcha, AbortConditionMode.AbortOnFalse, "wajcha_2",
-                    new PlayAnimation2DCutScene(2, CutsceneFlags.Default, Animation2DPlayMode.Backward),
-                    new PlayAnimation2DCutScene(3, CutsceneFlags.Default, Animation2DPlayMode.Backward),
+                    new PlayAnimation2DCutScene(GniazdoSzczurowConsts.Animations.zamkniecie21, CutsceneFlags.Default, Animation2DPlayMode.Backward),
+                    new PlayAnimation2DCutScene(GniazdoSzczurowConsts.Animations.zamkniecie22, CutsceneFlags.Default, Animation2DPlayMode.Backward),
                     new CutsceneCommandGroup(
                         new CutsceneCommand(CutsceneCommandType.PlayAnimation, ManagerScript.CurrentScene.Colliders[GniazdoSzczurowConsts.Colliders.wajcha2].animation, "close"),
                         new CutsceneCommand(CutsceneCommandType.TriggerEvent, AdventureTrigger.Verb_Wajcha2Use)
                     )
                 ),
                 new ConditionalGroupCutscene(2, CutsceneFlags.Default, AdventureItemType.Wajcha, AbortConditionMode.AbortOnFalse, "wajcha_3",
-                    new PlayAnimation2DCutScene(4, CutsceneFlags.Default, Animation2DPlayMode.Backward),
-                    new PlayAnimation2DCutScene(5, CutsceneFlags.Default, Animation2DPlayMode.Backward),
+                    new PlayAnimation2DCutScene(GniazdoSzczurowConsts.Animations.zamkniecie31, CutsceneFlags.Default, Animation2DPlayMode.Backward),
+                    new PlayAnimation2DCutScene(GniazdoSzczurowConsts.Animations.zamkniecie32, CutsceneFlags.Default, Animation2DPlayMode.Backward),
                     new CutsceneCommandGroup(
                         new CutsceneCommand(CutsceneCommandType.PlayAnimation, ManagerScript.CurrentScene.Colliders[GniazdoSzczurowConsts.Colliders.wajcha3].animation, "close"),
                         new CutsceneCommand(CutsceneCommandType.TriggerEvent, AdventureTrigger.Verb_Wajcha3Use)
@@ -1046,8 +1046,8 @@ public class GniazdoSzczurow : BaseAdventureScene
             ),
             new BaseGroupCutscene(CutsceneFlags.Blocker,
                 new BaseGroupCutscene(CutsceneFlags.Default,
-                    new PlayAnimation2DCutScene(2, CutsceneFlags.Default, Animation2DPlayMode.Forward),
-                    new PlayAnimation2DCutScene(3, CutsceneFlags.Default, Animation2DPlayMode.Forward),
+                    new PlayAnimation2DCutScene(GniazdoSzczurowConsts.Animations.zamkniecie21, CutsceneFlags.Default, Animation2DPlayMode.Forward),
+                    new PlayAnimation2DCutScene(GniazdoSzczurowConsts.Animations.zamkniecie22, CutsceneFlags.Default, Animation2DPlayMode.Forward),
                     new SoundEventCutscene(
                         SoundSystemEvents.GniazdoSzczurowSpeech.GniazdoSzczurow.snd_gszcz_klapa,
                         CutsceneFlags.Default
@@ -1066,16 +1066,16 @@ public class GniazdoSzczurow : BaseAdventureScene
                     )
                 ),
                 new ConditionalGroupCutscene(1, CutsceneFlags.Default, AdventureItemType.Wajcha, AbortConditionMode.AbortOnFalse, "wajcha_1",
-                    new PlayAnimation2DCutScene(0, CutsceneFlags.Default, Animation2DPlayMode.Backward),
-                    new PlayAnimation2DCutScene(1, CutsceneFlags.Default, Animation2DPlayMode.Backward),
+                    new PlayAnimation2DCutScene(GniazdoSzczurowConsts.Animations.zamkniecie11, CutsceneFlags.Default, Animation2DPlayMode.Backward),
+                    new PlayAnimation2DCutScene(GniazdoSzczurowConsts.Animations.zamkniecie12, CutsceneFlags.Default, Animation2DPlayMode.Backward),
                     new CutsceneCommandGroup(
                         new CutsceneCommand(CutsceneCommandType.PlayAnimation, ManagerScript.CurrentScene.Colliders[GniazdoSzczurowConsts.Colliders.wajcha1].animation, "close"),
                         new CutsceneCommand(CutsceneCommandType.TriggerEvent, AdventureTrigger.Verb_Wajcha1Use)
                     )
                 ),
                 new ConditionalGroupCutscene(2, CutsceneFlags.Default, AdventureItemType.Wajcha, AbortConditionMode.AbortOnFalse, "wajcha_3",
-                    new PlayAnimation2DCutScene(4, CutsceneFlags.Default, Animation2DPlayMode.Backward),
-                    new PlayAnimation2DCutScene(5, CutsceneFlags.Default, Animation2DPlayMode.Backward),
+                    new PlayAnimation2DCutScene(GniazdoSzczurowConsts.Animations.zamkniecie31, CutsceneFlags.Default, Animation2DPlayMode.Backward),
+                    new PlayAnimation2DCutScene(GniazdoSzczurowConsts.Animations.zamkniecie32, CutsceneFlags.Default, Animation2DPlayMode.Backward),
                     new CutsceneCommandGroup(
                         new CutsceneCommand(CutsceneCommandType.PlayAnimation, ManagerScript.CurrentScene.Colliders[GniazdoSzczurowConsts.Colliders.wajcha3].animation, "close"),
                         new CutsceneCommand(CutsceneCommandType.TriggerEvent, AdventureTrigger.Verb_Wajcha3Use)
@@ -1120,8 +1120,8 @@ public class GniazdoSzczurow : BaseAdventureScene
             ),
             new BaseGroupCutscene(CutsceneFlags.Blocker,
                 new BaseGroupCutscene(CutsceneFlags.Default,
-                    new PlayAnimation2DCutScene(4, CutsceneFlags.Default, Animation2DPlayMode.Forward),
-                    new PlayAnimation2DCutScene(5, CutsceneFlags.Default, Animation2DPlayMode.Forward),
+                    new PlayAnimation2DCutScene(GniazdoSzczurowConsts.Animations.zamkniecie31, CutsceneFlags.Default, Animation2DPlayMode.Forward),
+                    new PlayAnimation2DCutScene(GniazdoSzczurowConsts.Animations.zamkniecie32, CutsceneFlags.Default, Animation2DPlayMode.Forward),
                     new SoundEventCutscene(
                         SoundSystemEvents.GniazdoSzczurowSpeech.GniazdoSzczurow.snd_gszcz_klapa,
                         CutsceneFlags.Default
@@ -1140,16 +1140,16 @@ public class GniazdoSzczurow : BaseAdventureScene
                     )
                 ),
                 new ConditionalGroupCutscene(1, CutsceneFlags.Default, AdventureItemType.Wajcha, AbortConditionMode.AbortOnFalse, "wajcha_1",
-                    new PlayAnimation2DCutScene(0, CutsceneFlags.Default, Animation2DPlayMode.Backward),
-                    new PlayAnimation2DCutScene(1, CutsceneFlags.Default, Animation2DPlayMode.Backward),
+                    new PlayAnimation2DCutScene(GniazdoSzczurowConsts.Animations.zamkniecie11, CutsceneFlags.Default, Animation2DPlayMode.Backward),
+                    new PlayAnimation2DCutScene(GniazdoSzczurowConsts.Animations.zamkniecie12, CutsceneFlags.Default, Animation2DPlayMode.Backward),
                     new CutsceneCommandGroup(
                         new CutsceneCommand(CutsceneCommandType.PlayAnimation, ManagerScript.CurrentScene.Colliders[GniazdoSzczurowConsts.Colliders.wajcha1].animation, "close"),
                         new CutsceneCommand(CutsceneCommandType.TriggerEvent, AdventureTrigger.Verb_Wajcha1Use)
                     )
                 ),
                 new ConditionalGroupCutscene(2, CutsceneFlags.Default, AdventureItemType.Wajcha, AbortConditionMode.AbortOnFalse, "wajcha_2",
-                    new PlayAnimation2DCutScene(2, CutsceneFlags.Default, Animation2DPlayMode.Backward),
-                    new PlayAnimation2DCutScene(3, CutsceneFlags.Default, Animation2DPlayMode.Backward),
+                    new PlayAnimation2DCutScene(GniazdoSzczurowConsts.Animations.zamkniecie21, CutsceneFlags.Default, Animation2DPlayMode.Backward),
+                    new PlayAnimation2DCutScene(GniazdoSzczurowConsts.Animations.zamkniecie22, CutsceneFlags.Default, Animation2DPlayMode.Backward),
                     new CutsceneCommandGroup(
                         new CutsceneCommand(CutsceneCommandType.PlayAnimation, ManagerScript.CurrentScene.Colliders[GniazdoSzczurowConsts.Colliders.wajcha2].animation, "close"),
                         new CutsceneCommand(CutsceneCommandType.TriggerEvent, AdventureTrigger.Verb_Wajcha2Use)
@@ -1197,8 +1197,8 @@ public class GniazdoSzczurow : BaseAdventureScene
             ),
             new BaseGroupCutscene(CutsceneFlags.Blocker,
                 new BaseGroupCutscene(CutsceneFlags.Default,
-                    new PlayAnimation2DCutScene(0, CutsceneFlags.Default, Animation2DPlayMode.Backward),
-                    new PlayAnimation2DCutScene(1, CutsceneFlags.Default, Animation2DPlayMode.Backward),
+                    new PlayAnimation2DCutScene(GniazdoSzczurowConsts.Animations.zamkniecie11, CutsceneFlags.Default, Animation2DPlayMode.Backward),
+                    new PlayAnimation2DCutScene(GniazdoSzczurowConsts.Animations.zamkniecie12, CutsceneFlags.Default, Animation2DPlayMode.Backward),
                     new SoundEventCutscene(
                         SoundSystemEvents.GniazdoSzczurowSpeech.GniazdoSzczurow.snd_gszcz_klapa,
                         CutsceneFlags.Default
@@ -1245,8 +1245,8 @@ public class GniazdoSzczurow : BaseAdventureScene
             ),
             new BaseGroupCutscene(CutsceneFlags.Blocker,
                 new BaseGroupCutscene(CutsceneFlags.Default,
-                    new PlayAnimation2DCutScene(2, CutsceneFlags.Default, Animation2DPlayMode.Backward),
-                    new PlayAnimation2DCutScene(3, CutsceneFlags.Default, Animation2DPlayMode.Backward),
+                    new PlayAnimation2DCutScene(GniazdoSzczurowConsts.Animations.zamkniecie21, CutsceneFlags.Default, Animation2DPlayMode.Backward),
+                    new PlayAnimation2DCutScene(GniazdoSzczurowConsts.Animations.zamkniecie22, CutsceneFlags.Default, Animation2DPlayMode.Backward),
                     new SoundEventCutscene(
                         SoundSystemEvents.GniazdoSzczurowSpeech.GniazdoSzczurow.snd_gszcz_klapa,
                         CutsceneFlags.Default
@@ -1293,8 +1293,8 @@ public class GniazdoSzczurow : BaseAdventureScene
             ),
             new BaseGroupCutscene(CutsceneFlags.Blocker,
                 new BaseGroupCutscene(CutsceneFlags.Default,
-                    new PlayAnimation2DCutScene(4, CutsceneFlags.Default, Animation2DPlayMode.Backward),
-                    new PlayAnimation2DCutScene(5, CutsceneFlags.Default, Animation2DPlayMode.Backward),
+                    new PlayAnimation2DCutScene(GniazdoSzczurowConsts.Animations.zamkniecie31, CutsceneFlags.Default, Animation2DPlayMode.Backward),
+                    new PlayAnimation2DCutScene(GniazdoSzczurowConsts.Animations.zamkniecie32, CutsceneFlags.Default, Animation2DPlayMode.Backward),
                     new SoundEventCutscene(
                         SoundSystemEvents.GniazdoSzczurowSpeech.GniazdoSzczurow.snd_gszcz_klapa,
                         CutsceneFlags.Default
@@ -1982,16 +1982,16 @@ public class GniazdoSzczurow : BaseAdventureScene
                     new CutsceneCommand(CutsceneCommandType.PlayAnimation, ManagerScript.CurrentScene.SceneObjects[GniazdoSzczurowConsts.Objects.wodaSzyb].animation, "napelniam"),
                     new CutsceneCommand(CutsceneCommandType.SetActivateRecursively, ManagerScript.CurrentScene.Animations[GniazdoSzczurowConsts.Animations.wodaSzyb1].gameObject, true),
                     new CutsceneCommand(CutsceneCommandType.SetActivateRecursively, ManagerScript.CurrentScene.Animations[GniazdoSzczurowConsts.Animations.wodaSzyb2].gameObject, true),
-                    new CutsceneCommand(CutsceneCommandType.PlayAnimation2D, ManagerScript.CurrentScene.Animations[GniazdoSzczurowConsts.Animations.wodaSzyb1], 25),
-                    new CutsceneCommand(CutsceneCommandType.PlayAnimation2D, ManagerScript.CurrentScene.Animations[GniazdoSzczurowConsts.Animations.wodaSzyb2], 26),
+                    new CutsceneCommand(CutsceneCommandType.PlayAnimation2D, ManagerScript.CurrentScene.Animations[GniazdoSzczurowConsts.Animations.wodaSzyb1], AnimationEvents.GniazdoSzczurow.scena.wodaszyb1),
+                    new CutsceneCommand(CutsceneCommandType.PlayAnimation2D, ManagerScript.CurrentScene.Animations[GniazdoSzczurowConsts.Animations.wodaSzyb2], AnimationEvents.GniazdoSzczurow.scena.wodaszyb2),
                     new CutsceneCommand(CutsceneCommandType.PlayAnimation, ManagerScript.CurrentScene.SceneObjects[GniazdoSzczurowConsts.Objects.strumienWodaSzyb].animation, "napelniam"),
                     new CutsceneCommand(CutsceneCommandType.PlayAnimation, ManagerScript.CurrentScene.SceneObjects[GniazdoSzczurowConsts.Objects.zbiornikMalyWoda].animation, "oprozniam"),
                     new CutsceneCommand(CutsceneCommandType.TriggerEvent, AdventureTrigger.Verb_ZbiornikMotylek)
                         )
                 ),
             new CutsceneCommandGroup(
-                new CutsceneCommand(CutsceneCommandType.StopAnimation2D, ManagerScript.CurrentScene.Animations[GniazdoSzczurowConsts.Animations.wodaSzyb1], 25),
-                new CutsceneCommand(CutsceneCommandType.StopAnimation2D, ManagerScript.CurrentScene.Animations[GniazdoSzczurowConsts.Animations.wodaSzyb2], 26),
+                new CutsceneCommand(CutsceneCommandType.StopAnimation2D, ManagerScript.CurrentScene.Animations[GniazdoSzczurowConsts.Animations.wodaSzyb1], AnimationEvents.GniazdoSzczurow.scena.wodaszyb1),
+                new CutsceneCommand(CutsceneCommandType.StopAnimation2D, ManagerScript.CurrentScene.Animations[GniazdoSzczurowConsts.Animations.wodaSzyb2], AnimationEvents.GniazdoSzczurow.scena.wodaszyb2),
                 new CutsceneCommand(CutsceneCommandType.SetActivateRecursively, ManagerScript.CurrentScene.Animations[GniazdoSzczurowConsts.Animations.wodaSzyb1].gameObject, false),
                 new CutsceneCommand(CutsceneCommandType.SetActivateRecursively, ManagerScript.CurrentScene.Animations[GniazdoSzczurowConsts.Animations.wodaSzyb2].gameObject, false),
                 new CutsceneCommand(CutsceneCommandType.PlayAnimation, ManagerScript.CurrentScene.SceneObjects[GniazdoSzczurowConsts.Objects.zbiornikMalyWoda].animation, "napelniam")
@@ -2108,16 +2108,16 @@ public class GniazdoSzczurow : BaseAdventureScene
                     new CutsceneCommand(CutsceneCommandType.PlayAnimation, ManagerScript.CurrentScene.SceneObjects[GniazdoSzczurowConsts.Objects.wodaSzyb].animation, "napelniam"),
                     new CutsceneCommand(CutsceneCommandType.SetActivateRecursively, ManagerScript.CurrentScene.Animations[GniazdoSzczurowConsts.Animations.wodaSzyb1].gameObject, true),
                     new CutsceneCommand(CutsceneCommandType.SetActivateRecursively, ManagerScript.CurrentScene.Animations[GniazdoSzczurowConsts.Animations.wodaSzyb2].gameObject, true),
-                    new CutsceneCommand(CutsceneCommandType.PlayAnimation2D, ManagerScript.CurrentScene.Animations[GniazdoSzczurowConsts.Animations.wodaSzyb1], 25),
-                    new CutsceneCommand(CutsceneCommandType.PlayAnimation2D, ManagerScript.CurrentScene.Animations[GniazdoSzczurowConsts.Animations.wodaSzyb2], 26),
+                    new CutsceneCommand(CutsceneCommandType.PlayAnimation2D, ManagerScript.CurrentScene.Animations[GniazdoSzczurowConsts.Animations.wodaSzyb1], AnimationEvents.GniazdoSzczurow.scena.wodaszyb1),
+                    new CutsceneCommand(CutsceneCommandType.PlayAnimation2D, ManagerScript.CurrentScene.Animations[GniazdoSzczurowConsts.Animations.wodaSzyb2], AnimationEvents.GniazdoSzczurow.scena.wodaszyb2),
                     new CutsceneCommand(CutsceneCommandType.PlayAnimation, ManagerScript.CurrentScene.SceneObjects[GniazdoSzczurowConsts.Objects.strumienWodaSzyb].animation, "napelniam"),
                     new CutsceneCommand(CutsceneCommandType.PlayAnimation, ManagerScript.CurrentScene.SceneObjects[GniazdoSzczurowConsts.Objects.zbiornikMalyWoda].animation, "oprozniam"),
                     new CutsceneCommand(CutsceneCommandType.TriggerEvent, AdventureTrigger.Verb_ZbiornikMotylek)
                         )
                 ),
             new CutsceneCommandGroup(
-                new CutsceneCommand(CutsceneCommandType.StopAnimation2D, ManagerScript.CurrentScene.Animations[GniazdoSzczurowConsts.Animations.wodaSzyb1], 25),
-                new CutsceneCommand(CutsceneCommandType.StopAnimation2D, ManagerScript.CurrentScene.Animations[GniazdoSzczurowConsts.Animations.wodaSzyb2], 26),
+                new CutsceneCommand(CutsceneCommandType.StopAnimation2D, ManagerScript.CurrentScene.Animations[GniazdoSzczurowConsts.Animations.wodaSzyb1], AnimationEvents.GniazdoSzczurow.scena.wodaszyb1),
+                new CutsceneCommand(CutsceneCommandType.StopAnimation2D, ManagerScript.CurrentScene.Animations[GniazdoSzczurowConsts.Animations.wodaSzyb2], AnimationEvents.GniazdoSzczurow.scena.wodaszyb2),
                 new CutsceneCommand(CutsceneCommandType.SetActivateRecursively, ManagerScript.CurrentScene.Animations[GniazdoSzczurowConsts.Animations.wodaSzyb1].gameObject, false),
                 new CutsceneCommand(CutsceneCommandType.SetActivateRecursively, ManagerScript.CurrentScene.Animations[GniazdoSzczurowConsts.Animations.wodaSzyb2].gameObject, false),
                 new CutsceneCommand(CutsceneCommandType.PlayAnimation, ManagerScript.CurrentScene.SceneObjects[GniazdoSzczurowConsts.Objects.zbiornikMalyWoda].animation, "napelniam"),
