@@ -255,16 +255,16 @@ public class NotesUI : MonoBehaviour {
     void Button_FocusOn(ObserverCollider col) {
         int ind = Array.IndexOf(Buttons, col);
         if(ind != (int)Page) {
-            if(Animate.Instance.IsPlaying(btnAnimations[(int)ind + 7])) {
-                Animate.Instance.Stop(btnAnimations[(int)ind + 7]);
+            if(Animate.Instance.IsPlaying(btnAnimations[ind + 7])) {
+                Animate.Instance.Stop(btnAnimations[ind + 7]);
             }
-            if(Animate.Instance.IsPlaying(btnAnimations[(int)ind])) {
-                Animate.Instance.Stop(btnAnimations[(int)ind]);
+            if(Animate.Instance.IsPlaying(btnAnimations[ind])) {
+                Animate.Instance.Stop(btnAnimations[ind]);
             }
             Color c = ButtonHighlighMat[ind].GetColor("_TintColor");
             c.a = 0.0f;
             ButtonHighlighMat[ind].SetColor("_TintColor", c);
-            Animate.Instance.StartKeyFrame(btnAnimations[(int)ind]);
+            Animate.Instance.StartKeyFrame(btnAnimations[ind]);
             CursorUI.Instance.Cursor = CursorType.Item;
             SoundSystem.Instance.PlayEventOnce(SoundSystemEvents.TasksSpeech.Tasks.snd_focus);
         }
@@ -273,13 +273,13 @@ public class NotesUI : MonoBehaviour {
     void Button_FocusOff(ObserverCollider col) {
         int ind = Array.IndexOf(Buttons, col);
         if(ind != (int)Page) {
-            if(Animate.Instance.IsPlaying(btnAnimations[(int)ind + 7])) {
-                Animate            .Instance.Stop(btnAnimations[(int)ind + 7]);
+            if(Animate.Instance.IsPlaying(btnAnimations[ind + 7])) {
+                Animate            .Instance.Stop(btnAnimations[ind + 7]);
             }
-            if(Animate.Instance.IsPlaying(btnAnimations[(int)ind])) {
-                Animate.Instance.Stop(btnAnimations[(int)ind]);
+            if(Animate.Instance.IsPlaying(btnAnimations[ind])) {
+                Animate.Instance.Stop(btnAnimations[ind]);
             }
-            Animate.Instance.StartKeyFrame(btnAnimations[(int)ind + 7]);
+            Animate.Instance.StartKeyFrame(btnAnimations[ind + 7]);
             CursorUI.Instance.Cursor = CursorType.Normal;
         }
     }
