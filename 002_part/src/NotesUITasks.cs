@@ -194,7 +194,7 @@ public class NotesUITasks : MonoBehaviour, INotesPage
             Znacznik.transform.localPosition = poz + deltaShield;
 
             GameObject collisionGO = new GameObject("txtCollider_" + Messages[i].TaskId);
-            collisionGO.layer = 13;
+            collisionGO.layer = GameConfig.iGUILayer;
             collisionGO.transform.parent = transform;
             collisionGO.transform.localPosition = Vector3.zero;
             collisionGO.transform.localRotation = Quaternion.identity;

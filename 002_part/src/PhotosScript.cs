@@ -586,9 +586,9 @@ public class PhotosScript : MonoBehaviour
                 return;
 
             ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-            // The mask 1 << 15 limits hits to layer 15, and the range is 100 units. Only the first
+            // The mask kPhotoLayer limits hits to layer 15, and the range is 100 units. Only the first
             // entry of RaycastAll is used, and RaycastAll does not sort its results by distance.
-            raycastHit = Physics.RaycastAll(ray, 100f, 1 << 15);
+            raycastHit = Physics.RaycastAll(ray, 100f, GameConfig.kPhotoLayer);
             
             if (raycastHit.Length > 0)
                 SetSelectedPhoto(raycastHit[0].collider.gameObject);

@@ -1545,7 +1545,7 @@ public class PrzedSiedzibaBurmistrzaScript : BaseAdventureScene
 		                                     ),
 			                                 new NPCMoveCutscene(AdventureItemType.FernandoPSB, new NPCWalkInfo(false, walk)),
 			                                 new CutsceneCommandGroup(
-				                                      new CutsceneCommand(CutsceneCommandType.SetLayerAdvnetureItem, AdventureItemType.FernandoPSB, 12),
+				                                      new CutsceneCommand(CutsceneCommandType.SetLayerAdvnetureItem, AdventureItemType.FernandoPSB, GameConfig.i3DNPCInvisibleLayer),
 				                                      new CutsceneCommand(CutsceneCommandType.TriggerEvent, AdventureTrigger.Verb_E3_FotaBurmistrzaTask_Done),
 				                                      new CutsceneCommand(CutsceneCommandType.TriggerEvent, AdventureTrigger.Verb_E3_SpotkacRuchuOporuTask_Start),
 				                                      new CutsceneCommand(CutsceneCommandType.TriggerEvent, AdventureTrigger.Verb_E3_OdszukacRuchuOporuTask_Start),

@@ -222,7 +222,7 @@ public class Reksio : AdventureNPC
                 {
                     go = ManagerScript.CurrentScene.SceneObjects[WysypiskoConsts.Objects.ReksioObject];
                 }
-                SetLayer(go.transform, 10);
+                SetLayer(go.transform, GameConfig.i3DNPCLayer);
                 break;
             case Location.GniazdoSzczurow:
                 if (ManagerScript.CurrentScene.SceneObjects[GniazdoSzczurowConsts.Objects.ReksioObject] == null)
