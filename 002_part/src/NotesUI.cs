@@ -84,7 +84,7 @@ public class NotesUI : MonoBehaviour {
         ManagerScript = AdventureManager.Instance;
         SceneScript = scene;
         gameObject.SetActiveRecursively(false);
-        easeFunc = Animate.FloatDelegates[1];
+        easeFunc = Animate.FloatDelegates[(int)Ease.EaseInQuad];
         // A value of -1 means no save slot is waiting to load on close.
         loadingSlot = -1;
         Pages = new INotesPage[Plansze.Length];
@@ -294,21 +294,21 @@ public class NotesUI : MonoBehaviour {
         }
         int ind = Array.IndexOf(Buttons, touch.TouchCollider);
         if(ind != (int)Page) {
-            (Pages[1] as NotesUIOptions).StopTestSpeechVolume();
-            if(ind == 6) {
+            (Pages[(int)NotesPage.Options] as NotesUIOptions).StopTestSpeechVolume();
+            if(ind == (int)NotesPage.Exit) {
                 if(State == NotesState.Opened && CanClose()) {
-                    Buttons[6].renderer.enabled = true;
-                    Color c = ButtonHighlighMat[6].GetColor("_TintColor");
+                    Buttons[(int)NotesPage.Exit].renderer.enabled = true;
+                    Color c = ButtonHighlighMat[(int)NotesPage.Exit].GetColor("_TintColor");
                     c.a = 1.0f;
-                    ButtonHighlighMat[6].SetColor("_TintColor", c);
+                    ButtonHighlighMat[(int)NotesPage.Exit].SetColor("_TintColor", c);
                     SoundSystem.Instance.PlayEventOnce(SoundSystemEvents.TasksSpeech.Tasks.snd_wybor_ikony_2);
                     Close();
                 }
-            } else if(ind == 5) {//quit gra
-                Buttons[5].renderer.enabled = true;
-                Color c = ButtonHighlighMat[5].GetColor("_TintColor");
+            } else if(ind == (int)NotesPage.Menu) {//quit gra
+                Buttons[(int)NotesPage.Menu].renderer.enabled = true;
+                Color c = ButtonHighlighMat[(int)NotesPage.Menu].GetColor("_TintColor");
                 c.a = 1.0f;
-                ButtonHighlighMat[5].SetColor("_TintColor", c);
+                ButtonHighlighMat[(int)NotesPage.Menu].SetColor("_TintColor", c);
                 ManagerScript.QuickSave();
                 CloseAndQuit();
                 SoundSystem.Instance.PlayEventOnce(SoundSystemEvents.TasksSpeech.Tasks.snd_wybor_ikony_2);

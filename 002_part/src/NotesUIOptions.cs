@@ -17,7 +17,7 @@ public class NotesUIOptions : MonoBehaviour, INotesPage
 
     /// <summary>
     /// Button ids index Buttons, targets, Markers and TextElements. Speech must be 0 and music 1,
-    /// because Update and the mute logic use those indices directly. The elem ids index Elements.
+    /// because Update moves the markers of indices 0 and 1 as the sliders. The elem ids index Elements.
     /// </summary>
     public static readonly int
         BtnSpeechVolume = 0,
@@ -285,7 +285,7 @@ public class NotesUIOptions : MonoBehaviour, INotesPage
 		targets[mydId] = Mathf.Clamp( transform.InverseTransformPoint(touch.LastPos).x, progressStart, progressEnd);
 
 		// Dragging both sliders to zero ticks mute. Moving either one off zero unticks it.
-		if (!soundOffCheck && Mathf.Approximately(targets[0], progressStart) && Mathf.Approximately(targets[1], progressStart))
+		if (!soundOffCheck && Mathf.Approximately(targets[BtnSpeechVolume], progressStart) && Mathf.Approximately(targets[BtnMusicVolume], progressStart))
 		{
 			soundOffCheck = true;
 			Elements[elemSoundOffCheck].renderer.enabled = true;
@@ -293,7 +293,7 @@ public class NotesUIOptions : MonoBehaviour, INotesPage
 		}
 		else if (soundOffCheck)
 		{
-			if (!Mathf.Approximately(targets[0], progressStart) || !Mathf.Approximately(targets[1], progressStart))
+			if (!Mathf.Approximately(targets[BtnSpeechVolume], progressStart) || !Mathf.Approximately(targets[BtnMusicVolume], progressStart))
 			{
 				soundOffCheck = false;
 				Elements[elemSoundOffCheck].renderer.enabled = false;
@@ -353,9 +353,9 @@ public class NotesUIOptions : MonoBehaviour, INotesPage
 
 		if (soundOffCheck)
 		{
-			saveSpeech = targets[0];
-			saveMusic = targets[1];
-			targets[0] = targets[1] = progressStart;
+			saveSpeech = targets[BtnSpeechVolume];
+			saveMusic = targets[BtnMusicVolume];
+			targets[BtnSpeechVolume] = targets[BtnMusicVolume] = progressStart;
 		}
 		else
 		{
@@ -363,8 +363,8 @@ public class NotesUIOptions : MonoBehaviour, INotesPage
                 saveMusic = progressStart + 0.7f * progressLen;
 			if (Mathf.Approximately(saveSpeech, progressStart))
                 saveSpeech = progressStart + 0.9f * progressLen;
-			targets[0] = saveSpeech;
-			targets[1] = saveMusic;
+			targets[BtnSpeechVolume] = saveSpeech;
+			targets[BtnMusicVolume] = saveMusic;
 		}
 
 		SoundSystem.Instance.PlayEventOnce(SoundSystemEvents.TasksSpeech.Tasks.snd_wybor_ikony_2);

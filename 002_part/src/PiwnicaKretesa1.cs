@@ -1233,7 +1233,7 @@ public class PiwnicaKretesa1 : BaseAdventureScene
     {
         if (Input.GetKeyUp(KeyCode.A))
         {
-            CutsceneScript.PlayCutsceneOnce(10006);
+            CutsceneScript.PlayCutsceneOnce(Piwnica1Consts.Cutscenes.hint6);
         }
     }
 
