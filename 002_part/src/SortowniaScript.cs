@@ -764,22 +764,22 @@ public class SortowniaScript : BaseAdventureScene {
         // Each id comes from SortowniaConsts.Cutscenes. The Play* methods look up cutscenes by
         // these ids, so every id used there must be registered here.
         CutsceneScript.AddCutscenes(
-			CreateEntrySoundCutscene((int)SortowniaConsts.Cutscenes.entry),
-			CreateStartSoundCutscene((int)SortowniaConsts.Cutscenes.start),
-			CreateSukcesSoundCutscene((int)SortowniaConsts.Cutscenes.sukces),
-			CreatePorazkaSoundCutscene((int)SortowniaConsts.Cutscenes.porazka),
-			CreateJeszczeRazSoundCutscene((int)SortowniaConsts.Cutscenes.jeszczeRaz),
-			CreatePytanieSoundCutscene((int)SortowniaConsts.Cutscenes.pytanie),
-			CreateWyjscieSoundCutscene((int)SortowniaConsts.Cutscenes.wyjscie),
-			CreatePaperSoundCutscene((int)SortowniaConsts.Cutscenes.paper),
-			CreateGlassSoundCutscene((int)SortowniaConsts.Cutscenes.glass),
-			CreateIronSoundCutscene((int)SortowniaConsts.Cutscenes.iron),
-			CreateOrganicSoundCutscene((int)SortowniaConsts.Cutscenes.organic),
-			CreatePlasticSoundCutscene((int)SortowniaConsts.Cutscenes.plastic),
-			CreateCatchedSoundCutscene((int)SortowniaConsts.Cutscenes.Catched),
-			CreateWrongTrashSoundCutscene((int)SortowniaConsts.Cutscenes.WrongTrash),
-			CreateDropedTrashSoundCutscene((int)SortowniaConsts.Cutscenes.DropedTrash),
-			CreateWrongDropedTrashSoundCutscene((int)SortowniaConsts.Cutscenes.WrongDropedTrash)
+			CreateEntrySoundCutscene(SortowniaConsts.Cutscenes.entry),
+			CreateStartSoundCutscene(SortowniaConsts.Cutscenes.start),
+			CreateSukcesSoundCutscene(SortowniaConsts.Cutscenes.sukces),
+			CreatePorazkaSoundCutscene(SortowniaConsts.Cutscenes.porazka),
+			CreateJeszczeRazSoundCutscene(SortowniaConsts.Cutscenes.jeszczeRaz),
+			CreatePytanieSoundCutscene(SortowniaConsts.Cutscenes.pytanie),
+			CreateWyjscieSoundCutscene(SortowniaConsts.Cutscenes.wyjscie),
+			CreatePaperSoundCutscene(SortowniaConsts.Cutscenes.paper),
+			CreateGlassSoundCutscene(SortowniaConsts.Cutscenes.glass),
+			CreateIronSoundCutscene(SortowniaConsts.Cutscenes.iron),
+			CreateOrganicSoundCutscene(SortowniaConsts.Cutscenes.organic),
+			CreatePlasticSoundCutscene(SortowniaConsts.Cutscenes.plastic),
+			CreateCatchedSoundCutscene(SortowniaConsts.Cutscenes.Catched),
+			CreateWrongTrashSoundCutscene(SortowniaConsts.Cutscenes.WrongTrash),
+			CreateDropedTrashSoundCutscene(SortowniaConsts.Cutscenes.DropedTrash),
+			CreateWrongDropedTrashSoundCutscene(SortowniaConsts.Cutscenes.WrongDropedTrash)
 		);
 
 		// All three sources follow the music volume setting, including one-shot effects.
@@ -1084,7 +1084,7 @@ public class SortowniaScript : BaseAdventureScene {
 	
 	private void PlayEntrySound()
 	{
-		CutsceneScript.PlayCutsceneOnce((int)SortowniaConsts.Cutscenes.entry);
+		CutsceneScript.PlayCutsceneOnce(SortowniaConsts.Cutscenes.entry);
 	}
 	
 	private void PlayStartSound()
@@ -1092,7 +1092,7 @@ public class SortowniaScript : BaseAdventureScene {
 		// Skips the start line if any voice is already playing, so lines do not overlap.
 		if(SoundSystem.Instance.AnyIsPlaying == true) return;
 		
-		CutsceneScript.PlayCutsceneOnce((int)SortowniaConsts.Cutscenes.start);
+		CutsceneScript.PlayCutsceneOnce(SortowniaConsts.Cutscenes.start);
 	}
 	
 	// Nacisnięty przycisk "Graj"
@@ -1103,7 +1103,7 @@ public class SortowniaScript : BaseAdventureScene {
 		if(gamePlayedOnce == true)
 		{
 			CutsceneScript.StopCutscene();
-			CutsceneScript.PlayCutsceneOnce((int)SortowniaConsts.Cutscenes.jeszczeRaz);
+			CutsceneScript.PlayCutsceneOnce(SortowniaConsts.Cutscenes.jeszczeRaz);
 			yield return new WaitForSeconds(SoundSystem.Instance.FindEvent(SoundSystemEvents.SortowniaSpeech.Sortownia.kr_sr053).Length);
 		}
 		
@@ -1128,7 +1128,7 @@ public class SortowniaScript : BaseAdventureScene {
 		if(SoundSystem.Instance.AnyIsPlaying == false)
 		{
 			sndEvent = SoundSystemEvents.SortowniaSpeech.Sortownia.kr_sr054;
-			CutsceneScript.PlayCutsceneOnce((int)SortowniaConsts.Cutscenes.wyjscie);
+			CutsceneScript.PlayCutsceneOnce(SortowniaConsts.Cutscenes.wyjscie);
 			yield return new WaitForSeconds(SoundSystem.Instance.FindEvent(sndEvent).Length);
 		}
 		
@@ -1147,7 +1147,7 @@ public class SortowniaScript : BaseAdventureScene {
 		if(SoundSystem.Instance.AnyIsPlaying == true) yield break;
 		
 		sndEvent = SoundSystemEvents.SortowniaSpeech.Sortownia.kr_sr044;
-		CutsceneScript.PlayCutsceneOnce((int)SortowniaConsts.Cutscenes.pytanie);
+		CutsceneScript.PlayCutsceneOnce(SortowniaConsts.Cutscenes.pytanie);
 
 		float endLevelStartSndTime = 0f;
 		float endLevelElapsedSndTime = 0f;
@@ -1177,12 +1177,12 @@ public class SortowniaScript : BaseAdventureScene {
 	
 	private void PlaySuccessLevelSound()
 	{
-		CutsceneScript.PlayCutsceneOnce((int)SortowniaConsts.Cutscenes.sukces);
+		CutsceneScript.PlayCutsceneOnce(SortowniaConsts.Cutscenes.sukces);
 	}
 	
 	private void PlayFailLevelSound()
 	{
-		CutsceneScript.PlayCutsceneOnce((int)SortowniaConsts.Cutscenes.porazka);
+		CutsceneScript.PlayCutsceneOnce(SortowniaConsts.Cutscenes.porazka);
 	}
 
 // Cheats

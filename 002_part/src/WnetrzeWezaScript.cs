@@ -1404,7 +1404,7 @@ public class WnetrzeWezaScript : BaseAdventureScene
 				(ManagerScript.CurrentScene.SceneObjects[WWConsts.Objects.ThroatScript].GetComponent(typeof(ThroatScript)) as ThroatScript).PlayThroatGame = false;
 
 				Reksio rex = ManagerScript.GetAdventureObject<Reksio>(AdventureItemType.Reksio);
-				rex.Teleport(WWConsts.Paths.Sciezka_SrodekPrawo, ((Nodes[4] as Node).transform.position));
+				rex.Teleport(WWConsts.Paths.Sciezka_SrodekPrawo, (Nodes[4].transform.position));
 
 				ManagerScript.Trigger(AdventureTrigger.Verb_Macka_Ruchoma_1_Use);
 				ManagerScript.Trigger(AdventureTrigger.Verb_Macka_Ruchoma_2_Use);
@@ -1720,7 +1720,7 @@ public class WnetrzeWezaScript : BaseAdventureScene
 		ManagerScript.Cam2D.enabled = true;
 
 		// Teleports Reksio to Nodes[2], the entry node of the passage from the throat.
-		ManagerScript.GetAdventureNPC(AdventureItemType.Reksio).Teleport(WWConsts.Paths.Sciezka_SrodekPrawo, ((Nodes[2] as Node).transform.position));
+		ManagerScript.GetAdventureNPC(AdventureItemType.Reksio).Teleport(WWConsts.Paths.Sciezka_SrodekPrawo, (Nodes[2].transform.position));
 
 		ManagerScript.Cam2D.Planes[0].PlaneTransform.localPosition = new Vector3(0, 0, ManagerScript.Cam2D.Planes[0].PlaneTransform.localPosition.z);
 		ManagerScript.Cam2D.Planes[1].PlaneTransform.localPosition = new Vector3(0, 0, ManagerScript.Cam2D.Planes[1].PlaneTransform.localPosition.z);
