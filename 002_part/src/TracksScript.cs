@@ -190,7 +190,7 @@ public class TracksScript : MonoBehaviour {
 		}
 		
 		
-		Physics.IgnoreLayerCollision(17,17);
+		Physics.IgnoreLayerCollision(GameConfig.iTrashLayer,GameConfig.iTrashLayer);
 		if(randomTracksList!=null){
 			randomTracksList.Clear();
 		}
@@ -272,7 +272,7 @@ public class TracksScript : MonoBehaviour {
 	private IEnumerator DissipateLeftTrashCoroutine(List<TrashScript> trashesLeft){
 		for(int i=0;i<trashesLeft.Count;i++){
 			trashesLeft[i].DissipateTrash();
-			SortowniaScript.Instance.oneShotAudioSource.PlayOneShot(SortowniaScript.Instance.oneShotSounds[7]);
+			SortowniaScript.Instance.oneShotAudioSource.PlayOneShot(SortowniaScript.Instance.oneShotSounds[(int)SortowniaScript.OneShotSounds.Vanish]);
 			// Items vanish one every 0.25 s, so four items take one second.
 			yield return new WaitForSeconds(0.25f);
 		}

@@ -70,8 +70,8 @@ public class WiezienieConsts
 		public static readonly int Drzwi = 5;
 		public static readonly int Sciana = 6;
 		/// <summary>
-		/// The ten barred windows, window k at Okno1 + k - 1 (7 to 16). The hints frame two of them
-		/// by raw index: 9 is window 3 (Reksio's) and 12 window 6 (Alfredo's and Fernando's).
+		/// The ten barred windows, window k at Okno1 + k - 1 (7 to 16). The hints frame two of them:
+		/// Okno3 (Reksio's) and Okno6 (Alfredo's and Fernando's).
 		/// </summary>
 		public static readonly int Okno1 = 7;
 		public static readonly int Okno2 = 8;

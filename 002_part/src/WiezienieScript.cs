@@ -294,9 +294,8 @@ public class WiezienieScript : BaseAdventureScene
 	}
 	
 	/// <summary>
-	/// Hint sweep to OknaWiezienie. It frames collider slot 9 by raw index at zoom 10, wider than
-	/// the other hints. If the Colliders array of the scene is reordered, this points at a
-	/// different collider.
+	/// Hint sweep to OknaWiezienie. It frames window 3 (Colliders.Okno3) at zoom 10, wider than
+	/// the other hints.
 	/// </summary>
 	private RootCutscene CreateHint9Cutscene(int id)
 	{
@@ -304,7 +303,7 @@ public class WiezienieScript : BaseAdventureScene
 			new Cutscene[] {
 			new CutsceneCommandGroup(new CutsceneCommand(CutsceneCommandType.EnableFastForward, true),
 			new CutsceneCommand(CutsceneCommandType.EnableHint, AdventureItemType.OknaWiezienie)),
-			new CameraZoomCutscene(10f, ManagerScript.CurrentScene.Colliders[9].transform),
+			new CameraZoomCutscene(10f, ManagerScript.CurrentScene.Colliders[WiezienieConsts.Colliders.Okno3].transform),
 			new TimeBlocker(2f),
 			new CutsceneCommandGroup(CutsceneFlags.FastForwardMarker, new CutsceneCommand(CutsceneCommandType.EnableFastForward, false)),
 			new CameraZoomCutscene(16f, ManagerScript.CurrentScene.SceneObjects[WiezienieConsts.Objects.KretesObject].transform),
@@ -365,8 +364,7 @@ public class WiezienieScript : BaseAdventureScene
 	}
 	
 	/// <summary>
-	/// Hint sweep to OknaWiezienie that frames collider slot 12 by raw index at the usual zoom 8.
-	/// It depends on the collider order in the scene, just as hint 9 depends on slot 9.
+	/// Hint sweep to OknaWiezienie that frames window 6 (Colliders.Okno6) at the usual zoom 8.
 	/// </summary>
 	private RootCutscene CreateHint13Cutscene(int id)
 	{
@@ -374,7 +372,7 @@ public class WiezienieScript : BaseAdventureScene
 			new Cutscene[] {
 			new CutsceneCommandGroup(new CutsceneCommand(CutsceneCommandType.EnableFastForward, true),
 			new CutsceneCommand(CutsceneCommandType.EnableHint, AdventureItemType.OknaWiezienie)),
-			new CameraZoomCutscene(8f, ManagerScript.CurrentScene.Colliders[12].transform),
+			new CameraZoomCutscene(8f, ManagerScript.CurrentScene.Colliders[WiezienieConsts.Colliders.Okno6].transform),
 			new TimeBlocker(2f),
 			new CutsceneCommandGroup(CutsceneFlags.FastForwardMarker, new CutsceneCommand(CutsceneCommandType.EnableFastForward, false)),
 			new CameraZoomCutscene(16f, ManagerScript.CurrentScene.SceneObjects[WiezienieConsts.Objects.KretesObject].transform),

@@ -1448,7 +1448,7 @@ public class WnetrzeWezaScript : BaseAdventureScene
 				ManagerScript.Cam2D.MinCamera.y = 16f;
 				ManagerScript.Cam2D.MaxCamera.y = 16f;
 				
-				ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[0].transform);
+				ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[WWConsts.Objects.ReksioObject].transform);
 			}
 			
 			if (Input.GetKeyDown (KeyCode.Alpha2)) {
@@ -1477,7 +1477,7 @@ public class WnetrzeWezaScript : BaseAdventureScene
 				ManagerScript.Cam2D.MinCamera.y = 16f;
 				ManagerScript.Cam2D.MaxCamera.y = 16f;
 
-				ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[0].transform);
+				ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[WWConsts.Objects.ReksioObject].transform);
 			}
 
 			if (Input.GetKeyDown (KeyCode.Alpha3)) {
@@ -1506,7 +1506,7 @@ public class WnetrzeWezaScript : BaseAdventureScene
 				ManagerScript.Cam2D.MinCamera.y = 16f;
 				ManagerScript.Cam2D.MaxCamera.y = 16f;
 
-				ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[0].transform);
+				ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[WWConsts.Objects.ReksioObject].transform);
 			}
 			
 			if (Input.GetKeyDown (KeyCode.Alpha4)) {
@@ -1535,7 +1535,7 @@ public class WnetrzeWezaScript : BaseAdventureScene
 				ManagerScript.Cam2D.MinCamera.y = 16f;
 				ManagerScript.Cam2D.MaxCamera.y = 16f;
 				
-				ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[0].transform);
+				ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[WWConsts.Objects.ReksioObject].transform);
 			}
 			
 			if (Input.GetKeyDown (KeyCode.Alpha5)) {
@@ -1564,7 +1564,7 @@ public class WnetrzeWezaScript : BaseAdventureScene
 				ManagerScript.Cam2D.MinCamera.y = 16f;
 				ManagerScript.Cam2D.MaxCamera.y = 16f;
 				
-				ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[0].transform);
+				ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[WWConsts.Objects.ReksioObject].transform);
 			}
 			
 			// A restarts the acid only; no layers change.
@@ -1701,7 +1701,7 @@ public class WnetrzeWezaScript : BaseAdventureScene
 		// positions.
 		ManagerScript.Cam2D.RecalculateCamera();
 		
-		ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[0].transform);
+		ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[WWConsts.Objects.ReksioObject].transform);
 	}
 	
 	private void SrodekPrawo()
@@ -1728,7 +1728,7 @@ public class WnetrzeWezaScript : BaseAdventureScene
 		
 		ManagerScript.Cam2D.RecalculateCamera();
 		
-		ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[0].transform);
+		ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[WWConsts.Objects.ReksioObject].transform);
 		// Forces an immediate camera update so the first frame after the jump is not drawn at the
 		// old position.
 		ManagerScript.Cam2D.ForceUpdate();
@@ -1757,7 +1757,7 @@ public class WnetrzeWezaScript : BaseAdventureScene
 		
 		ManagerScript.Cam2D.RecalculateCamera();
 		
-		ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[0].transform);
+		ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[WWConsts.Objects.ReksioObject].transform);
 		ManagerScript.Cam2D.ForceUpdate();
 	}
 	
@@ -1781,7 +1781,7 @@ public class WnetrzeWezaScript : BaseAdventureScene
 		
 		ManagerScript.Cam2D.RecalculateCamera();
 		
-		ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[0].transform);
+		ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[WWConsts.Objects.ReksioObject].transform);
 	}
 	
 	private void DolLewo()
@@ -1804,7 +1804,7 @@ public class WnetrzeWezaScript : BaseAdventureScene
 		
 		ManagerScript.Cam2D.RecalculateCamera();
 
-		ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[0].transform);
+		ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[WWConsts.Objects.ReksioObject].transform);
 	}
 
 	/// <summary>
@@ -1833,7 +1833,7 @@ public class WnetrzeWezaScript : BaseAdventureScene
 		ManagerScript.Cam2D.MinCamera.y = 16f;
 		ManagerScript.Cam2D.MaxCamera.y = 16f;
 
-		ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[0].transform);
+		ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[WWConsts.Objects.ReksioObject].transform);
 	}
 	
 	/// <summary>
@@ -2238,7 +2238,7 @@ public class WnetrzeWezaScript : BaseAdventureScene
 			ManagerScript.Cam2D.MinCamera.y = 16f;
 			ManagerScript.Cam2D.MaxCamera.y = 16f;
 
-			ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[0].transform);
+			ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[WWConsts.Objects.ReksioObject].transform);
 			
 			AcidStart();
 		}

@@ -948,7 +948,7 @@ public class ZsypScript : BaseAdventureScene
            new TimeBlocker(0.2f),
            new SoundEventCutscene(SoundSystemEvents.ZsypSpeech.Zsyp.sndZsypRexBalon, CutsceneFlags.Default),
            new CutsceneCommandGroup(
-              new CutsceneCommand(CutsceneCommandType.PlayAnimation, SceneObjects[25].animation, "rexzsyp")
+              new CutsceneCommand(CutsceneCommandType.PlayAnimation, SceneObjects[ZsypConsts.Objects.balonAnim].animation, "rexzsyp")
            ),
            new CameraFadeCutscene(FadeType.FadeOut),
             CutsceneHelpers.PingielSpeechCutscene(SoundSystemEvents.ZsypSpeech.Zsyp.pi_zs044, CutsceneFlags.Blocker),
