@@ -1404,7 +1404,7 @@ public class WnetrzeWezaScript : BaseAdventureScene
 				(ManagerScript.CurrentScene.SceneObjects[WWConsts.Objects.ThroatScript].GetComponent(typeof(ThroatScript)) as ThroatScript).PlayThroatGame = false;
 
 				Reksio rex = ManagerScript.GetAdventureObject<Reksio>(AdventureItemType.Reksio);
-				rex.Teleport(WWConsts.Paths.Sciezka_SrodekPrawo, ((Nodes[4] as Node).transform.position));
+				rex.Teleport(WWConsts.Paths.Sciezka_SrodekPrawo, (Nodes[4].transform.position));
 
 				ManagerScript.Trigger(AdventureTrigger.Verb_Macka_Ruchoma_1_Use);
 				ManagerScript.Trigger(AdventureTrigger.Verb_Macka_Ruchoma_2_Use);
@@ -1448,7 +1448,7 @@ public class WnetrzeWezaScript : BaseAdventureScene
 				ManagerScript.Cam2D.MinCamera.y = 16f;
 				ManagerScript.Cam2D.MaxCamera.y = 16f;
 				
-				ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[0].transform);
+				ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[WWConsts.Objects.ReksioObject].transform);
 			}
 			
 			if (Input.GetKeyDown (KeyCode.Alpha2)) {
@@ -1477,7 +1477,7 @@ public class WnetrzeWezaScript : BaseAdventureScene
 				ManagerScript.Cam2D.MinCamera.y = 16f;
 				ManagerScript.Cam2D.MaxCamera.y = 16f;
 
-				ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[0].transform);
+				ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[WWConsts.Objects.ReksioObject].transform);
 			}
 
 			if (Input.GetKeyDown (KeyCode.Alpha3)) {
@@ -1506,7 +1506,7 @@ public class WnetrzeWezaScript : BaseAdventureScene
 				ManagerScript.Cam2D.MinCamera.y = 16f;
 				ManagerScript.Cam2D.MaxCamera.y = 16f;
 
-				ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[0].transform);
+				ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[WWConsts.Objects.ReksioObject].transform);
 			}
 			
 			if (Input.GetKeyDown (KeyCode.Alpha4)) {
@@ -1535,7 +1535,7 @@ public class WnetrzeWezaScript : BaseAdventureScene
 				ManagerScript.Cam2D.MinCamera.y = 16f;
 				ManagerScript.Cam2D.MaxCamera.y = 16f;
 				
-				ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[0].transform);
+				ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[WWConsts.Objects.ReksioObject].transform);
 			}
 			
 			if (Input.GetKeyDown (KeyCode.Alpha5)) {
@@ -1564,7 +1564,7 @@ public class WnetrzeWezaScript : BaseAdventureScene
 				ManagerScript.Cam2D.MinCamera.y = 16f;
 				ManagerScript.Cam2D.MaxCamera.y = 16f;
 				
-				ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[0].transform);
+				ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[WWConsts.Objects.ReksioObject].transform);
 			}
 			
 			// A restarts the acid only; no layers change.
@@ -1701,7 +1701,7 @@ public class WnetrzeWezaScript : BaseAdventureScene
 		// positions.
 		ManagerScript.Cam2D.RecalculateCamera();
 		
-		ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[0].transform);
+		ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[WWConsts.Objects.ReksioObject].transform);
 	}
 	
 	private void SrodekPrawo()
@@ -1720,7 +1720,7 @@ public class WnetrzeWezaScript : BaseAdventureScene
 		ManagerScript.Cam2D.enabled = true;
 
 		// Teleports Reksio to Nodes[2], the entry node of the passage from the throat.
-		ManagerScript.GetAdventureNPC(AdventureItemType.Reksio).Teleport(WWConsts.Paths.Sciezka_SrodekPrawo, ((Nodes[2] as Node).transform.position));
+		ManagerScript.GetAdventureNPC(AdventureItemType.Reksio).Teleport(WWConsts.Paths.Sciezka_SrodekPrawo, (Nodes[2].transform.position));
 
 		ManagerScript.Cam2D.Planes[0].PlaneTransform.localPosition = new Vector3(0, 0, ManagerScript.Cam2D.Planes[0].PlaneTransform.localPosition.z);
 		ManagerScript.Cam2D.Planes[1].PlaneTransform.localPosition = new Vector3(0, 0, ManagerScript.Cam2D.Planes[1].PlaneTransform.localPosition.z);
@@ -1728,7 +1728,7 @@ public class WnetrzeWezaScript : BaseAdventureScene
 		
 		ManagerScript.Cam2D.RecalculateCamera();
 		
-		ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[0].transform);
+		ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[WWConsts.Objects.ReksioObject].transform);
 		// Forces an immediate camera update so the first frame after the jump is not drawn at the
 		// old position.
 		ManagerScript.Cam2D.ForceUpdate();
@@ -1757,7 +1757,7 @@ public class WnetrzeWezaScript : BaseAdventureScene
 		
 		ManagerScript.Cam2D.RecalculateCamera();
 		
-		ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[0].transform);
+		ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[WWConsts.Objects.ReksioObject].transform);
 		ManagerScript.Cam2D.ForceUpdate();
 	}
 	
@@ -1781,7 +1781,7 @@ public class WnetrzeWezaScript : BaseAdventureScene
 		
 		ManagerScript.Cam2D.RecalculateCamera();
 		
-		ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[0].transform);
+		ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[WWConsts.Objects.ReksioObject].transform);
 	}
 	
 	private void DolLewo()
@@ -1804,7 +1804,7 @@ public class WnetrzeWezaScript : BaseAdventureScene
 		
 		ManagerScript.Cam2D.RecalculateCamera();
 
-		ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[0].transform);
+		ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[WWConsts.Objects.ReksioObject].transform);
 	}
 
 	/// <summary>
@@ -1833,7 +1833,7 @@ public class WnetrzeWezaScript : BaseAdventureScene
 		ManagerScript.Cam2D.MinCamera.y = 16f;
 		ManagerScript.Cam2D.MaxCamera.y = 16f;
 
-		ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[0].transform);
+		ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[WWConsts.Objects.ReksioObject].transform);
 	}
 	
 	/// <summary>
@@ -2238,7 +2238,7 @@ public class WnetrzeWezaScript : BaseAdventureScene
 			ManagerScript.Cam2D.MinCamera.y = 16f;
 			ManagerScript.Cam2D.MaxCamera.y = 16f;
 
-			ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[0].transform);
+			ManagerScript.Cam2D.SetCameraFollowTarget(SceneObjects[WWConsts.Objects.ReksioObject].transform);
 			
 			AcidStart();
 		}
