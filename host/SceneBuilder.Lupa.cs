@@ -39,7 +39,7 @@ public static partial class SceneBuilder {
 			GameObject ticks = LupaPart(board.photoTicks, i.ToString(), Vector3.zero);
 			for (int j = 0; j < lupaDetails[i]; j++) {
 				GameObject detail = LupaPart(details.transform, j.ToString(), new Vector3(-4f + 3f * i, -7f + 3f * j, 1f), typeof(BoxCollider), typeof(MeshRenderer));
-				detail.layer = 16;
+				detail.layer = GameConfig.iPhotoDetailLayer;
 				detail.collider.size = new Vector3(1f, 1f, 1f);
 				GameObject box = LupaPart(boxes.transform, j.ToString(), new Vector3(-7f + j * 1.5f, 98f, 0f), typeof(BoxCollider), typeof(MeshRenderer), typeof(ObserverCollider));
 				box.layer = (int)Layers.GUI;
@@ -59,7 +59,7 @@ public static partial class SceneBuilder {
 		board.photo = new PhotoScript[lupaDetails.Length];
 		for (int i = 0; i < lupaDetails.Length; i++) {
 			GameObject photo = Make("Photo" + i, typeof(BoxCollider), typeof(MeshRenderer), typeof(PhotoScript));
-			photo.layer = 15;
+			photo.layer = GameConfig.iPhotoLayer;
 			photo.transform.position = new Vector3(-15f, -7f + i * 3.6f, 0f);
 			photo.collider.size = new Vector3(10f, 1f, 1f);
 			board.photo[i] = photo.GetComponent<PhotoScript>();

@@ -71,7 +71,7 @@ public static partial class SceneBuilder {
 			kinds[k] = new GameObject[3];
 			for (int j = 0; j < kinds[k].Length; j++) {
 				Transform trash = Child(((CarriageTriggerScript.CarriageID)k) + "Trash" + j, pool, new Vector3(k * 3f + j, 0f, 0f), typeof(MeshRenderer), typeof(BoxCollider), typeof(TrashScript));
-				trash.gameObject.layer = 17;
+				trash.gameObject.layer = GameConfig.iTrashLayer;
 				trash.GetComponent<TrashScript>().trashId = k;
 				Child("Dust", trash, Vector3.zero, typeof(ParticleEmitter));
 				kinds[k][j] = trash.gameObject;

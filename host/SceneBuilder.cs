@@ -448,7 +448,7 @@ public static partial class SceneBuilder {
 
 	static GameObject PulpitPart(GameObject pulpit, string name, Vector3 at, params Type[] components) {
 		GameObject go = Make(name, components);
-		go.layer = 18;
+		go.layer = GameConfig.iMaszynaLayer;
 		go.transform.parent = pulpit.transform;
 		go.transform.localPosition = at;
 		return go;
