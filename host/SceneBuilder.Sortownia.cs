@@ -66,7 +66,7 @@ public static partial class SceneBuilder {
 		}
 		Transform pool = Make("Trashes").transform;
 		pool.position = centre + new Vector3(0f, 60f, 0f);
-		GameObject[][] kinds = new GameObject[5][];
+		GameObject[][] kinds = new GameObject[(int)CarriageTriggerScript.CarriageID.None][];
 		for (int k = 0; k < kinds.Length; k++) {
 			kinds[k] = new GameObject[3];
 			for (int j = 0; j < kinds[k].Length; j++) {
