@@ -66,12 +66,12 @@ public static partial class SceneBuilder {
 		}
 		Transform pool = Make("Trashes").transform;
 		pool.position = centre + new Vector3(0f, 60f, 0f);
-		GameObject[][] kinds = new GameObject[5][];
+		GameObject[][] kinds = new GameObject[(int)CarriageTriggerScript.CarriageID.None][];
 		for (int k = 0; k < kinds.Length; k++) {
 			kinds[k] = new GameObject[3];
 			for (int j = 0; j < kinds[k].Length; j++) {
 				Transform trash = Child(((CarriageTriggerScript.CarriageID)k) + "Trash" + j, pool, new Vector3(k * 3f + j, 0f, 0f), typeof(MeshRenderer), typeof(BoxCollider), typeof(TrashScript));
-				trash.gameObject.layer = 17;
+				trash.gameObject.layer = GameConfig.iTrashLayer;
 				trash.GetComponent<TrashScript>().trashId = k;
 				Child("Dust", trash, Vector3.zero, typeof(ParticleEmitter));
 				kinds[k][j] = trash.gameObject;
