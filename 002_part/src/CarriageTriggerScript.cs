@@ -37,19 +37,19 @@ public class CarriageTriggerScript : MonoBehaviour
         {
             case CarriageID.Glass:
                 {
-                    SortowniaScript.Instance.oneShotAudioSource.PlayOneShot(SortowniaScript.Instance.oneShotSounds[2]);
+                    SortowniaScript.Instance.oneShotAudioSource.PlayOneShot(SortowniaScript.Instance.oneShotSounds[(int)SortowniaScript.OneShotSounds.Glass]);
                     break;
                 }
             case CarriageID.Iron:
                 {
-                    SortowniaScript.Instance.oneShotAudioSource.PlayOneShot(SortowniaScript.Instance.oneShotSounds[4]);
+                    SortowniaScript.Instance.oneShotAudioSource.PlayOneShot(SortowniaScript.Instance.oneShotSounds[(int)SortowniaScript.OneShotSounds.Iron]);
                     break;
                 }
             case CarriageID.Paper:
             case CarriageID.Organic:
             case CarriageID.Plastic:
                 {
-                    SortowniaScript.Instance.oneShotAudioSource.PlayOneShot(SortowniaScript.Instance.oneShotSounds[6]);
+                    SortowniaScript.Instance.oneShotAudioSource.PlayOneShot(SortowniaScript.Instance.oneShotSounds[(int)SortowniaScript.OneShotSounds.Paper]);
                     break;
                 }
         }
@@ -78,7 +78,7 @@ public class CarriageTriggerScript : MonoBehaviour
 		
 		// None is the catch-all for waste that is missed and costs a chance.
 		if(carriageId == CarriageID.None){ //œmieci które siê zatrzymuj¹ (claimeri)
-            SortowniaScript.Instance.oneShotAudioSource.PlayOneShot(SortowniaScript.Instance.oneShotSounds[1]);
+            SortowniaScript.Instance.oneShotAudioSource.PlayOneShot(SortowniaScript.Instance.oneShotSounds[(int)SortowniaScript.OneShotSounds.Floor]);
             SortowniaScript.Instance.DecreaseChancesNumber();
             PlayDropedTrashSound();
 		}
