@@ -261,10 +261,10 @@ public class GameConfig : MonoBehaviour
 		// The 0.01 threshold treats a near-zero slider as off.
 		get { return (SpeechVolume) > 0.01f; }
 		set {
-			if (value) { SpeechVolume = LastSoundVolume; MusicVolume = LastMusicVolume; return; }
+			if (value) { SpeechVolume = LastSoundVolume; MusicOn = true; return; }
 			if (SoundOn) LastSoundVolume = SpeechVolume;
-			if (MusicOn) LastMusicVolume = MusicVolume;
-			SpeechVolume = 0.0f; MusicVolume = 0.0f;
+			MusicOn = false;
+			SpeechVolume = 0.0f;
 		}
 	}
 	
