@@ -679,16 +679,16 @@ public class SoundLayer : ScriptableObject {
     }
 
     /// <summary>
-    /// Events are renumbered from the StartIndex they had before this call. Only then is the new
-    /// range set. With indexInc 10 and 3 events, the range becomes 10..12 and 13 is returned as the
-    /// next free id.
+    /// The new range is set first, and events are renumbered from it. With indexInc 10 and 3
+    /// events, the events take 10..12, the range becomes 10..12 and 13 is returned as the next
+    /// free id.
     /// </summary>
     public int MoveIndex(int indexInc) {
+        StartIndex = indexInc;
         for (int i = 0; i < Events.Length; i++)
         {
             Events[i].MoveIndex(StartIndex + i, this);
         }
-        StartIndex = indexInc;
         EndIndex = (StartIndex + Events.Length) - 1;
         return (EndIndex + 1);
     }

@@ -65,17 +65,17 @@ public class SoundObject
 		layer = soundLayer.Layer;
 		if (ClipName.Length > 0) {
 			clipPath = Path.Combine (soundLayer.ClipDirectory, ClipName);
-			// Every language except Polish reads clips from the Sounds_EN folder instead of
-			// Sounds.
-			if (GameConfig.Language != SystemLanguage.Polish) {
-				clipPath = clipPath.Replace ("Sounds/", "Sounds_EN/");
-			}
 			if (Application.platform == RuntimePlatform.WindowsEditor
 			    || Application.platform == RuntimePlatform.WindowsPlayer
 			    || Application.platform == RuntimePlatform.WindowsWebPlayer) {
 				// Resources paths use forward slashes, so Windows separators from Path.Combine are
 				// converted.
 				clipPath = clipPath.Replace ('\\', '/');
+			}
+			// Every language except Polish reads clips from the Sounds_EN folder instead of
+			// Sounds.
+			if (GameConfig.Language != SystemLanguage.Polish) {
+				clipPath = clipPath.Replace ("Sounds/", "Sounds_EN/");
 			}
 			// A clip is only loaded here if something already holds a reference; otherwise loading
 			// waits for the first AddRef.
